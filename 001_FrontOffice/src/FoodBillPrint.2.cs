@@ -1,6 +1,5 @@
 using System;
 
-using DbDll;
 
 using System.Windows.Forms;
 
@@ -22,7 +21,6 @@ using System.ComponentModel;
 
 using QRCoder;
 using static FrontOffice.FoodBillPrint;
-using rChecks4ECR;
 using Main;
 using System.Runtime.InteropServices;
 using System.Net.Http;

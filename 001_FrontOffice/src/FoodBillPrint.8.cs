@@ -530,7 +530,7 @@ namespace FrontOffice
                     doc1.Open();
 
                     // Courier is monospaced, so the padded columns stay aligned in the PDF.
-                    iTextSharp.text.Font courierFont = FontFactory.GetFont("Courier", 14f, BaseColor.BLACK);
+                    iTextSharp.text.Font courierFont = FontFactory.GetFont("Courier", 14f, BaseColor.Black);
 
                     Paragraph paragraph = new Paragraph(retVal, courierFont);
                     paragraph.SpacingAfter = 10f; // Add spacing below the paragraph

@@ -143,7 +143,7 @@ namespace FrontOffice
             string rule = "";
             // Bill number and cashier are padded to 12 and 10 characters so the header columns
             // line up.
-            rule = "Bill No :    " + StrBillNo.PadRight(12) + "Cashier :    " + UserId.PadRight(10);
+            rule = "Bill No :    " + StrBillNo.PadRight(12) + "Cashier :    " + UserID.PadRight(10);
             // Each line moves down by the height saved from the previous line's font, then saves
             // its own font's height for the next one. This first step therefore uses the subtitle
             // height set above.

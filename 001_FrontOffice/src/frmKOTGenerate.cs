@@ -704,7 +704,7 @@ namespace FrontOffice
             {
                 // Only in-house ('I') check-ins for this room match. With several rows the last
                 // one fills the guest fields, and a table name normally returns none.
-                DataSet ds = GetDatasetWithParams("select GuestID,GuestName,Meal_Plan,Adult from FO_Checkin_Detail a,POS_Guest b where a.GuestID=b.ID and Room_No=@room and a.Status='I'", new SqlParameter("@room", cboTable.Text));
+                DataSet ds = GetDatasetWithParams("select a.GuestID,GuestName,Meal_Plan,Adult from FO_Checkin_Detail a,POS_Guest b where a.GuestID=b.ID and Room_No=@room and a.Status='I'", new SqlParameter("@room", cboTable.Text));
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
                     txtPax.Text = dr["Adult"].ToString();

@@ -6,7 +6,6 @@
  * back to decide which form to open. All queries use the shared @global connection, and frmmain
  * must be set before any tile is clicked.
  */
-using DbDll;
 using System;
 using System.ComponentModel;
 using System.Data;

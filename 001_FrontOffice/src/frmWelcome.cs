@@ -21,6 +21,8 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using Restaurant.Model;
 using Main;
+using Component = Restaurant.Model.Component;
+using Message = Restaurant.Model.Message;
 namespace FrontOffice
 {
     public partial class frmWelcome : System.Windows.Forms.Form

@@ -15,7 +15,6 @@ using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Security.Cryptography;
-using Restaurant.Classes;
 using Restaurant.Model;
 namespace FrontOffice
 {

@@ -1,8 +1,4 @@
-using DataAcess;
-using QuaroNor;
 
-using Main.Management;
-using Main.Properties;
 using Newtonsoft.Json.Linq;
 using QRCoder;
 using System;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using FrontOffice;
-using PosPrint;
 using System.Data.SqlClient;
 using System.IO.Ports;
 using System.Linq;
@@ -48,13 +47,13 @@ namespace FrontOffice.FDReport
 			using (System.Drawing.Graphics objgraphic = System.Drawing.Graphics.FromImage(objbitmap1))
 			{
 				System.Drawing.Rectangle objrec = new System.Drawing.Rectangle(0, 0, objbitmap1.Width, objbitmap1.Height);
-				using (System.Drawing.Drawing2D.LinearGradientBrush br = new System.Drawing.Drawing2D.LinearGradientBrush(objrec, global::global.objmain.Get_btnbackcolor1(), global::global.objmain.Get_btnbackcolor2(), System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+				using (System.Drawing.Drawing2D.LinearGradientBrush br = new System.Drawing.Drawing2D.LinearGradientBrush(objrec, global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), System.Drawing.Drawing2D.LinearGradientMode.Vertical))
 				{
 					objgraphic.FillRectangle(br, objrec);
 				}
 			}
 			this.btnOK.BackgroundImage = objbitmap1;
-			this.btnOK.ForeColor = global::global.objmain.Get_btnForecolor();
+			this.btnOK.ForeColor = global.objmain.Get_btnForecolor();
 
 			System.Drawing.Bitmap objbitmap2 = new Bitmap(btnClose.Width, btnClose.Height);
 			using (System.Drawing.Graphics objgraphic = System.Drawing.Graphics.FromImage(objbitmap2))
@@ -74,13 +73,13 @@ namespace FrontOffice.FDReport
 		#region "Form Load"
 		private void frmTaxCollectionReport_Load(System.Object sender, System.EventArgs e)
 		{
-			global::global.setFormLabel(this);
+			global.setFormLabel(this);
 			// Start date is day 1 of the system date's month. For example, a system date in March
 			// builds "01/3/" plus the year. The string is parsed with the current culture's date
 			// order.
-			dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global::global.objmain.Get_SYSDATE()).Month.ToString() + "/" + Convert.ToDateTime(global::global.objmain.Get_SYSDATE()).Year.ToString());
+			dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month.ToString() + "/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year.ToString());
 			// The end date is the application's system date, not the machine clock.
-			dateTimePicker2.Value = global::global.objmain.Get_SYSDATE();
+			dateTimePicker2.Value = global.objmain.Get_SYSDATE();
 			ColorButton();
 		}
 		#endregion
@@ -92,7 +91,7 @@ namespace FrontOffice.FDReport
 				// The brush constructor throws for an empty client rectangle, such as when the
 				// form is minimised. The catch skips only the fill, so the border below is still
 				// drawn.
-				using (LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, global::global.objmain.Get_FormBackColor1(), global::global.objmain.Get_FormBackColor2(), 90f)) { e.Graphics.FillRectangle(brush, ClientRectangle); }
+				using (LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, global.objmain.Get_FormBackColor1(), global.objmain.Get_FormBackColor2(), 90f)) { e.Graphics.FillRectangle(brush, ClientRectangle); }
 			}
 			catch (Exception ex) { }
 			System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDarkDark, 10, System.Windows.Forms.ButtonBorderStyle.Outset, SystemColors.ControlDarkDark, 10, System.Windows.Forms.ButtonBorderStyle.Outset, SystemColors.ControlDarkDark, 10, System.Windows.Forms.ButtonBorderStyle.Outset, SystemColors.ControlDarkDark, 10, System.Windows.Forms.ButtonBorderStyle.Outset);
@@ -120,7 +119,7 @@ namespace FrontOffice.FDReport
 					// A null code is not caught by the empty check; it is sent as SQL NULL, which
 					// "ID=@ID" never matches, so the result is "".
 					cmd.Parameters.AddWithValue("@ID", (object)taxcode ?? DBNull.Value);
-					cmd.Connection = global::global.conn;
+					cmd.Connection = global.conn;
 					// ExecuteScalar returns null when no row matches, so ToString throws and the
 					// catch turns that into "".
 					string strdata = cmd.ExecuteScalar().ToString();

@@ -499,7 +499,7 @@ namespace FrontOffice.Report
                     PdfWriter wri = PdfWriter.GetInstance(document, fstream);
                     document.Open();
                     //  Set the font
-                    iTextSharp.text.Font paf = FontFactory.GetFont("Courier", 14, BaseColor.BLACK);
+                    iTextSharp.text.Font paf = FontFactory.GetFont("Courier", 14, BaseColor.Black);
                     //  Create new paragraph with the bill text in this font
                     Paragraph pa = new Paragraph(returnstr, paf);
                     //  Add padding to the text

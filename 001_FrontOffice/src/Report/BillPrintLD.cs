@@ -130,7 +130,7 @@ namespace FrontOffice.Report
 
             // PadRight only widens a value. A bill number over 12 characters or a cashier over 10
             // pushes the rest of the line right instead of being cut.
-            strData = "Bill No :    " + StrBillNo.PadRight(12)  + "Cashier :    " + UserId.PadRight(10) ;
+            strData = "Bill No :    " + StrBillNo.PadRight(12)  + "Cashier :    " + UserID.PadRight(10) ;
             
                 
             // Each step moves down by the height of the font used on the line before, then stores

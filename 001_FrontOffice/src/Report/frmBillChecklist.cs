@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using HotelFO;
-using HotelMgmt;
 using FrontOffice.Report.Report;
 
 namespace FrontOffice.Report

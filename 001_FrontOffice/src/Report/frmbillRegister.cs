@@ -22,7 +22,7 @@ namespace FrontOffice.Report
             {
                 // The form is filled with a vertical gradient at 90 degrees, using the colours
                 // from the main form.
-                using (Drawing2D.LinearGradientBrush br = new Drawing2D.LinearGradientBrush(this.ClientRectangle, global::global.objmain.Get_FormBackColor1(), global::global.objmain.Get_FormBackColor2(), 90f))
+                using (Drawing2D.LinearGradientBrush br = new Drawing2D.LinearGradientBrush(this.ClientRectangle, global.objmain.Get_FormBackColor1(), global.objmain.Get_FormBackColor2(), 90f))
                 {
                     e.Graphics.FillRectangle(br, this.ClientRectangle);
                 }
@@ -40,7 +40,7 @@ namespace FrontOffice.Report
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
-                using (Drawing2D.LinearGradientBrush brush = new Drawing2D.LinearGradientBrush(rect, global::global.objmain.Get_btnbackcolor1(), global::global.objmain.Get_btnbackcolor2(), Drawing2D.LinearGradientMode.Vertical))
+                using (Drawing2D.LinearGradientBrush brush = new Drawing2D.LinearGradientBrush(rect, global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), Drawing2D.LinearGradientMode.Vertical))
                 {
                     g.FillRectangle(brush, rect);
                 }
@@ -50,7 +50,7 @@ namespace FrontOffice.Report
             foreach (Control b in this.Controls.OfType<Button>())
             {
                 b.BackgroundImage = bmp;
-                b.ForeColor = global::global.objmain.Get_btnForecolor();
+                b.ForeColor = global.objmain.Get_btnForecolor();
             }
             // Close is given its red gradient after the loop. Doing it earlier would let the loop
             // replace it with the shared bitmap.
@@ -71,8 +71,8 @@ namespace FrontOffice.Report
         private void frmbillRegister_Load(object sender, EventArgs e)
         {
             // Both dates start at the application's business date, not the system clock.
-            dateTimePicker1.Value = global::global.AppDate;
-            dateTimePicker2.Value = global::global.AppDate;
+            dateTimePicker1.Value = global.AppDate;
+            dateTimePicker2.Value = global.AppDate;
             ColorButton();
         }
 
@@ -120,12 +120,12 @@ namespace FrontOffice.Report
                     String roomno = "";
                     // The range covers both end dates, with dates sent as yyyy/MM/dd text. Summary
                     // mode keeps cancelled bills so that they still show in the register.
-                    DataSet ds1 = global::global.GetDataset("select * from FO_Bill_Mst where dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
+                    DataSet ds1 = global.GetDataset("select * from FO_Bill_Mst where dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
                     foreach (DataRow dr1 in ds1.Tables[0].Rows)
                     {
                         // Only the guest line with sn=1 and flag 'F' is read. If several rows
                         // match, the last one sets the values.
-                        DataSet ds2 = global::global.GetDataset("select * from Fo_Checkin a,Fo_checkin_Detail b,POS_Guest c where a.gr_no=b.gr_no and a.Property_id=b.property_id and b.guestid=c.id and c.flag='F' and b.sn=1 and a.GR_No='" + dr1["Reg_no"].ToString().Replace("'", "''") + "'", "misc");
+                        DataSet ds2 = global.GetDataset("select * from Fo_Checkin a,Fo_checkin_Detail b,POS_Guest c where a.gr_no=b.gr_no and a.Property_id=b.property_id and b.guestid=c.id and c.flag='F' and b.sn=1 and a.GR_No='" + dr1["Reg_no"].ToString().Replace("'", "''") + "'", "misc");
                         foreach (DataRow dr2 in ds2.Tables[0].Rows)
                         {
                             dt2 = Convert.ToDateTime(dr2["Arrival_Date"]);
@@ -147,7 +147,7 @@ namespace FrontOffice.Report
                             // match, the last name and GSTIN win.
                             if (dr2["compid"].ToString() != "")
                             {
-                                DataSet geClear = global::global.GetDataset("select * from FO_Company_Master where id='" + dr2["compid"].ToString().Replace("'", "''") + "'", "tbl");
+                                DataSet geClear = global.GetDataset("select * from FO_Company_Master where id='" + dr2["compid"].ToString().Replace("'", "''") + "'", "tbl");
 
                                 foreach (DataRow dr3 in geClear.Tables[0].Rows)
                                 {
@@ -159,7 +159,7 @@ namespace FrontOffice.Report
                         }
                         // Receipts are summed per settlement mode, and cancelled receipts are left
                         // out. Each mode becomes its own register row.
-                        DataSet ds3 = global::global.GetDataset("select Sett_desc,sum(amount) as Amount from fo_rec_trn a,POS_settlement_mst b where a.Pay_mode=b.ID and a.gr_no='" + dr1["reg_no"].ToString().Replace("'", "''") + "' and Bill_No='" + dr1["Bill_No"].ToString().Replace("'", "''") + "' and a.Status<>'C' group by Sett_desc", "tbl");
+                        DataSet ds3 = global.GetDataset("select Sett_desc,sum(amount) as Amount from fo_rec_trn a,POS_settlement_mst b where a.Pay_mode=b.ID and a.gr_no='" + dr1["reg_no"].ToString().Replace("'", "''") + "' and Bill_No='" + dr1["Bill_No"].ToString().Replace("'", "''") + "' and a.Status<>'C' group by Sett_desc", "tbl");
                         if (ds3.Tables[0].Rows.Count > 0)
                         {
                             foreach (DataRow dr4 in ds3.Tables[0].Rows)
@@ -275,13 +275,13 @@ namespace FrontOffice.Report
                     // sets its data source again.
                     oDoc = fo_Bill_Register_receipt1;
                     oDoc.SetDataSource(dt1);
-                    DataSet ds4 = global::global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
+                    DataSet ds4 = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
                     // Subreport 0 takes the company name and address header from POS_COMP.
                     oDoc.Subreports[0].SetDataSource(ds4.Tables[0]);
                     // The formula text is wrapped in single quotes so Crystal reads it as a string
                     // literal.
                     oDoc.DataDefinition.FormulaFields["header"].Text = "'Bill Register" + " Report From " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " To " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + " '";
-                    global::global.objmain.showReportViewer(oDoc);
+                    global.objmain.showReportViewer(oDoc);
                 }
                 else
                 {
@@ -323,10 +323,10 @@ namespace FrontOffice.Report
                     String roomno = "";
                     String gr_no = "";
                     // Detail mode leaves out cancelled bills, unlike summary mode.
-                    DataSet ds1 = global::global.GetDataset("select * from FO_Bill_Mst where dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and status<>'C'", "tbl");
+                    DataSet ds1 = global.GetDataset("select * from FO_Bill_Mst where dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and status<>'C'", "tbl");
                     foreach (DataRow dr1 in ds1.Tables[0].Rows)
                     {
-                        DataSet ds2 = global::global.GetDataset("select * from Fo_Checkin a,Fo_checkin_Detail b,POS_Guest c where a.gr_no=b.gr_no and a.Property_id=b.property_id and b.guestid=c.id and c.flag='F' and b.sn=1 and a.GR_No='" + dr1["REG_no"].ToString().Replace("'", "''") + "'", "misc");
+                        DataSet ds2 = global.GetDataset("select * from Fo_Checkin a,Fo_checkin_Detail b,POS_Guest c where a.gr_no=b.gr_no and a.Property_id=b.property_id and b.guestid=c.id and c.flag='F' and b.sn=1 and a.GR_No='" + dr1["REG_no"].ToString().Replace("'", "''") + "'", "misc");
                         foreach (DataRow dr2 in ds2.Tables[0].Rows)
                         {
                             dt2 = Convert.ToDateTime(dr2["Arrival_Date"]);
@@ -347,7 +347,7 @@ namespace FrontOffice.Report
                             gstin = "";
                             if (dr2["compid"].ToString() != "")
                             {
-                                DataSet geClear = global::global.GetDataset("select * from fo_company_master where id='" + dr2["compid"].ToString().Replace("'", "''") + "'", "tbl");
+                                DataSet geClear = global.GetDataset("select * from fo_company_master where id='" + dr2["compid"].ToString().Replace("'", "''") + "'", "tbl");
                                 foreach (DataRow dr3 in geClear.Tables[0].Rows)
                                 {
                                     companyname = dr3["Name"].ToString();
@@ -358,7 +358,7 @@ namespace FrontOffice.Report
                         }
                         // Charges are matched by registration only, not by bill number. Disc turns
                         // a percentage into an amount, for example 2000 at 10 gives 200.
-                        DataSet ds3 = global::global.GetDataset("select DT,TRN_RefNo,Trn_Time,Amount,cgst,sgst,igst,cess,Room_No,Amount*Disc/100 as Disc,b.Name from fo_Bill_trn a,FO_Transaction_Head_mst b where a.Trn_Type=b.Code and a.reg_no='" + gr_no.Replace("'", "''") + "'  and a.Status<>'C' ", "tbl");
+                        DataSet ds3 = global.GetDataset("select DT,TRN_RefNo,Trn_Time,Amount,cgst,sgst,igst,cess,Room_No,Amount*Disc/100 as Disc,b.Name from fo_Bill_trn a,FO_Transaction_Head_mst b where a.Trn_Type=b.Code and a.reg_no='" + gr_no.Replace("'", "''") + "'  and a.Status<>'C' ", "tbl");
                         // A bill with no charges adds no rows in detail mode. Summary mode would
                         // show it as Pending.
                         if (ds3.Tables[0].Rows.Count > 0)
@@ -404,10 +404,10 @@ namespace FrontOffice.Report
                     // "hd", not "header".
                     oDoc = new FO_BILL_REGISTER_DETAIL();
                     oDoc.SetDataSource(dt1);
-                    DataSet ds4 = global::global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
+                    DataSet ds4 = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
                     oDoc.Subreports[0].SetDataSource(ds4.Tables[0]);
                     oDoc.DataDefinition.FormulaFields["hd"].Text = "'Bill Register(Detail)" + " Report From " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " To " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + " '";
-                    global::global.objmain.showReportViewer(oDoc);
+                    global.objmain.showReportViewer(oDoc);
                 }
             }
             catch (Exception ex)

@@ -1,0 +1,17 @@
+/*
+ * Police register report, opened from Reports > Police Register. Its screen and behaviour come
+ * with the issue that names it; until then it is an empty dialog.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace FrontOffice.Report
+{
+    public partial class frmPoliceRegister : Form
+    {
+        public frmPoliceRegister()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace Main
+{
+    // Opened from frmConfig's Front Office tab (issue [config] gives it its screen).
+    public partial class frmBillscs : Form
+    {
+    }
+}

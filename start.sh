@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Starts Front Office: creates the database on first run, starts the SQL Server stand-in if it
+# is not running, then runs the program under Mono (build first: dotnet build FrontOffice.sln -c Release).
+set -euo pipefail
+cd "$(dirname "$0")"
+root=$PWD
+bin=$root/001_FrontOffice/bin/Release/net48
+server=$root/stubs/SqlServer/bin/Release/net10.0/SqlServer.dll
+data=${FO_DATA:-$root/data}
+setting() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" "$bin/FrontOffice.exe.config"; }
+port=$(setting SqlPort)
+db=$(setting CompanyCode)
+mkdir -p "$data"
+if [ ! -f "$data/$db.db" ]; then
+  dotnet "$server" --data "$data" --database "$db" --script "$root/001_FrontOffice/Database/FrontOffice.sql"
+fi
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
+  nohup dotnet "$server" --port "$port" --data "$data" > "$data/sqlserver.log" 2>&1 &
+  for _ in $(seq 50); do grep -q listening "$data/sqlserver.log" && break; sleep 0.2; done
+fi
+export FO_SPOOL_DIR=${FO_SPOOL_DIR:-$data/spool}
+cd "$bin"
+MONO_IOMAP=all exec mono FrontOffice.exe "$@"
