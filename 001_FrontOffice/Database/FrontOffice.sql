@@ -511,7 +511,7 @@ GO
 /* Front-office food (FO_D_*) and laundry (FO_L_*)                                        */
 /* ===================================================================================== */
 
--- KOT header. STS O open, C cancelled; a billed order carries Bill_No.
+-- KOT header. STS O open, C cancelled, B billed (carries Bill_No).
 CREATE TABLE FO_D_Order_Trn (
     Property_ID int NOT NULL,
     dt datetime NOT NULL,
@@ -547,6 +547,24 @@ CREATE TABLE FO_D_Item_trn (
     Item_Tax4 float NULL,
     Item_Remark nvarchar(50) NULL,
     PRIMARY KEY (Property_ID, dt, Order_No, S_No)
+)
+GO
+
+-- KOT line history (frmKOTModify, frmKOTCancel): Flag M quantity modified, C line or KOT cancelled.
+CREATE TABLE FO_D_Item_Trn_His (
+    Property_ID int NOT NULL,
+    dt datetime NOT NULL,
+    Order_No nvarchar(20) NOT NULL,
+    S_No int NOT NULL,
+    ItemID int NULL,
+    Item_Name nvarchar(100) NULL,
+    Old_Qty float NULL,
+    New_Qty float NULL,
+    Item_Rate float NULL,
+    Flag nvarchar(1) NULL,
+    Reason nvarchar(50) NULL,
+    UID nvarchar(20) NULL,
+    Time datetime NULL
 )
 GO
 

@@ -631,7 +631,9 @@ namespace FrontOffice
 
                 double finalamt = 0;
                 finalamt = amount + loopamount - discamt;
-
+            }
+            // The tax rows are written once, from the totals of all the bill's transactions.
+            {
                 double test = 0;
                 for (i = 0; i <= taxcodecnt - 1; i++)
                 {

@@ -442,7 +442,7 @@ namespace FrontOffice
 
         private void btnroomhelp_Click(object sender, EventArgs e)
         {
-            cboroomno.Text = global.objmain.Help_OneColum("FO_Room_MST", "Room_No", "Room Number", "Room Help", 100, 500, "");
+            cboroomno.Text = global.objmain.Help_OneColum("FO_Room_MST", "RoomNo", "Room Number", "Room Help", 100, 500, "");
             if (cboroomno.Text.Trim() != "")
             {
                 fillroomdetails();

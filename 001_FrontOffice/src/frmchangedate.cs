@@ -741,7 +741,7 @@ namespace FrontOffice
                     // A blank date, room, registration or guest cell reuses the value from the
                     // previous printed row.
                     if (grd.Rows[i].Cells[0].FormattedValue.ToString() != "")
-                        daterun = Convert.ToDateTime(grd.Rows[i].Cells[0].FormattedValue);
+                        daterun = DateTime.ParseExact(grd.Rows[i].Cells[0].FormattedValue.ToString(), "dd/MM/yyyy", null);
 
                     if (grd.Rows[i].Cells[1].FormattedValue.ToString() != "")
                         roomno = grd.Rows[i].Cells[1].FormattedValue.ToString();

@@ -903,6 +903,7 @@ namespace FrontOffice
         private void toolroomchart_Click(object sender, EventArgs e)
         {
             frmRoomChart rc = new frmRoomChart();
+            rc.frmmain = this;
             rc.ShowDialog();
         }
 

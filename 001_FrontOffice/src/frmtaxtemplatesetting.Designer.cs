@@ -28,24 +28,190 @@ namespace FrontOffice
         /// </summary>
         private void InitializeComponent()
         {
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.cmdok = new System.Windows.Forms.Button();
+            this.cmdNew = new System.Windows.Forms.Button();
+            this.cmdClose = new System.Windows.Forms.Button();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtFrom = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtTo = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cboTax = new System.Windows.Forms.ComboBox();
+            this.grd = new System.Windows.Forms.DataGridView();
+            this.panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grd)).BeginInit();
             this.SuspendLayout();
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.Transparent;
+            this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel2.Controls.Add(this.cmdok);
+            this.panel2.Controls.Add(this.cmdNew);
+            this.panel2.Controls.Add(this.cmdClose);
+            this.panel2.Location = new System.Drawing.Point(122, 138);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(316, 51);
+            this.panel2.TabIndex = 30;
+            // 
+            // cmdok
+            // 
+            this.cmdok.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.cmdok.Location = new System.Drawing.Point(3, 2);
+            this.cmdok.Name = "cmdok";
+            this.cmdok.Size = new System.Drawing.Size(102, 44);
+            this.cmdok.TabIndex = 20;
+            this.cmdok.Text = "Save";
+            this.cmdok.UseVisualStyleBackColor = true;
+            this.cmdok.Click += new System.EventHandler(this.cmdok_Click);
+            // 
+            // cmdNew
+            // 
+            this.cmdNew.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.cmdNew.Location = new System.Drawing.Point(106, 2);
+            this.cmdNew.Name = "cmdNew";
+            this.cmdNew.Size = new System.Drawing.Size(102, 44);
+            this.cmdNew.TabIndex = 21;
+            this.cmdNew.Text = "Clear";
+            this.cmdNew.UseVisualStyleBackColor = true;
+            this.cmdNew.Click += new System.EventHandler(this.cmdNew_Click);
+            // 
+            // cmdClose
+            // 
+            this.cmdClose.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.cmdClose.Location = new System.Drawing.Point(209, 2);
+            this.cmdClose.Name = "cmdClose";
+            this.cmdClose.Size = new System.Drawing.Size(102, 44);
+            this.cmdClose.TabIndex = 22;
+            this.cmdClose.Text = "Close";
+            this.cmdClose.UseVisualStyleBackColor = true;
+            this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.ForeColor = System.Drawing.Color.Brown;
+            this.label1.Location = new System.Drawing.Point(40, 43);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(100, 16);
+            this.label1.TabIndex = 40;
+            this.label1.Text = "From Amount";
+            // 
+            // txtFrom
+            // 
+            this.txtFrom.BackColor = System.Drawing.Color.FromArgb(253, 255, 227);
+            this.txtFrom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtFrom.ForeColor = System.Drawing.Color.Black;
+            this.txtFrom.Location = new System.Drawing.Point(180, 40);
+            this.txtFrom.Name = "txtFrom";
+            this.txtFrom.Size = new System.Drawing.Size(120, 22);
+            this.txtFrom.TabIndex = 0;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.BackColor = System.Drawing.Color.Transparent;
+            this.label2.ForeColor = System.Drawing.Color.Brown;
+            this.label2.Location = new System.Drawing.Point(40, 73);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(100, 16);
+            this.label2.TabIndex = 41;
+            this.label2.Text = "To Amount";
+            // 
+            // txtTo
+            // 
+            this.txtTo.BackColor = System.Drawing.Color.FromArgb(253, 255, 227);
+            this.txtTo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtTo.ForeColor = System.Drawing.Color.Black;
+            this.txtTo.Location = new System.Drawing.Point(180, 70);
+            this.txtTo.Name = "txtTo";
+            this.txtTo.Size = new System.Drawing.Size(120, 22);
+            this.txtTo.TabIndex = 1;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.ForeColor = System.Drawing.Color.Brown;
+            this.label3.Location = new System.Drawing.Point(40, 103);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(100, 16);
+            this.label3.TabIndex = 42;
+            this.label3.Text = "Tax Template";
+            // 
+            // cboTax
+            // 
+            this.cboTax.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTax.ForeColor = System.Drawing.Color.Black;
+            this.cboTax.FormattingEnabled = true;
+            this.cboTax.Location = new System.Drawing.Point(180, 100);
+            this.cboTax.Name = "cboTax";
+            this.cboTax.Size = new System.Drawing.Size(250, 24);
+            this.cboTax.TabIndex = 2;
+            // 
+            // grd
+            // 
+            this.grd.AllowUserToAddRows = false;
+            this.grd.AllowUserToDeleteRows = false;
+            this.grd.BackgroundColor = System.Drawing.Color.FromArgb(254, 255, 225);
+            this.grd.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grd.Location = new System.Drawing.Point(5, 194);
+            this.grd.Name = "grd";
+            this.grd.ReadOnly = true;
+            this.grd.RowTemplate.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
+            this.grd.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Verdana", 9.75F);
+            this.grd.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
+            this.grd.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(192, 255, 255);
+            this.grd.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+            this.grd.Size = new System.Drawing.Size(550, 200);
+            this.grd.TabIndex = 31;
+            this.grd.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grd_CellDoubleClick);
+            this.grd.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grd_RowHeaderMouseClick);
             // 
             // frmtaxtemplatesetting
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 400);
-            this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
+            this.ClientSize = new System.Drawing.Size(560, 400);
+            this.Controls.Add(this.grd);
+            this.Controls.Add(this.cboTax);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txtTo);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txtFrom);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.panel2);
+            this.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.ForeColor = System.Drawing.Color.Black;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.KeyPreview = true;
             this.Name = "frmtaxtemplatesetting";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Tax Template Setting";
+            this.Load += new System.EventHandler(this.frmtaxtemplatesetting_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmtaxtemplatesetting_Paint);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmtaxtemplatesetting_KeyDown);
+            this.panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grd)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
         #endregion
+
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Button cmdok;
+        private System.Windows.Forms.Button cmdNew;
+        private System.Windows.Forms.Button cmdClose;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txtFrom;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txtTo;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox cboTax;
+        private System.Windows.Forms.DataGridView grd;
     }
 }

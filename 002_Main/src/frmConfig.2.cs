@@ -165,7 +165,7 @@ namespace Main
                         chkReportDateLock.Checked = Convert.ToBoolean(dbr["Report_Date"]);
 
                     cbodefStore.SelectedValue = dbr["Def_Store"].ToString();
-                    cbodefStore.Text = cbodefStore.GetItemText(cbodefStore.SelectedItem);
+                    cbodefStore.Text = cbodefStore.SelectedItem == null ? "" : cbodefStore.GetItemText(cbodefStore.SelectedItem);
 
                     if (dbr["Loyality_Active"].ToString() != "")
                         chkactivateloyality.Checked = Convert.ToBoolean(dbr["Loyality_Active"]);

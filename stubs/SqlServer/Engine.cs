@@ -465,8 +465,11 @@ public sealed class Session : IDisposable
     {
         var tr = new Tr(this, f);
         var x = tr.Expr(e, new Scope());
-        if (k != AssignmentKind.Equals) x = tr.Combine(new E(Tr.ParamName(v.Name), v.T) { }, x, k);
-        if (k != AssignmentKind.Equals) tr.Params[Tr.ParamName(v.Name)] = v.Name;
+        if (k != AssignmentKind.Equals)
+        {
+            tr.Params[Tr.ParamName(v.Name)] = v.Name;
+            x = tr.Combine(new E(Tr.ParamName(v.Name), v.T), x, k); // SET @v += x
+        }
         v.V = Conv.To(Query("SELECT " + x.Sql, tr, f)[0][0], x.T, v.T, true);
     }
 
@@ -490,31 +493,50 @@ public sealed class Session : IDisposable
         var rows = Query(q.Sql, tr, f);
         if (tr.Assigns.Count > 0)
         {
-            // SELECT @v = ...: each row assigns in turn, so the last row's values remain
-            if (rows.Count > 0)
+            bool selfRef = tr.Assigns.Any(a => a.Kind != AssignmentKind.Equals || tr.Params.Values.Any(v => Tr.Eq(v, a.Var))) && s.QueryExpression is QuerySpecification { FromClause: not null };
+            if (!selfRef)
             {
-                var last = rows[^1];
-                for (int i = 0; i < tr.Assigns.Count; i++)
-                {
-                    var v = f.Find(tr.Assigns[i].Var);
-                    var val = last[i]; var vt = q.Cols[i].T;
-                    if (tr.Assigns[i].Kind != AssignmentKind.Equals)
-                    {
-                        var t2 = new Tr(this, f);
-                        t2.Params["@a"] = v.Name; t2.Params["@b"] = "__val";
-                        var tmp = new Var { Name = "__val", T = vt, V = val }; f.Vars["__val"] = tmp;
-                        var x = t2.Combine(new E("@a", v.T), new E("@b", vt), tr.Assigns[i].Kind);
-                        val = Query("SELECT " + x.Sql, t2, f)[0][0]; vt = x.T; f.Vars.Remove("__val");
-                    }
-                    v.V = Conv.To(val, vt, v.T, true);
-                }
+                // SELECT @v = ...: each row assigns in turn, so the last row's values remain
+                if (rows.Count > 0) AssignRow(tr, q, rows[^1], f);
+                RowCount = rows.Count;
+                return;
             }
-            RowCount = rows.Count;
+            // the expressions read the variables they assign: evaluate them row by row, in the query's order
+            var kt = new Tr(this, f) { RowMode = 1 };
+            var keys = Query(kt.TopQuery(s).Sql, kt, f);
+            foreach (var key in keys)
+            {
+                for (int i = 0; i < key.Length; i++) f.Vars["__k" + i] = new Var { Name = "__k" + i, T = TT.BigInt, V = key[i] };
+                var et = new Tr(this, f) { RowMode = 2 };
+                var eq = et.TopQuery(s);
+                var r = Query(eq.Sql, et, f);
+                if (r.Count > 0) AssignRow(et, eq, r[0], f);
+            }
+            for (int i = 0; i < kt.KeyCount; i++) f.Vars.Remove("__k" + i);
+            RowCount = keys.Count;
             return;
         }
         Out.Result(q.Cols, rows);
         RowCount = rows.Count;
         Out.Done(f.Depth > 0, CmdSelect, rows.Count, !NoCount);
+    }
+
+    void AssignRow(Tr tr, Q q, object[] row, Frame f)
+    {
+        for (int i = 0; i < tr.Assigns.Count; i++)
+        {
+            var v = f.Find(tr.Assigns[i].Var);
+            var val = row[i]; var vt = q.Cols[i].T;
+            if (tr.Assigns[i].Kind != AssignmentKind.Equals)
+            {
+                var t2 = new Tr(this, f);
+                t2.Params["@a"] = v.Name; t2.Params["@b"] = "__val";
+                f.Vars["__val"] = new Var { Name = "__val", T = vt, V = val };
+                var x = t2.Combine(new E("@a", v.T), new E("@b", vt), tr.Assigns[i].Kind);
+                val = Query("SELECT " + x.Sql, t2, f)[0][0]; vt = x.T; f.Vars.Remove("__val");
+            }
+            v.V = Conv.To(val, vt, v.T, true);
+        }
     }
 
     void ExecInsert(InsertStatement st, Frame f)
@@ -570,7 +592,7 @@ public sealed class Session : IDisposable
         string msg = first is long id && !ft.IsStr ? $"Error {id}" : Conv.ToStr(first, ft) ?? "";
         int sev = (int)Conv.ToLong(Eval(re.SecondParameter, f, out _) ?? 16L);
         int state = (int)Conv.ToLong(Eval(re.ThirdParameter, f, out _) ?? 1L);
-        var args = re.OptionalParameters.Select(p => Eval(p, f, out var t) is var v ? Conv.ToStr(v, t) ?? "(null)" : "").ToList();
+        var args = re.OptionalParameters.Select(p => Conv.ToStr(Eval(p, f, out var t), t) ?? "(null)").ToList();
         int ai = 0;
         msg = Regex.Replace(msg, @"%%|%[-+ 0#]*(\d+|\*)?(\.\d+)?[hl]?[sdiuxXoc]", m => m.Value == "%%" ? "%" : ai < args.Count ? args[ai++] : "(null)");
         if (sev <= 10) { Out.Message(msg, 50000, (byte)sev); return; }

@@ -50,10 +50,14 @@ public static class Program
         Console.Out.Flush();
         while (true)
         {
-            var s = listener.AcceptSocket();
-            s.NoDelay = true;
-            var conn = new TdsConnection(s, data);
-            new Thread(conn.Run) { IsBackground = true }.Start();
+            try
+            {
+                var s = listener.AcceptSocket();
+                s.NoDelay = true;
+                var conn = new TdsConnection(s, data);
+                new Thread(conn.Run) { IsBackground = true }.Start();
+            }
+            catch (SocketException e) { Console.Error.WriteLine("accept: " + e.Message); }
         }
     }
 

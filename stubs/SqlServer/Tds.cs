@@ -182,7 +182,7 @@ public sealed class TdsConnection : ISink
             case K.Float: wc.Type = 0x6D; wc.Len = 8; break;
             case K.Real: wc.Type = 0x6D; wc.Len = 4; break;
             case K.Decimal: case K.Money: wc.Type = 0x6A; wc.Len = 17; wc.S = (byte)Math.Min(t.S, 28); wc.P = (byte)Math.Clamp(Math.Max(t.P, wc.S), 1, 38); break;
-            case K.Str: wc.Type = 0xE7; wc.Len = wc.Vals.Any(v => v is string s && s.Length > 4000) || t.Len < 0 && wc.Vals.Any(v => v is string s && s.Length > 4000) ? 0xFFFF : 8000; break;
+            case K.Str: wc.Type = 0xE7; wc.Len = wc.Vals.Any(v => v is string s && s.Length > 4000) ? 0xFFFF : 8000; break; // (max) only when needed
             case K.Bin: wc.Type = 0xA5; wc.Len = t.Len < 0 || t.Len > 8000 || wc.Vals.Any(v => v is byte[] b && b.Length > 8000) ? 0xFFFF : 8000; break;
             case K.DateTime: case K.Date: wc.Type = 0x6F; wc.Len = 8; break;
             case K.Time: wc.Type = 0x29; wc.S = 7; break;

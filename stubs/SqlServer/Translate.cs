@@ -26,6 +26,8 @@ public sealed class Tr
     /// <summary>SELECT @v = ... : the variables assigned, in select-list order.</summary>
     public readonly List<(string Var, AssignmentKind Kind)> Assigns = new();
     readonly Dictionary<string, Tab> ctes = new(StringComparer.OrdinalIgnoreCase);
+    /// <summary>Row-by-row SELECT @v = @v + ...: 1 = select the sources' rowids in order, 2 = evaluate at bound rowids.</summary>
+    public int RowMode; public int KeyCount;
 
     public Tr(Session s, Frame f) { S = s; F = f; }
 
@@ -243,9 +245,8 @@ public sealed class Tr
     }
     E TryConvert(DataTypeReference dt, E x, E? style)
     {
-        var c = Convert(dt, x, style);
-        // SQLite has no TRY: the stand-in converts and yields NULL only where the value is NULL
-        return c;
+        var to = TT.From(dt, true);
+        return new E($"tsql_tryconvert({x.Sql}, '{to}', {(style.HasValue ? style.Value.Sql : "NULL")}, '{x.T}')", to);
     }
 
     static string PartOf(ScalarExpression e) => e switch
@@ -275,7 +276,8 @@ public sealed class Tr
                 {
                     var t = name == "COUNT" ? TT.Int : TT.BigInt;
                     if (ps.Count == 1 && ps[0] is ColumnReferenceExpression { ColumnType: ColumnType.Wildcard }) return new E("count(*)", t);
-                    N(1); return new E($"count({distinct}{P(0).Sql})", t);
+                    N(1); var x0 = P(0);
+                    return new E($"count({distinct}{x0.Sql}{(x0.T.IsStr && distinct != "" ? " COLLATE CI" : "")})", t);
                 }
             case "SUM":
                 {
@@ -413,8 +415,7 @@ public sealed class Tr
                     if (ip.Subquery != null)
                     {
                         var q = Query(ip.Subquery.QueryExpression, sc);
-                        var lx = q.Cols.Count > 0 && x.T.IsDate && q.Cols[0].T.IsStr ? x : x;
-                        return $"({lx.Sql}{(x.T.IsStr ? " COLLATE CI" : "")} {not}IN ({q.Sql}))";
+                        return $"({x.Sql}{(x.T.IsStr ? " COLLATE CI" : "")} {not}IN ({q.Sql}))";
                     }
                     var vals = ip.Values.Select(v => Expr(v, sc)).ToList();
                     bool simple = vals.All(v => { var (a, bb) = Coerce(x, v); return a.Sql == x.Sql && bb.Sql == v.Sql; });
@@ -538,7 +539,8 @@ public sealed class Tr
             int i = cols.Count;
             if (target != null && i < target.Count) x = Store(x, target[i]);
             var alias = "c" + i;
-            parts.Add(x.Sql + " AS " + Qi(alias));
+            // every string result carries the database collation (DISTINCT, UNION, outer queries compare case-insensitively)
+            parts.Add((x.T.IsStr && !x.Sql.EndsWith(" COLLATE CI") ? "(" + x.Sql + ") COLLATE CI" : x.Sql) + " AS " + Qi(alias));
             cols.Add(new OutCol { Name = name, T = x.T, Sql = alias });
         }
         foreach (var el in qs.SelectElements)
@@ -573,6 +575,25 @@ public sealed class Tr
         }
         if (Assigns.Count > 0 && Assigns.Count != cols.Count)
             throw new SqlError(141, "A SELECT statement that assigns a value to a variable must not be combined with data-retrieval operations.");
+        if (RowMode != 0 && top)
+        {
+            if (sc.Src.Any(x => x.Tab.Kind != "table") || qs.GroupByClause != null || qs.UniqueRowFilter == UniqueRowFilter.Distinct)
+                throw new SqlError(50000, "SQL Server stand-in: SELECT @v = @v + ... is supported over plain tables only.");
+            KeyCount = sc.Src.Count;
+            var keys = new List<string>();
+            for (int i = 0; i < sc.Src.Count; i++)
+            {
+                if (RowMode == 1) keys.Add(sc.Src[i].Ref + ".rowid");
+                else { keys.Add($"{sc.Src[i].Ref}.rowid IS @k_{i}"); Params["@k_" + i] = "__k" + i; }
+            }
+            var w = qs.WhereClause != null ? Bool(qs.WhereClause.SearchCondition, sc) : "1";
+            if (RowMode == 1)
+            {
+                string t1 = qs.TopRowFilter == null ? null : Expr(qs.TopRowFilter.Expression, sc).Sql;
+                return new Q { Sql = $"SELECT {string.Join(", ", keys)}{from} WHERE {w}{OrderBy(qs.OrderByClause, sc, cols)}{Offset(qs.OffsetClause, sc, t1)}", Cols = cols };
+            }
+            return new Q { Sql = $"SELECT {string.Join(", ", parts)}{from} WHERE {w} AND {string.Join(" AND ", keys)}", Cols = cols };
+        }
         var sb = new StringBuilder("SELECT ");
         if (qs.UniqueRowFilter == UniqueRowFilter.Distinct) sb.Append("DISTINCT ");
         sb.Append(string.Join(", ", parts)).Append(from);
@@ -592,8 +613,9 @@ public sealed class Tr
         string topN = null;
         if (qs.TopRowFilter != null)
         {
-            if (qs.TopRowFilter.Percent) throw Unsupported(qs.TopRowFilter);
-            topN = Expr(qs.TopRowFilter.Expression, sc).Sql;
+            var te = qs.TopRowFilter.Expression is ParenthesisExpression pe ? pe.Expression : qs.TopRowFilter.Expression;
+            if (qs.TopRowFilter.Percent && !(te is IntegerLiteral { Value: "100" })) throw Unsupported(qs.TopRowFilter);
+            if (!qs.TopRowFilter.Percent) topN = Expr(qs.TopRowFilter.Expression, sc).Sql;
         }
         var tail = OrderBy(qs.OrderByClause, sc, cols) + Offset(qs.OffsetClause, sc, topN);
         sb.Append(tail);

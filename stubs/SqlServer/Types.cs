@@ -269,6 +269,7 @@ public static class Conv
                 return s;
             case long l: return l.ToString(Inv);
             case double d:
+                if (from != null && from.K == K.Money && style == 0) return Math.Round((decimal)d, 2, MidpointRounding.AwayFromZero).ToString("F2", Inv);
                 if (from != null && (from.K is K.Decimal or K.Money)) return Math.Round((decimal)d, Math.Min(from.S, 28), MidpointRounding.AwayFromZero).ToString("F" + from.S, Inv);
                 if (from != null && from.IsInt) return ((long)d).ToString(Inv);
                 return FloatStr(d);
@@ -445,6 +446,11 @@ public static class Conv
         c.CreateFunction<object, string, string, object>("tsql_cvt", (v, to, from) => Guard(() => To(v, TT.Parse(from), TT.Parse(to))), true);
         c.CreateFunction<object, string, object, string, object>("tsql_convert", (v, to, style, from) =>
             Guard(() => To(v, TT.Parse(from), TT.Parse(to), true, style == null ? 0 : (int)ToLong(style))), true);
+        c.CreateFunction<object, string, object, string, object>("tsql_tryconvert", (v, to, style, from) =>
+        {
+            try { return To(v, TT.Parse(from), TT.Parse(to), true, style == null ? 0 : (int)ToLong(style)); }
+            catch (SqlError) { return null; }
+        }, true);
         c.CreateFunction<object, object, object, object>("tsql_like", (v, p, e) => Guard<object>(() =>
             v == null || p == null ? null : Like(ToStr(v, null), ToStr(p, null), e as string) ? 1L : 0L), true);
         c.CreateFunction("tsql_getdate", () => Canon(System.DateTime.Now), false);
@@ -526,7 +532,6 @@ public static class Conv
             if (v is long l) return l.ToString(f, CultureInfo.GetCultureInfo("en-US"));
             return ToDouble(v).ToString(f, CultureInfo.GetCultureInfo("en-US"));
         }), true);
-        c.CreateFunction<string, long, object>("tsql_raise", (m, n) => throw new SqliteException(new SqlError((int)n, m).Encode(), 1), true);
     }
     static T Guard<T>(Func<T> f)
     {

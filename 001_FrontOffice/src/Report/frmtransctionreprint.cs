@@ -29,7 +29,7 @@ namespace FrontOffice.Report
 		}
 		private void fillcheckindetail()
 		{
-			DataSet ds = global.GetDataset("select a.Arrival_Date,a.Arrival_Time,a.GR_NO,b.Room_No,c.GuestName,b.guestid from FO_Checkin a,FO_Checkin_Detail b,POS_Guest c where b.guestID=c.GuestID and c.flag='F' and a.GR_No=b.GR_No and a.DT=b.DT and  a.Status='I' and b.Room_No='" + cboRoomNo.Text.Replace("'", "''") + "'", "tbl");
+			DataSet ds = global.GetDataset("select a.Arrival_Date,a.Arrival_Time,a.GR_NO,b.Room_No,c.GuestName,b.guestid from FO_Checkin a,FO_Checkin_Detail b,POS_Guest c where b.guestID=c.ID and c.flag='F' and a.GR_No=b.GR_No and a.DT=b.DT and  a.Status='I' and b.Room_No='" + cboRoomNo.Text.Replace("'", "''") + "'", "tbl");
 			if (ds.Tables[0].Rows.Count > 0)
 			{
 				// When several guests share the room, the last row's name is the one shown.
@@ -150,8 +150,8 @@ namespace FrontOffice.Report
 					foreach (DataRow dr1 in ds1.Tables[0].Rows)
 					{
 						DataRow drnew = dtitem.NewRow();
-						drnew["ITEM_CODE"] = dr1["Item_Code"].ToString();
-						drnew["ITEM_DESC"] = dr1["Item_Name"].ToString();
+						drnew["ITEMID"] = dr1["Item_Code"].ToString();
+						drnew["Extra1"] = dr1["Item_Name"].ToString();
 						drnew["ITEM_QTY"] = dr1["ITEM_QTY"].ToString();
 						drnew["ITEM_RATE"] = dr1["ITEM_RATE"].ToString();
 						// Discount is summed per item as rate × qty × disc / 100; rate 500, qty 2,
@@ -160,7 +160,7 @@ namespace FrontOffice.Report
 						dtitem.Rows.Add(drnew);
 					}
 					// Tax amounts are summed per tax name and shown with two decimals.
-					var ds2 = global.GetDataset("select b.taxname,sum(taxamt) as tax from FO_trn_tax a,POS_taxcode b where a.taxcode=b.taxcode and trn_refno='" + refNo + "' group by taxname", "tbl");
+					var ds2 = global.GetDataset("select b.taxname,sum(taxamt) as tax from FO_trn_tax a,POS_taxcode b where a.taxcode=b.ID and trn_refno='" + refNo + "' group by taxname", "tbl");
 					foreach (DataRow dr2 in ds2.Tables[0].Rows)
 					{
 						DataRow dr3 = dttax.NewRow();
