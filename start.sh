@@ -15,7 +15,8 @@ if [ ! -f "$data/$db.db" ]; then
   dotnet "$server" --data "$data" --database "$db" --script "$root/001_FrontOffice/Database/FrontOffice.sql"
 fi
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
-  nohup dotnet "$server" --port "$port" --data "$data" > "$data/sqlserver.log" 2>&1 &
+  # Run from the server path, SQL Server's default backup folder here: the day-end backup lands in its Backup/.
+  (cd "$bin" && sp=$(setting ServerPath) && mkdir -p "${sp:-.}" && cd "${sp:-.}" && nohup dotnet "$server" --port "$port" --data "$data" > "$data/sqlserver.log" 2>&1 &)
   for _ in $(seq 50); do grep -q listening "$data/sqlserver.log" && break; sleep 0.2; done
 fi
 export FO_SPOOL_DIR=${FO_SPOOL_DIR:-$data/spool}

@@ -1938,10 +1938,10 @@ END
 GO
 
 -- Database backup after the day end (frmchangedate). @ss is the database name (the company code).
--- The file is Backup/Backup<yyyy-MM-dd>.bak, the name the form later zips from its own folder
--- (StartupPath/Backup). The path is relative, so the server resolves it against its working folder
--- (a real SQL Server: its default backup folder); the server must run from the program's folder,
--- on the same machine, for the two to meet.
+-- The file is Backup/Backup<yyyy-MM-dd>.bak. The path is relative, so the server resolves it against
+-- its default backup folder (the stand-in: its working folder), which must be the program's server
+-- path: the form creates <server path>/Backup just before. The form's cloud upload zips it from
+-- StartupPath/Backup, the same folder when the server path is the program folder.
 CREATE PROCEDURE SQLDBBACKUP
     @ss nvarchar(128)
 AS

@@ -217,9 +217,18 @@ namespace FrontOffice
                 return true;
             }
         }
+        // The item name as the KOT line holds it.
         string finditemdesc(int itemid, string orderno, string sn, string posid)
         {
             string flage = "";
+            SqlDataAdapter ditem = new SqlDataAdapter("select Item_Name from FO_D_Item_trn where Order_No=@orderno and S_No=@sn and ItemID=@itemid", global.conn);
+            ditem.SelectCommand.Parameters.AddWithValue("@orderno", orderno);
+            ditem.SelectCommand.Parameters.AddWithValue("@sn", sn);
+            ditem.SelectCommand.Parameters.AddWithValue("@itemid", itemid);
+            DataSet dsitem = new DataSet();
+            ditem.Fill(dsitem);
+            foreach (DataRow dr in dsitem.Tables[0].Rows)
+                flage = dr["Item_Name"].ToString();
             return flage;
         }
         /// <summary>

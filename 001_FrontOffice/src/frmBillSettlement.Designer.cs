@@ -70,6 +70,7 @@ namespace FrontOffice
             this.label1.Size = new System.Drawing.Size(110, 20);
             this.label1.TabIndex = 0;
             this.label1.Text = "Bill No";
+            this.label1.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboBillNo
             // 
@@ -86,6 +87,7 @@ namespace FrontOffice
             this.label2.Size = new System.Drawing.Size(90, 20);
             this.label2.TabIndex = 2;
             this.label2.Text = "Bill Date";
+            this.label2.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtBillDate
             // 
@@ -102,6 +104,7 @@ namespace FrontOffice
             this.label3.Size = new System.Drawing.Size(110, 20);
             this.label3.TabIndex = 4;
             this.label3.Text = "Reg. No";
+            this.label3.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRegNo
             // 
@@ -118,6 +121,7 @@ namespace FrontOffice
             this.label4.Size = new System.Drawing.Size(90, 20);
             this.label4.TabIndex = 6;
             this.label4.Text = "Guest Name";
+            this.label4.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtGuestName
             // 
@@ -134,6 +138,7 @@ namespace FrontOffice
             this.label5.Size = new System.Drawing.Size(110, 20);
             this.label5.TabIndex = 8;
             this.label5.Text = "Bill Amount";
+            this.label5.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtBillAmount
             // 
@@ -151,6 +156,7 @@ namespace FrontOffice
             this.label6.Size = new System.Drawing.Size(90, 20);
             this.label6.TabIndex = 10;
             this.label6.Text = "Received";
+            this.label6.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtReceived
             // 
@@ -168,6 +174,7 @@ namespace FrontOffice
             this.label7.Size = new System.Drawing.Size(110, 20);
             this.label7.TabIndex = 12;
             this.label7.Text = "Balance";
+            this.label7.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtBalance
             // 
@@ -185,6 +192,7 @@ namespace FrontOffice
             this.label8.Size = new System.Drawing.Size(90, 20);
             this.label8.TabIndex = 14;
             this.label8.Text = "Date";
+            this.label8.BackColor = System.Drawing.Color.Transparent;
             // 
             // dtpsett
             // 
@@ -202,6 +210,7 @@ namespace FrontOffice
             this.label9.Size = new System.Drawing.Size(110, 20);
             this.label9.TabIndex = 16;
             this.label9.Text = "Payment Mode";
+            this.label9.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboPayMode
             // 
@@ -219,6 +228,7 @@ namespace FrontOffice
             this.label10.Size = new System.Drawing.Size(90, 20);
             this.label10.TabIndex = 18;
             this.label10.Text = "Amount";
+            this.label10.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtAmount
             // 
@@ -235,6 +245,7 @@ namespace FrontOffice
             this.label11.Size = new System.Drawing.Size(110, 20);
             this.label11.TabIndex = 20;
             this.label11.Text = "Remark";
+            this.label11.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRemark
             // 

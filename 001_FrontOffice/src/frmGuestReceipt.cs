@@ -441,8 +441,10 @@ namespace FrontOffice
                 txtPaymentRemark.Text = dr["Remark"].ToString();
                 // Selects the payment mode by its settlement ID, then copies the displayed text of
                 // the selected item into the combo.
-                cbopaymentMode.SelectedValue = dr["SETTID"].ToString();
-                cbopaymentMode.Text = cbopaymentMode.GetItemText(cbopaymentMode.SelectedItem);                
+                cbopaymentMode.SelectedValue = dr["SETTID"];
+                // Mono matches SelectedValue only with the ID's own type (int) and its GetItemText(null) throws;
+                // .NET converts the value and gives "" for no item.
+                cbopaymentMode.Text = cbopaymentMode.SelectedItem == null ? "" : cbopaymentMode.GetItemText(cbopaymentMode.SelectedItem);                
             }
         }
 

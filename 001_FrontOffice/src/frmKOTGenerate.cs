@@ -722,8 +722,7 @@ namespace FrontOffice
                  foreach (DataRow dr in ds1.Tables[0].Rows)
                  {
                      popupgridview();
-                     cboSteward.SelectedValue = dr["stw"].ToString();
-                     cboSteward.Text = cboSteward.GetItemText(cboSteward.SelectedItem);
+                     cboSteward.Text = dr["stw"].ToString();
                      txtPax.Text = dr["Pax"].ToString();
                  }
             }

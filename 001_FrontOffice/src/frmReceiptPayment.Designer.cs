@@ -140,6 +140,7 @@ namespace FrontOffice
             this.label1.Size = new System.Drawing.Size(110, 20);
             this.label1.TabIndex = 0;
             this.label1.Text = "Received From";
+            this.label1.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboRecFrom
             // 
@@ -158,6 +159,7 @@ namespace FrontOffice
             this.label2.Size = new System.Drawing.Size(110, 20);
             this.label2.TabIndex = 2;
             this.label2.Text = "Room No";
+            this.label2.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboRoomNoRec
             // 
@@ -174,6 +176,7 @@ namespace FrontOffice
             this.label3.Size = new System.Drawing.Size(80, 20);
             this.label3.TabIndex = 4;
             this.label3.Text = "Ref No";
+            this.label3.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRecRefNo
             // 
@@ -190,6 +193,7 @@ namespace FrontOffice
             this.label4.Size = new System.Drawing.Size(80, 20);
             this.label4.TabIndex = 6;
             this.label4.Text = "Reg. No";
+            this.label4.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRecRegNo
             // 
@@ -206,6 +210,7 @@ namespace FrontOffice
             this.label5.Size = new System.Drawing.Size(110, 20);
             this.label5.TabIndex = 8;
             this.label5.Text = "Guest Name";
+            this.label5.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRecGuestName
             // 
@@ -222,6 +227,7 @@ namespace FrontOffice
             this.label6.Size = new System.Drawing.Size(110, 20);
             this.label6.TabIndex = 10;
             this.label6.Text = "Date";
+            this.label6.BackColor = System.Drawing.Color.Transparent;
             // 
             // dtpRec
             // 
@@ -239,6 +245,7 @@ namespace FrontOffice
             this.label7.Size = new System.Drawing.Size(100, 20);
             this.label7.TabIndex = 12;
             this.label7.Text = "Payment Mode";
+            this.label7.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboRecPayMode
             // 
@@ -256,6 +263,7 @@ namespace FrontOffice
             this.label8.Size = new System.Drawing.Size(110, 20);
             this.label8.TabIndex = 14;
             this.label8.Text = "Amount";
+            this.label8.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRecAmount
             // 
@@ -272,6 +280,7 @@ namespace FrontOffice
             this.label9.Size = new System.Drawing.Size(100, 20);
             this.label9.TabIndex = 16;
             this.label9.Text = "Remark";
+            this.label9.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRecRemark
             // 
@@ -324,6 +333,7 @@ namespace FrontOffice
             this.label10.Size = new System.Drawing.Size(110, 20);
             this.label10.TabIndex = 0;
             this.label10.Text = "Payment To";
+            this.label10.BackColor = System.Drawing.Color.Transparent;
             // 
             // cbopaymentto
             // 
@@ -342,6 +352,7 @@ namespace FrontOffice
             this.label11.Size = new System.Drawing.Size(110, 20);
             this.label11.TabIndex = 2;
             this.label11.Text = "Room No";
+            this.label11.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboRoomPay
             // 
@@ -358,6 +369,7 @@ namespace FrontOffice
             this.label12.Size = new System.Drawing.Size(80, 20);
             this.label12.TabIndex = 4;
             this.label12.Text = "Ref No";
+            this.label12.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtPayRefNo
             // 
@@ -374,6 +386,7 @@ namespace FrontOffice
             this.label13.Size = new System.Drawing.Size(80, 20);
             this.label13.TabIndex = 6;
             this.label13.Text = "Reg. No";
+            this.label13.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtPayRegNo
             // 
@@ -390,6 +403,7 @@ namespace FrontOffice
             this.label14.Size = new System.Drawing.Size(110, 20);
             this.label14.TabIndex = 8;
             this.label14.Text = "Guest Name";
+            this.label14.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtPayGuestName
             // 
@@ -406,6 +420,7 @@ namespace FrontOffice
             this.label15.Size = new System.Drawing.Size(110, 20);
             this.label15.TabIndex = 10;
             this.label15.Text = "Date";
+            this.label15.BackColor = System.Drawing.Color.Transparent;
             // 
             // dtpPay
             // 
@@ -423,6 +438,7 @@ namespace FrontOffice
             this.label16.Size = new System.Drawing.Size(100, 20);
             this.label16.TabIndex = 12;
             this.label16.Text = "Payment Mode";
+            this.label16.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboPayPayMode
             // 
@@ -440,6 +456,7 @@ namespace FrontOffice
             this.label17.Size = new System.Drawing.Size(110, 20);
             this.label17.TabIndex = 14;
             this.label17.Text = "Amount";
+            this.label17.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtPayAmount
             // 
@@ -456,6 +473,7 @@ namespace FrontOffice
             this.label18.Size = new System.Drawing.Size(100, 20);
             this.label18.TabIndex = 16;
             this.label18.Text = "Remark";
+            this.label18.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtPayRemark
             // 

@@ -32,6 +32,9 @@ namespace FrontOffice
             dtpPay.Value = global.AppDate;
             dtpRec.Enabled = false;
             dtpPay.Enabled = false;
+            // Opened from the menu, both sides start with the one kind of party.
+            if (cboRecFrom.Text == "") cboRecFrom.SelectedIndex = 0;
+            if (cbopaymentto.Text == "") cbopaymentto.SelectedIndex = 0;
             bindroomno(cboRoomNoRec);
             bindroomno(cboRoomPay);
             bindpaymentmode(cboRecPayMode);

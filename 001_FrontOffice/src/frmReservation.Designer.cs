@@ -81,6 +81,7 @@ namespace FrontOffice
             this.label1.Size = new System.Drawing.Size(110, 20);
             this.label1.TabIndex = 0;
             this.label1.Text = "Res. No";
+            this.label1.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtResNo
             // 
@@ -107,6 +108,7 @@ namespace FrontOffice
             this.label2.Size = new System.Drawing.Size(90, 20);
             this.label2.TabIndex = 3;
             this.label2.Text = "Date";
+            this.label2.BackColor = System.Drawing.Color.Transparent;
             // 
             // dtpResDate
             // 
@@ -124,6 +126,7 @@ namespace FrontOffice
             this.label3.Size = new System.Drawing.Size(110, 20);
             this.label3.TabIndex = 5;
             this.label3.Text = "Guest Name";
+            this.label3.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtGuestName
             // 
@@ -139,6 +142,7 @@ namespace FrontOffice
             this.label4.Size = new System.Drawing.Size(110, 20);
             this.label4.TabIndex = 7;
             this.label4.Text = "Phone";
+            this.label4.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtPhone
             // 
@@ -154,6 +158,7 @@ namespace FrontOffice
             this.label5.Size = new System.Drawing.Size(90, 20);
             this.label5.TabIndex = 9;
             this.label5.Text = "Email";
+            this.label5.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtEmail
             // 
@@ -169,6 +174,7 @@ namespace FrontOffice
             this.label6.Size = new System.Drawing.Size(110, 20);
             this.label6.TabIndex = 11;
             this.label6.Text = "Address";
+            this.label6.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtAddress1
             // 
@@ -191,6 +197,7 @@ namespace FrontOffice
             this.label7.Size = new System.Drawing.Size(110, 20);
             this.label7.TabIndex = 14;
             this.label7.Text = "Company";
+            this.label7.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboCompany
             // 
@@ -208,6 +215,7 @@ namespace FrontOffice
             this.label8.Size = new System.Drawing.Size(110, 20);
             this.label8.TabIndex = 16;
             this.label8.Text = "Arrival";
+            this.label8.BackColor = System.Drawing.Color.Transparent;
             // 
             // dtparrdate
             // 
@@ -235,6 +243,7 @@ namespace FrontOffice
             this.label9.Size = new System.Drawing.Size(90, 20);
             this.label9.TabIndex = 19;
             this.label9.Text = "Departure";
+            this.label9.BackColor = System.Drawing.Color.Transparent;
             // 
             // dtpdepdate
             // 
@@ -262,6 +271,7 @@ namespace FrontOffice
             this.label10.Size = new System.Drawing.Size(110, 20);
             this.label10.TabIndex = 22;
             this.label10.Text = "Disc %";
+            this.label10.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtDisc
             // 
@@ -278,6 +288,7 @@ namespace FrontOffice
             this.label11.Size = new System.Drawing.Size(90, 20);
             this.label11.TabIndex = 24;
             this.label11.Text = "Status";
+            this.label11.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboStatus
             // 
@@ -299,6 +310,7 @@ namespace FrontOffice
             this.label12.Size = new System.Drawing.Size(110, 20);
             this.label12.TabIndex = 26;
             this.label12.Text = "Remark";
+            this.label12.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRemark
             // 
@@ -367,6 +379,7 @@ namespace FrontOffice
             this.label13.Size = new System.Drawing.Size(110, 20);
             this.label13.TabIndex = 29;
             this.label13.Text = "Advance";
+            this.label13.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtAdvance
             // 
@@ -383,6 +396,7 @@ namespace FrontOffice
             this.label14.Size = new System.Drawing.Size(90, 20);
             this.label14.TabIndex = 31;
             this.label14.Text = "Payment Mode";
+            this.label14.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboPayMode
             // 

@@ -66,6 +66,7 @@ namespace FrontOffice
             this.label1.Size = new System.Drawing.Size(110, 20);
             this.label1.TabIndex = 0;
             this.label1.Text = "Date";
+            this.label1.BackColor = System.Drawing.Color.Transparent;
             // 
             // dateTimePicker1
             // 
@@ -83,6 +84,7 @@ namespace FrontOffice
             this.label2.Size = new System.Drawing.Size(80, 20);
             this.label2.TabIndex = 2;
             this.label2.Text = "Ref No";
+            this.label2.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRefNo
             // 
@@ -99,6 +101,7 @@ namespace FrontOffice
             this.label3.Size = new System.Drawing.Size(110, 20);
             this.label3.TabIndex = 4;
             this.label3.Text = "Room No";
+            this.label3.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboRoomNo
             // 
@@ -115,6 +118,7 @@ namespace FrontOffice
             this.label4.Size = new System.Drawing.Size(80, 20);
             this.label4.TabIndex = 6;
             this.label4.Text = "Reg. No";
+            this.label4.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRegNo
             // 
@@ -131,6 +135,7 @@ namespace FrontOffice
             this.label5.Size = new System.Drawing.Size(110, 20);
             this.label5.TabIndex = 8;
             this.label5.Text = "Guest Name";
+            this.label5.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtGuestName
             // 
@@ -147,6 +152,7 @@ namespace FrontOffice
             this.label6.Size = new System.Drawing.Size(110, 20);
             this.label6.TabIndex = 10;
             this.label6.Text = "Transaction";
+            this.label6.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboTrnHead
             // 
@@ -164,6 +170,7 @@ namespace FrontOffice
             this.label7.Size = new System.Drawing.Size(110, 20);
             this.label7.TabIndex = 12;
             this.label7.Text = "Tax Structure";
+            this.label7.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboTaxStru
             // 
@@ -181,6 +188,7 @@ namespace FrontOffice
             this.label8.Size = new System.Drawing.Size(110, 20);
             this.label8.TabIndex = 14;
             this.label8.Text = "Amount";
+            this.label8.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtAmount
             // 
@@ -197,6 +205,7 @@ namespace FrontOffice
             this.label9.Size = new System.Drawing.Size(80, 20);
             this.label9.TabIndex = 16;
             this.label9.Text = "Disc %";
+            this.label9.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtDisc
             // 
@@ -213,6 +222,7 @@ namespace FrontOffice
             this.label10.Size = new System.Drawing.Size(110, 20);
             this.label10.TabIndex = 18;
             this.label10.Text = "Taxes";
+            this.label10.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtTaxes
             // 
@@ -230,6 +240,7 @@ namespace FrontOffice
             this.label11.Size = new System.Drawing.Size(80, 20);
             this.label11.TabIndex = 20;
             this.label11.Text = "Net Amount";
+            this.label11.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtNetAmount
             // 
@@ -247,6 +258,7 @@ namespace FrontOffice
             this.label12.Size = new System.Drawing.Size(110, 20);
             this.label12.TabIndex = 22;
             this.label12.Text = "Remark";
+            this.label12.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRemark
             // 

@@ -45,8 +45,8 @@ namespace FrontOffice
                 dateTimePicker1.Value = global.AppDate;
                 if (strroomno != "") cboRoomNo.Text = strroomno;
             }
-            // Only admins may post on another date.
-            dateTimePicker1.Enabled = global.objmain.GetUserAdmin() == "ADMINUSER1" || global.objmain.GetUserAdmin() == "ADMINUSER2";
+            // Charges are posted on the application date.
+            dateTimePicker1.Enabled = false;
         }
 
         private void bindroomno()

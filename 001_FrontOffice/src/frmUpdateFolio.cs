@@ -193,8 +193,10 @@ namespace FrontOffice
                 {
                     // The folio ID is matched against the combo's ValueMember. Text is then reset
                     // to the shown name of the matched item.
-                    cboFolioCheckout.SelectedValue = vR["Folio"].ToString();
-                    cboFolioCheckout.Text = cboFolioCheckout.GetItemText(cboFolioCheckout.SelectedItem);
+                    cboFolioCheckout.SelectedValue = vR["Folio"];
+                    // Mono matches SelectedValue only with the ID's own type (int) and its GetItemText(null) throws;
+                    // .NET converts the value and gives "" for no item.
+                    cboFolioCheckout.Text = cboFolioCheckout.SelectedItem == null ? "" : cboFolioCheckout.GetItemText(cboFolioCheckout.SelectedItem);
                 }
             }
         }
@@ -220,8 +222,8 @@ namespace FrontOffice
                         // attempt to set folio based on selected data
                         if (MyRow["Folio"].ToString() != "")
                         {
-                            CboFolioCI.SelectedValue = MyRow["Folio"].ToString();
-                            CboFolioCI.Text = CboFolioCI.GetItemText(CboFolioCI.SelectedItem);
+                            CboFolioCI.SelectedValue = MyRow["Folio"];
+                            CboFolioCI.Text = CboFolioCI.SelectedItem == null ? "" : CboFolioCI.GetItemText(CboFolioCI.SelectedItem);
                         }
                     }
                 }

@@ -446,6 +446,8 @@ namespace FrontOffice
                         dtadroom.Rows.Add(dr1);
                     }
                 }
+                // Rooms added through the Add Rooms dialog are saved with the grid's rooms.
+                foreach (DataRow dra in global.dtaddrooms.Rows) dtadroom.ImportRow(dra);
                 // Blank advance and discount boxes are written back as "0" so the numeric
                 // parameters below get a value.
                 if (txtAdvance.Text == "") txtAdvance.Text = "0";

@@ -219,20 +219,22 @@ namespace FrontOffice
 
                             if (dr["city"].ToString() != "")
                             {
-                                cbocity.SelectedValue = dr["city"].ToString();
-                                cbocity.Text = cbocity.GetItemText(cbocity.SelectedItem);
+                                cbocity.SelectedValue = dr["city"];
+                                // Mono matches SelectedValue only with the ID's own type (int) and its GetItemText(null) throws;
+                                // .NET converts the value and gives "" for no item.
+                                cbocity.Text = cbocity.SelectedItem == null ? "" : cbocity.GetItemText(cbocity.SelectedItem);
                             }
 
                             if (dr["state"].ToString() != "")
                             {
-                                cboState.SelectedValue = dr["state"].ToString();
-                                cboState.Text = cboState.GetItemText(cboState.SelectedItem);
+                                cboState.SelectedValue = dr["state"];
+                                cboState.Text = cboState.SelectedItem == null ? "" : cboState.GetItemText(cboState.SelectedItem);
                             }
 
                             if (dr["country"].ToString() != "")
                             {
-                                cbocountry.SelectedValue = dr["country"].ToString();
-                                cbocountry.Text = cbocountry.GetItemText(cbocountry.SelectedItem);
+                                cbocountry.SelectedValue = dr["country"];
+                                cbocountry.Text = cbocountry.SelectedItem == null ? "" : cbocountry.GetItemText(cbocountry.SelectedItem);
                             }
 
                         }
@@ -285,27 +287,27 @@ namespace FrontOffice
                 txtguestname.Text = dr["GuestName"].ToString();
                 if (dr["company"].ToString() != "")
                 {
-                    cbocompanyName.SelectedValue = dr["Company"].ToString();
-                    cbocompanyName.Text = cbocompanyName.GetItemText(cbocompanyName.SelectedItem);
+                    cbocompanyName.SelectedValue = dr["Company"];
+                    cbocompanyName.Text = cbocompanyName.SelectedItem == null ? "" : cbocompanyName.GetItemText(cbocompanyName.SelectedItem);
                 }
 
                 txtAddressLine1.Text = dr["Address_Line1"].ToString();
                 txtAddressLine2.Text = dr["Address_Line2"].ToString();
                 if (dr["city"].ToString() != "")
                 {
-                    cbocity.SelectedValue = dr["City"].ToString();
-                    cbocity.Text = cbocity.GetItemText(cbocity.SelectedItem);
+                    cbocity.SelectedValue = dr["City"];
+                    cbocity.Text = cbocity.SelectedItem == null ? "" : cbocity.GetItemText(cbocity.SelectedItem);
                 }
                 if (dr["state"].ToString() != "")
                 {
-                    cboState.SelectedValue = dr["state"].ToString();
-                    cboState.Text = cboState.GetItemText(cboState.SelectedItem);
+                    cboState.SelectedValue = dr["state"];
+                    cboState.Text = cboState.SelectedItem == null ? "" : cboState.GetItemText(cboState.SelectedItem);
                 }
 
                 if (dr["country"].ToString() != "")
                 {
-                    cbocountry.SelectedValue = dr["country"].ToString();
-                    cbocountry.Text = cbocountry.GetItemText(cbocountry.SelectedItem);
+                    cbocountry.SelectedValue = dr["country"];
+                    cbocountry.Text = cbocountry.SelectedItem == null ? "" : cbocountry.GetItemText(cbocountry.SelectedItem);
                 }
 
                 txtage.Text = dr["Age"].ToString();
@@ -325,8 +327,8 @@ namespace FrontOffice
 
                 if (dr["Nationality"].ToString() != "")
                 {
-                    cboNationality.SelectedValue = dr["Nationality"].ToString();
-                    cboNationality.Text = cboNationality.GetItemText(cboNationality.SelectedItem);
+                    cboNationality.SelectedValue = dr["Nationality"];
+                    cboNationality.Text = cboNationality.SelectedItem == null ? "" : cboNationality.GetItemText(cboNationality.SelectedItem);
                 }
             }
         }
@@ -575,8 +577,10 @@ namespace FrontOffice
 
                     foreach (System.Data.DataRow dr in ds.Tables[0].Rows)
                     {
+                        // Equal values are not written again: Mono raises CellValueChanged even
+                        // for an equal value, which would re-enter this handler without end.
                         if (dr[0].ToString() != "")
-                            if (!Convert.ToBoolean(grdrooms.Rows[e.RowIndex].Cells[6].FormattedValue.ToString()))
+                            if (!Convert.ToBoolean(grdrooms.Rows[e.RowIndex].Cells[6].FormattedValue.ToString()) && !Equals(grdrooms.Rows[e.RowIndex].Cells[4].Value, Convert.ToDouble(dr[0]).ToString("0.00")))
                                 grdrooms.Rows[e.RowIndex].Cells[4].Value = Convert.ToDouble(dr[0]).ToString("0.00");
                     }
 
@@ -586,7 +590,8 @@ namespace FrontOffice
                         DataSet ds8 = filldataset("select * from FO_TAX_TEMPLATE where @amount >From_Amount and To_Amount >=@amount", "@amount", Convert.ToDouble(grdrooms.Rows[e.RowIndex].Cells[4].FormattedValue.ToString()));
                         foreach (System.Data.DataRow dr in ds8.Tables[0].Rows)
                         {
-                            grdrooms.Rows[e.RowIndex].Cells[5].Value = findtaxName(dr["TAXID"].ToString());
+                            if (!Equals(grdrooms.Rows[e.RowIndex].Cells[5].Value, findtaxName(dr["TAXID"].ToString())))
+                                grdrooms.Rows[e.RowIndex].Cells[5].Value = findtaxName(dr["TAXID"].ToString());
                         }
                     }
 

@@ -77,6 +77,7 @@ namespace FrontOffice
             this.txtgstno = new System.Windows.Forms.TextBox();
             this.btnextrapaxinfo = new System.Windows.Forms.Button();
             this.btnguesthistory = new System.Windows.Forms.Button();
+            this.btnAddRooms = new System.Windows.Forms.Button();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.picPhoto = new System.Windows.Forms.PictureBox();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
@@ -336,6 +337,7 @@ namespace FrontOffice
             this.groupBox1.Controls.Add(this.txtgstno);
             this.groupBox1.Controls.Add(this.btnextrapaxinfo);
             this.groupBox1.Controls.Add(this.btnguesthistory);
+            this.groupBox1.Controls.Add(this.btnAddRooms);
             this.groupBox1.Controls.Add(this.groupBox4);
             this.groupBox1.Controls.Add(this.groupBox5);
             this.groupBox1.Location = new System.Drawing.Point(5, 3);
@@ -821,6 +823,17 @@ namespace FrontOffice
             this.btnguesthistory.Text = "History";
             this.btnguesthistory.UseVisualStyleBackColor = true;
             this.btnguesthistory.Visible = false;
+            // 
+            // btnAddRooms
+            // 
+            this.btnAddRooms.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAddRooms.Location = new System.Drawing.Point(144, 340);
+            this.btnAddRooms.Name = "btnAddRooms";
+            this.btnAddRooms.Size = new System.Drawing.Size(112, 30);
+            this.btnAddRooms.TabIndex = 35;
+            this.btnAddRooms.Text = "Add Rooms";
+            this.btnAddRooms.UseVisualStyleBackColor = true;
+            this.btnAddRooms.Click += new System.EventHandler(this.btnAddRooms_Click);
             // 
             // groupBox4
             // 
@@ -1717,5 +1730,7 @@ namespace FrontOffice
         }
 
         #endregion
+
+        private System.Windows.Forms.Button btnAddRooms;
     }
 }

@@ -322,6 +322,8 @@ namespace FrontOffice
             btnguesthistory.ForeColor = global.objmain.Get_btnForecolor();
             btnextrapaxinfo.BackgroundImage = b;
             btnextrapaxinfo.ForeColor = global.objmain.Get_btnForecolor();
+            btnAddRooms.BackgroundImage = b;
+            btnAddRooms.ForeColor = global.objmain.Get_btnForecolor();
 
             // btnClose receives a separate red gradient after the loop. If btnClose is one of
             // panel1's buttons, this replaces the shared image it was given above.
@@ -474,8 +476,10 @@ namespace FrontOffice
                     // displayed text is then taken from whichever item was matched.
                     if (dr["Def_Folio"].ToString() != "")
                     {
-                        cboFolio.SelectedValue = dr["Def_Folio"].ToString();
-                        cboFolio.Text = cboFolio.GetItemText(cboFolio.SelectedItem);
+                        cboFolio.SelectedValue = dr["Def_Folio"];
+                        // Mono matches SelectedValue only with the ID's own type (int) and its GetItemText(null) throws;
+                        // .NET converts the value and gives "" for no item.
+                        cboFolio.Text = cboFolio.SelectedItem == null ? "" : cboFolio.GetItemText(cboFolio.SelectedItem);
 
                     }
                     // Each flag is parsed with Convert.ToBoolean. A value that cannot be converted
@@ -516,18 +520,18 @@ namespace FrontOffice
                 // display text so the box shows the matching name.
                 if (defaultnationality != "")
                 {
-                    cboNationality.SelectedValue = defaultnationality;
-                    cboNationality.Text = cboNationality.GetItemText(cboNationality.SelectedItem);
+                    cboNationality.SelectedValue = Convert.ToInt32(defaultnationality);
+                    cboNationality.Text = cboNationality.SelectedItem == null ? "" : cboNationality.GetItemText(cboNationality.SelectedItem);
                 }
                 if (defaultcountry != "")
                 {
-                    cbocountry.SelectedValue = defaultcountry;
-                    cbocountry.Text = cbocountry.GetItemText(cbocountry.SelectedItem);
+                    cbocountry.SelectedValue = Convert.ToInt32(defaultcountry);
+                    cbocountry.Text = cbocountry.SelectedItem == null ? "" : cbocountry.GetItemText(cbocountry.SelectedItem);
                 }
                 if (defaultstate != "")
                 {
-                    cboState.SelectedValue = defaultstate;
-                    cboState.Text = cboState.GetItemText(cboState.SelectedItem);
+                    cboState.SelectedValue = Convert.ToInt32(defaultstate);
+                    cboState.Text = cboState.SelectedItem == null ? "" : cboState.GetItemText(cboState.SelectedItem);
                 }
                 fillgridroom();
                 fetchguestcode();
@@ -536,8 +540,8 @@ namespace FrontOffice
                 // again.
                 if (defaulttaxtemplate != "")
                 {
-                    cbotaxtemplate.SelectedValue = defaulttaxtemplate;
-                    cbotaxtemplate.Text = cbotaxtemplate.GetItemText(cbotaxtemplate.SelectedItem);
+                    cbotaxtemplate.SelectedValue = Convert.ToInt32(defaulttaxtemplate);
+                    cbotaxtemplate.Text = cbotaxtemplate.SelectedItem == null ? "" : cbotaxtemplate.GetItemText(cbotaxtemplate.SelectedItem);
                 }
                 cbomealplan.Text = defaultmealplan;
 
@@ -670,18 +674,18 @@ namespace FrontOffice
             // this point would undo them.
             if (defaultnationality != "")
             {
-                cboNationality.SelectedValue = defaultnationality;
-                cboNationality.Text = cboNationality.GetItemText(cboNationality.SelectedItem);
+                cboNationality.SelectedValue = Convert.ToInt32(defaultnationality);
+                cboNationality.Text = cboNationality.SelectedItem == null ? "" : cboNationality.GetItemText(cboNationality.SelectedItem);
             }
             if (defaultcountry != "")
             {
-                cbocountry.SelectedValue = defaultcountry;
-                cbocountry.Text = cbocountry.GetItemText(cbocountry.SelectedItem);
+                cbocountry.SelectedValue = Convert.ToInt32(defaultcountry);
+                cbocountry.Text = cbocountry.SelectedItem == null ? "" : cbocountry.GetItemText(cbocountry.SelectedItem);
             }
             if (defaultstate != "")
             {
-                cboState.SelectedValue = defaultstate;
-                cboState.Text = cboState.GetItemText(cboState.SelectedItem);
+                cboState.SelectedValue = Convert.ToInt32(defaultstate);
+                cboState.Text = cboState.SelectedItem == null ? "" : cboState.GetItemText(cboState.SelectedItem);
             }
             // cborefby was blanked earlier in this method and is refilled here with the Ref_By
             // value held in defaultcheckintype.

@@ -286,8 +286,10 @@ namespace FrontOffice
                         }
                         if (dr["Folio"].ToString() != "")
                         {
-                            cboFolio.SelectedValue = dr["Folio"].ToString();
-                            cboFolio.Text = cboFolio.GetItemText(cboFolio.SelectedItem);
+                            cboFolio.SelectedValue = dr["Folio"];
+                            // Mono matches SelectedValue only with the ID's own type (int) and its GetItemText(null) throws;
+                            // .NET converts the value and gives "" for no item.
+                            cboFolio.Text = cboFolio.SelectedItem == null ? "" : cboFolio.GetItemText(cboFolio.SelectedItem);
                         }
                         // These assignments come after the company is set, so the guest's own
                         // address replaces the company address filled by the change handler, while
@@ -299,8 +301,8 @@ namespace FrontOffice
                         txttariff.Text = (Convert.ToDouble(dr["tariff"])).ToString("0.00");
                         if (dr["Tax_Stru"].ToString() != "")
                         {
-                            cbotaxtemplate.SelectedValue = dr["Tax_Stru"].ToString();
-                            cbotaxtemplate.Text = cbotaxtemplate.GetItemText(cbotaxtemplate.SelectedItem);
+                            cbotaxtemplate.SelectedValue = dr["Tax_Stru"];
+                            cbotaxtemplate.Text = cbotaxtemplate.SelectedItem == null ? "" : cbotaxtemplate.GetItemText(cbotaxtemplate.SelectedItem);
                         }
                         cbomealplan.Text = dr["Meal_Plan"].ToString();
                         txtlddisc.Text = dr["Disc"].ToString();
@@ -309,8 +311,8 @@ namespace FrontOffice
                         txtcheckinremark.Text= dr["Remark"].ToString();
                         if (dr["nationality"].ToString() != "") 
                         {
-                            cboNationality.SelectedValue = dr["nationality"].ToString();
-                            cboNationality.Text = cboNationality.GetItemText(cboNationality.SelectedItem);
+                            cboNationality.SelectedValue = dr["nationality"];
+                            cboNationality.Text = cboNationality.SelectedItem == null ? "" : cboNationality.GetItemText(cboNationality.SelectedItem);
                         }
                         if (File.Exists(global.objmain.ServerPath() +"/Photo/"+txtGuestID.Text +".png"))
                         {

@@ -92,6 +92,7 @@ namespace FrontOffice
             this.label1.Size = new System.Drawing.Size(80, 20);
             this.label1.TabIndex = 0;
             this.label1.Text = "Room No";
+            this.label1.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboRoomNo
             // 
@@ -108,6 +109,7 @@ namespace FrontOffice
             this.label2.Size = new System.Drawing.Size(70, 20);
             this.label2.TabIndex = 2;
             this.label2.Text = "Reg. No";
+            this.label2.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRegNo
             // 
@@ -124,6 +126,7 @@ namespace FrontOffice
             this.label3.Size = new System.Drawing.Size(85, 20);
             this.label3.TabIndex = 4;
             this.label3.Text = "Guest Name";
+            this.label3.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtGuestName
             // 
@@ -140,6 +143,7 @@ namespace FrontOffice
             this.label4.Size = new System.Drawing.Size(80, 20);
             this.label4.TabIndex = 6;
             this.label4.Text = "Arrival";
+            this.label4.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtArrivalDate
             // 
@@ -156,6 +160,7 @@ namespace FrontOffice
             this.label5.Size = new System.Drawing.Size(70, 20);
             this.label5.TabIndex = 8;
             this.label5.Text = "Rooms";
+            this.label5.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRooms
             // 
@@ -323,6 +328,7 @@ namespace FrontOffice
             this.label6.Size = new System.Drawing.Size(90, 20);
             this.label6.TabIndex = 13;
             this.label6.Text = "Charges";
+            this.label6.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtAmount
             // 
@@ -340,6 +346,7 @@ namespace FrontOffice
             this.label7.Size = new System.Drawing.Size(90, 20);
             this.label7.TabIndex = 15;
             this.label7.Text = "Discount";
+            this.label7.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtDiscount
             // 
@@ -357,6 +364,7 @@ namespace FrontOffice
             this.label8.Size = new System.Drawing.Size(90, 20);
             this.label8.TabIndex = 17;
             this.label8.Text = "Taxes";
+            this.label8.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtTaxes
             // 
@@ -374,6 +382,7 @@ namespace FrontOffice
             this.label9.Size = new System.Drawing.Size(90, 20);
             this.label9.TabIndex = 19;
             this.label9.Text = "Bill Amount";
+            this.label9.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtTotal
             // 
@@ -391,6 +400,7 @@ namespace FrontOffice
             this.label10.Size = new System.Drawing.Size(90, 20);
             this.label10.TabIndex = 21;
             this.label10.Text = "Advance";
+            this.label10.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtReceipt
             // 
@@ -408,6 +418,7 @@ namespace FrontOffice
             this.label11.Size = new System.Drawing.Size(90, 20);
             this.label11.TabIndex = 23;
             this.label11.Text = "Balance";
+            this.label11.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtBalance
             // 
@@ -425,6 +436,7 @@ namespace FrontOffice
             this.label12.Size = new System.Drawing.Size(90, 20);
             this.label12.TabIndex = 25;
             this.label12.Text = "Settlement";
+            this.label12.BackColor = System.Drawing.Color.Transparent;
             // 
             // cboPayMode
             // 
@@ -442,6 +454,7 @@ namespace FrontOffice
             this.label13.Size = new System.Drawing.Size(90, 20);
             this.label13.TabIndex = 27;
             this.label13.Text = "Amount";
+            this.label13.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtSettAmount
             // 
@@ -458,6 +471,7 @@ namespace FrontOffice
             this.label14.Size = new System.Drawing.Size(90, 20);
             this.label14.TabIndex = 29;
             this.label14.Text = "Remark";
+            this.label14.BackColor = System.Drawing.Color.Transparent;
             // 
             // txtRemark
             // 

@@ -271,6 +271,10 @@ namespace Main
                     tabControl1.TabPages.RemoveAt(2);
                     tabControl1.TabPages.RemoveAt(1);
                 }
+                // Under Mono the page a removal moves into the selected index stays hidden until
+                // the index is set again.
+                tabControl1.SelectedIndex = -1;
+                tabControl1.SelectedIndex = 0;
                
                 ColorButton();
                 objmain.ResizeAll(this);

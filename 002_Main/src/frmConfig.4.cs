@@ -734,6 +734,13 @@ namespace Main
         {
             frmchgdatefo dt = new frmchgdatefo();
             dt.ShowDialog();
+            // OK saves dtpfodate again, so it is shown the date just stored.
+            DataSet ds = globalclass.GetDataset("select App_Date from FO_Config", "tbl");
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                if (dr["App_Date"].ToString() != "")
+                    dtpfodate.Value = Convert.ToDateTime(dr["App_Date"]);
+            }
         }
 
         private void btnKOTBillMaster_Click(object sender, EventArgs e)

@@ -38,10 +38,20 @@ namespace Main
             this.chkInclusive = new System.Windows.Forms.CheckBox();
             this.label3 = new System.Windows.Forms.Label();
             this.cboStatus = new System.Windows.Forms.ComboBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.cboTaxCode = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.cboTaxOn = new System.Windows.Forms.ComboBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txtTaxNo = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.txtFactor = new System.Windows.Forms.TextBox();
+            this.btnAdd = new System.Windows.Forms.Button();
             this.grdtax = new System.Windows.Forms.DataGridView();
             this.colSrNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colTax = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colTaxOn = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTaxID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTaxOn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colTaxNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFactor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grd = new System.Windows.Forms.DataGridView();
@@ -56,7 +66,7 @@ namespace Main
             this.panel2.Controls.Add(this.cmdok);
             this.panel2.Controls.Add(this.cmdNew);
             this.panel2.Controls.Add(this.cmdClose);
-            this.panel2.Location = new System.Drawing.Point(122, 298);
+            this.panel2.Location = new System.Drawing.Point(122, 424);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(316, 51);
             this.panel2.TabIndex = 30;
@@ -161,27 +171,129 @@ namespace Main
             this.cboStatus.Size = new System.Drawing.Size(121, 24);
             this.cboStatus.TabIndex = 2;
             // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.BackColor = System.Drawing.Color.Transparent;
+            this.label4.ForeColor = System.Drawing.Color.Black;
+            this.label4.Location = new System.Drawing.Point(40, 133);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(100, 16);
+            this.label4.TabIndex = 43;
+            this.label4.Text = "Tax";
+            // 
+            // cboTaxCode
+            // 
+            this.cboTaxCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTaxCode.ForeColor = System.Drawing.Color.Black;
+            this.cboTaxCode.FormattingEnabled = true;
+            this.cboTaxCode.Location = new System.Drawing.Point(180, 130);
+            this.cboTaxCode.Name = "cboTaxCode";
+            this.cboTaxCode.Size = new System.Drawing.Size(180, 24);
+            this.cboTaxCode.TabIndex = 3;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.BackColor = System.Drawing.Color.Transparent;
+            this.label5.ForeColor = System.Drawing.Color.Black;
+            this.label5.Location = new System.Drawing.Point(40, 163);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(100, 16);
+            this.label5.TabIndex = 44;
+            this.label5.Text = "Tax On";
+            // 
+            // cboTaxOn
+            // 
+            this.cboTaxOn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTaxOn.ForeColor = System.Drawing.Color.Black;
+            this.cboTaxOn.FormattingEnabled = true;
+            this.cboTaxOn.Items.AddRange(new object[] {
+            "Val",
+            "Disc",
+            "Tax"});
+            this.cboTaxOn.Location = new System.Drawing.Point(180, 160);
+            this.cboTaxOn.Name = "cboTaxOn";
+            this.cboTaxOn.Size = new System.Drawing.Size(80, 24);
+            this.cboTaxOn.TabIndex = 4;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.BackColor = System.Drawing.Color.Transparent;
+            this.label6.ForeColor = System.Drawing.Color.Black;
+            this.label6.Location = new System.Drawing.Point(40, 193);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(100, 16);
+            this.label6.TabIndex = 45;
+            this.label6.Text = "On Sr No";
+            // 
+            // txtTaxNo
+            // 
+            this.txtTaxNo.BackColor = System.Drawing.Color.FromArgb(253, 255, 227);
+            this.txtTaxNo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtTaxNo.ForeColor = System.Drawing.Color.Black;
+            this.txtTaxNo.Location = new System.Drawing.Point(180, 190);
+            this.txtTaxNo.Name = "txtTaxNo";
+            this.txtTaxNo.Size = new System.Drawing.Size(80, 22);
+            this.txtTaxNo.TabIndex = 5;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.BackColor = System.Drawing.Color.Transparent;
+            this.label7.ForeColor = System.Drawing.Color.Black;
+            this.label7.Location = new System.Drawing.Point(40, 223);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(100, 16);
+            this.label7.TabIndex = 46;
+            this.label7.Text = "Rate %";
+            // 
+            // txtFactor
+            // 
+            this.txtFactor.BackColor = System.Drawing.Color.FromArgb(253, 255, 227);
+            this.txtFactor.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtFactor.ForeColor = System.Drawing.Color.Black;
+            this.txtFactor.Location = new System.Drawing.Point(180, 220);
+            this.txtFactor.Name = "txtFactor";
+            this.txtFactor.Size = new System.Drawing.Size(80, 22);
+            this.txtFactor.TabIndex = 6;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.btnAdd.Location = new System.Drawing.Point(180, 250);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(80, 26);
+            this.btnAdd.TabIndex = 9;
+            this.btnAdd.Text = "Add";
+            this.btnAdd.UseVisualStyleBackColor = false;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
             // grdtax
             // 
+            this.grdtax.AllowUserToAddRows = false;
+            this.grdtax.AllowUserToDeleteRows = false;
             this.grdtax.BackgroundColor = System.Drawing.Color.White;
             this.grdtax.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdtax.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colSrNo,
             this.colTax,
+            this.colTaxID,
             this.colTaxOn,
             this.colTaxNo,
             this.colFactor});
-            this.grdtax.Location = new System.Drawing.Point(40, 130);
+            this.grdtax.Location = new System.Drawing.Point(40, 250 + 32);
             this.grdtax.Name = "grdtax";
-            this.grdtax.Size = new System.Drawing.Size(480, 150);
+            this.grdtax.ReadOnly = true;
+            this.grdtax.Size = new System.Drawing.Size(480, 128);
             this.grdtax.TabIndex = 10;
-            this.grdtax.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grdtax_DataError);
+            this.grdtax.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdtax_CellDoubleClick);
             // 
             // colSrNo
             // 
             this.colSrNo.HeaderText = "Sr No";
             this.colSrNo.Name = "colSrNo";
-            this.colSrNo.ReadOnly = true;
             this.colSrNo.Width = 50;
             // 
             // colTax
@@ -190,13 +302,15 @@ namespace Main
             this.colTax.Name = "colTax";
             this.colTax.Width = 150;
             // 
+            // colTaxID
+            // 
+            this.colTaxID.HeaderText = "TaxID";
+            this.colTaxID.Name = "colTaxID";
+            this.colTaxID.Visible = false;
+            // 
             // colTaxOn
             // 
             this.colTaxOn.HeaderText = "Tax On";
-            this.colTaxOn.Items.AddRange(new object[] {
-            "Val",
-            "Disc",
-            "Tax"});
             this.colTaxOn.Name = "colTaxOn";
             this.colTaxOn.Width = 70;
             // 
@@ -218,7 +332,7 @@ namespace Main
             this.grd.AllowUserToDeleteRows = false;
             this.grd.BackgroundColor = System.Drawing.Color.FromArgb(254, 255, 225);
             this.grd.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.grd.Location = new System.Drawing.Point(5, 354);
+            this.grd.Location = new System.Drawing.Point(5, 480);
             this.grd.Name = "grd";
             this.grd.ReadOnly = true;
             this.grd.RowTemplate.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
@@ -235,9 +349,18 @@ namespace Main
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(560, 560);
+            this.ClientSize = new System.Drawing.Size(560, 686);
             this.Controls.Add(this.grd);
             this.Controls.Add(this.grdtax);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.txtFactor);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.txtTaxNo);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.cboTaxOn);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.cboTaxCode);
+            this.Controls.Add(this.label4);
             this.Controls.Add(this.cboStatus);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.chkInclusive);
@@ -274,10 +397,20 @@ namespace Main
         private System.Windows.Forms.CheckBox chkInclusive;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.ComboBox cboStatus;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox cboTaxCode;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox cboTaxOn;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox txtTaxNo;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TextBox txtFactor;
+        private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.DataGridView grdtax;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSrNo;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colTax;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colTaxOn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTax;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTaxID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTaxOn;
         private System.Windows.Forms.DataGridViewTextBoxColumn colTaxNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFactor;
         private System.Windows.Forms.DataGridView grd;

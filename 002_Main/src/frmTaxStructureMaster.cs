@@ -2,8 +2,9 @@
  * Tax templates (POS_TAXSTRU with its lines in POS_TAXSTRUTRN) of one module, opened through
  * objmain.ShowTaxStructureMaster ("F" front office) from Master > Misc. Master > Tax Template
  * Master. Each line applies a tax code at a rate: on the value (Val), on the value after discount
- * (Disc), or on the tax of the line whose Sr No it names (Tax). Inclusive marks rates that are
- * inside the item rate. Rooms, postings and food items name a template by its ID.
+ * (Disc), or on the tax of the line whose Sr No it names (Tax). A line is entered in the boxes
+ * below the status and added with Add; a double-click on a line removes it. Inclusive marks rates
+ * that are inside the item rate. Rooms, postings and food items name a template by its ID.
  */
 using System;
 using System.Data;
@@ -101,9 +102,7 @@ namespace Main
         {
             try
             {
-                colTax.DataSource = GetTable("select ID,TaxName from POS_TAXCODE where status='A' order by prnord");
-                colTax.DisplayMember = "TaxName";
-                colTax.ValueMember = "ID";
+                bindcboTaxCode();
                 bindgrid();
                 ColorButton();
                 this.cmdNew_Click(this, new EventArgs());
@@ -141,6 +140,15 @@ namespace Main
                 nextControl = this.GetNextControl(this.ActiveControl, true);
                 if (nextControl != null) nextControl.Focus();
             }
+        }
+
+        private void bindcboTaxCode()
+        {
+            DataTable dt = GetTable("select ID,TaxName from POS_TAXCODE where status='A' order by prnord");
+            cboTaxCode.DataSource = dt;
+            cboTaxCode.DisplayMember = "TaxName";
+            cboTaxCode.ValueMember = "ID";
+            cboTaxCode.SelectedIndex = -1;
         }
 
         private void bindgrid()
@@ -194,18 +202,15 @@ namespace Main
                 string id = strid;
                 if (id == "") id = GetTable("select max(ID) from POS_TAXSTRU").Rows[0][0].ToString();
                 Execute("delete from POS_TAXSTRUTRN where TaxStruID=@id", new SqlParameter("@id", Convert.ToInt32(id)));
-                int sr = 0;
                 foreach (DataGridViewRow row in grdtax.Rows)
                 {
-                    if (row.IsNewRow || row.Cells[1].Value == null) continue;
-                    sr++;
                     Execute("insert into POS_TAXSTRUTRN(TaxStruID,TaxSrNo,TaxCodeID,TaxOn,taxNo,Factor,calcType) values(@id,@sr,@tax,@taxon,@taxno,@factor,@calc)",
                         new SqlParameter("@id", Convert.ToInt32(id)),
-                        new SqlParameter("@sr", sr),
-                        new SqlParameter("@tax", Convert.ToInt32(row.Cells[1].Value)),
-                        new SqlParameter("@taxon", row.Cells[2].Value == null ? "Val" : row.Cells[2].Value.ToString()),
-                        new SqlParameter("@taxno", Convert.ToInt32(ToNumber(Convert.ToString(row.Cells[3].Value)))),
-                        new SqlParameter("@factor", ToNumber(Convert.ToString(row.Cells[4].Value))),
+                        new SqlParameter("@sr", row.Index + 1),
+                        new SqlParameter("@tax", Convert.ToInt32(row.Cells[2].Value)),
+                        new SqlParameter("@taxon", row.Cells[3].Value.ToString()),
+                        new SqlParameter("@taxno", Convert.ToInt32(ToNumber(row.Cells[4].Value.ToString()))),
+                        new SqlParameter("@factor", ToNumber(row.Cells[5].Value.ToString())),
                         new SqlParameter("@calc", chkInclusive.Checked ? "I" : "E"));
                 }
                 cmdNew_Click(this, new EventArgs());
@@ -223,6 +228,10 @@ namespace Main
             txtName.Text = "";
             chkInclusive.Checked = false;
             cboStatus.SelectedIndex = -1;
+            cboTaxCode.SelectedIndex = -1;
+            cboTaxOn.SelectedIndex = -1;
+            txtTaxNo.Text = "";
+            txtFactor.Text = "";
             grdtax.Rows.Clear();
         }
 
@@ -237,11 +246,9 @@ namespace Main
                 cboStatus.SelectedIndex = Array.IndexOf(cboStatusCodes, dr["Status"].ToString());
                 grdtax.Rows.Clear();
                 bool incl = false;
-                foreach (DataRow drl in GetTable("select * from POS_TAXSTRUTRN where TaxStruID=@id order by TaxSrNo", new SqlParameter("@id", Convert.ToInt32(strid))).Rows)
+                foreach (DataRow drl in GetTable("select a.*,b.TaxName from POS_TAXSTRUTRN a left outer join POS_TAXCODE b on a.TaxCodeID=b.ID where a.TaxStruID=@id order by a.TaxSrNo", new SqlParameter("@id", Convert.ToInt32(strid))).Rows)
                 {
-                    string taxon = drl["TaxOn"].ToString().Trim();
-                    if (taxon != "Val" && taxon != "Disc") taxon = "Tax";
-                    grdtax.Rows.Add(drl["TaxSrNo"].ToString(), Convert.ToInt32(drl["TaxCodeID"]), taxon, drl["taxNo"].ToString(), drl["Factor"].ToString());
+                    grdtax.Rows.Add(drl["TaxSrNo"].ToString(), drl["TaxName"].ToString(), drl["TaxCodeID"].ToString(), drl["TaxOn"].ToString(), drl["taxNo"].ToString(), drl["Factor"].ToString());
                     if (drl["calcType"].ToString() == "I") incl = true;
                 }
                 chkInclusive.Checked = incl;
@@ -260,10 +267,36 @@ namespace Main
             fillrow(grd.Rows[e.RowIndex].Cells[0].FormattedValue.ToString());
         }
 
-        // A tax code no longer in the list is shown blank instead of raising an error.
-        private void grdtax_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        // Adds the line in the boxes to the grid; Tax On is Val when none is chosen.
+        private void btnAdd_Click(object sender, EventArgs e)
         {
-            e.ThrowException = false;
+            if (cboTaxCode.SelectedIndex == -1)
+            {
+                MessageBox.Show("Tax Can't be Blank", "Tax");
+                cboTaxCode.Focus();
+                return;
+            }
+            if (txtFactor.Text.Trim() == "")
+            {
+                MessageBox.Show("Rate % Can't be Blank", "Rate %");
+                txtFactor.Focus();
+                return;
+            }
+            string taxon = cboTaxOn.SelectedIndex == -1 ? "Val" : cboTaxOn.Text;
+            grdtax.Rows.Add((grdtax.Rows.Count + 1).ToString(), cboTaxCode.Text, cboTaxCode.SelectedValue.ToString(), taxon, taxon == "Tax" ? ToNumber(txtTaxNo.Text).ToString() : "0", ToNumber(txtFactor.Text).ToString());
+            cboTaxCode.SelectedIndex = -1;
+            cboTaxOn.SelectedIndex = -1;
+            txtTaxNo.Text = "";
+            txtFactor.Text = "";
+            cboTaxCode.Focus();
+        }
+
+        // A double-click removes the line; the lines after it move up one Sr No.
+        private void grdtax_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            grdtax.Rows.RemoveAt(e.RowIndex);
+            foreach (DataGridViewRow row in grdtax.Rows) row.Cells[0].Value = (row.Index + 1).ToString();
         }
     }
 }

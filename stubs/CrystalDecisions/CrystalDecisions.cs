@@ -154,7 +154,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             do file = Path.Combine(dir, DateTime.Now.ToString("yyyyMMdd-HHmmss-fff", CultureInfo.InvariantCulture) + "-"
                       + Interlocked.Increment(ref jobCounter) + "-" + safe + ".txt");
             while (File.Exists(file));
-            File.WriteAllText(file, "copies=" + nCopies + "\n" + RenderText(), Encoding.UTF8);
+            File.WriteAllText(file, "copies=" + nCopies + "\n" + RenderText(), new UTF8Encoding(false));
         }
 
         /// <summary>Writes the text rendering to fileName (whatever the format asked for), creating its folder.</summary>
@@ -162,7 +162,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             string dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
             if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
-            File.WriteAllText(fileName, RenderText(), Encoding.UTF8);
+            File.WriteAllText(fileName, RenderText(), new UTF8Encoding(false));
         }
     }
 

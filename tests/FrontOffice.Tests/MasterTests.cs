@@ -195,11 +195,11 @@ namespace FrontOffice.Tests
             {
                 Text(f, "txtName", "MT GST 12");
                 Pick(f, "cboStatus", "Active");
-                var grd = Ui.Field<DataGridView>(f, "grdtax");
                 foreach (var name in new[] { "MT CGST", "MT SGST" })
                 {
-                    int taxid = Convert.ToInt32(Scalar("select ID from POS_TAXCODE where TaxName='" + name + "'"));
-                    grd.Rows.Add("", taxid, "Val", "", "6");
+                    Pick(f, "cboTaxCode", name);
+                    Text(f, "txtFactor", "6");
+                    Ui.Call(f, "btnAdd_Click", f, EventArgs.Empty);
                 }
                 Assert.Empty(Save(f));
             }

@@ -13,8 +13,9 @@ namespace FrontOffice.Tests
     /// <summary>
     /// The report jobs (J11, J16, J19–J21, J34–J61): each report form is opened, given dates and
     /// options, its Print handler is called, and the report the viewer opens with is read back.
-    /// Data: rooms 301–303, two guests checked in through the Checkin procedure (301 with a company
-    /// and an advance, 302 a foreigner), a posting and a receipt on 301, a bill for 303.
+    /// Data: rooms 301–303 checked in through the Checkin procedure as frmcheckin calls it (301 with
+    /// a company and an advance, 302 a foreigner, 303 through an agent and checked out with a bill),
+    /// postings and receipts, a company receipt and a reservation; the rest by the SQL their jobs use.
     /// </summary>
     [Collection("db")]
     public class ReportTests
@@ -210,6 +211,7 @@ namespace FrontOffice.Tests
                 setup?.Invoke(f);
                 boxes = Ui.Answer(() => Ui.Call(f, handler, f, EventArgs.Empty));
                 var viewer = Application.OpenForms.OfType<Main.frmReportViewer>().LastOrDefault();
+                viewer?.Close();
                 return viewer?.Report;
             }
             finally { f.Close(); global.AppDate = app; }

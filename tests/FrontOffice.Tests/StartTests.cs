@@ -72,12 +72,13 @@ namespace FrontOffice.Tests
                 foreach (var name in asm.GetManifestResourceNames().Where(n => n.EndsWith(".resources")))
                 {
                     var type = asm.GetType(name.Substring(0, name.Length - ".resources".Length));
-                    if (type == null || type.GetConstructor(Type.EmptyTypes) == null) continue;
+                    if (type == null) continue;
+                    object[] args = type.GetConstructor(Type.EmptyTypes) != null ? new object[0] : new object[] { "" };
                     Ui.Answer(() =>
                     {
                         try
                         {
-                            using (var f = (Form)Activator.CreateInstance(type))
+                            using (var f = (Form)Activator.CreateInstance(type, args))
                             {
                                 f.Show();
                                 f.Close();

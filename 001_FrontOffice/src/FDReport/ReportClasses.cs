@@ -56,3 +56,44 @@ namespace FrontOffice.FDReport
         }
     }
 }
+
+namespace FrontOffice.FDReport
+{
+    // The food report layouts: main table as the form builds it, formula hd the heading,
+    // subreport Company the letterhead.
+    public class FD_SALE_REPORT : ReportClass
+    {
+        public FD_SALE_REPORT()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FD_TAX_COLLECTION : ReportClass
+    {
+        public FD_TAX_COLLECTION()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FD_COLLECTION_REPORT : ReportClass
+    {
+        public FD_COLLECTION_REPORT()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FD_MISC_REPORT : ReportClass
+    {
+        public FD_MISC_REPORT()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FD_ITEM_SALES : ReportClass
+    {
+        public FD_ITEM_SALES()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+}

@@ -308,6 +308,111 @@ namespace FrontOffice.Report.Report
             Subreports[1].Name = "Taxes";
         }
     }
+    public class FO_Receipt_Print : ReportClass
+    {
+        public FO_Receipt_Print()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Reservation_Register : ReportClass
+    {
+        public FO_Reservation_Register()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Police_Register : ReportClass
+    {
+        public FO_Police_Register()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Inhouse_Guest : ReportClass
+    {
+        public FO_Inhouse_Guest()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Periodic_Checkin_Checkout : ReportClass
+    {
+        public FO_Periodic_Checkin_Checkout()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Companywise_Sale : ReportClass
+    {
+        public FO_Companywise_Sale()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Companywise_Sale_Summary : ReportClass
+    {
+        public FO_Companywise_Sale_Summary()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_House_Keeping : ReportClass
+    {
+        public FO_House_Keeping()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Laundry_Detail : ReportClass
+    {
+        public FO_Laundry_Detail()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Laundry_Summary : ReportClass
+    {
+        public FO_Laundry_Summary()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Transaction_Log : ReportClass
+    {
+        public FO_Transaction_Log()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Master_Log : ReportClass
+    {
+        public FO_Master_Log()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Cancelled_Checkin : ReportClass
+    {
+        public FO_Cancelled_Checkin()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Undo_Checkout : ReportClass
+    {
+        public FO_Undo_Checkout()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
+    public class FO_Guest_Report : ReportClass
+    {
+        public FO_Guest_Report()
+        {
+            Subreports[0].Name = "Company";
+        }
+    }
     /// <summary>
     /// Printed from the room master with log-on info and no data source, so the report reads its
     /// own tables: the rooms with their type, and the company lines for the heading.

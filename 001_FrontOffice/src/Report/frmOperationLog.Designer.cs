@@ -28,24 +28,177 @@ namespace FrontOffice.Report
         /// </summary>
         private void InitializeComponent()
         {
+            this.label1 = new System.Windows.Forms.Label();
+            this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
+            this.label2 = new System.Windows.Forms.Label();
+            this.dateTimePicker2 = new System.Windows.Forms.DateTimePicker();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cbouser = new System.Windows.Forms.ComboBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.opttransaction = new System.Windows.Forms.RadioButton();
+            this.optmaster = new System.Windows.Forms.RadioButton();
+            this.btnok = new System.Windows.Forms.Button();
+            this.btnclose = new System.Windows.Forms.Button();
+            this.panel1.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.ForeColor = System.Drawing.Color.Black;
+            this.label1.Location = new System.Drawing.Point(60, 43);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(90, 16);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "From Date";
+            // 
+            // dateTimePicker1
+            // 
+            this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dateTimePicker1.Location = new System.Drawing.Point(180, 40);
+            this.dateTimePicker1.Name = "dateTimePicker1";
+            this.dateTimePicker1.Size = new System.Drawing.Size(133, 24);
+            this.dateTimePicker1.TabIndex = 1;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.BackColor = System.Drawing.Color.Transparent;
+            this.label2.ForeColor = System.Drawing.Color.Black;
+            this.label2.Location = new System.Drawing.Point(60, 81);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(90, 16);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "To Date";
+            // 
+            // dateTimePicker2
+            // 
+            this.dateTimePicker2.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dateTimePicker2.Location = new System.Drawing.Point(180, 78);
+            this.dateTimePicker2.Name = "dateTimePicker2";
+            this.dateTimePicker2.Size = new System.Drawing.Size(133, 24);
+            this.dateTimePicker2.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.ForeColor = System.Drawing.Color.Black;
+            this.label3.Location = new System.Drawing.Point(60, 119);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(90, 16);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "User";
+            // 
+            // cbouser
+            // 
+            this.cbouser.FormattingEnabled = true;
+            this.cbouser.Location = new System.Drawing.Point(180, 116);
+            this.cbouser.Name = "cbouser";
+            this.cbouser.Size = new System.Drawing.Size(133, 24);
+            this.cbouser.TabIndex = 5;
+            // 
+            // opttransaction
+            // 
+            this.opttransaction.AutoSize = true;
+            this.opttransaction.BackColor = System.Drawing.Color.Transparent;
+            this.opttransaction.Checked = true;
+            this.opttransaction.ForeColor = System.Drawing.Color.Black;
+            this.opttransaction.Location = new System.Drawing.Point(20, 22);
+            this.opttransaction.Name = "opttransaction";
+            this.opttransaction.Size = new System.Drawing.Size(120, 20);
+            this.opttransaction.TabIndex = 6;
+            this.opttransaction.TabStop = true;
+            this.opttransaction.Text = "Transaction";
+            this.opttransaction.UseVisualStyleBackColor = false;
+            // 
+            // optmaster
+            // 
+            this.optmaster.AutoSize = true;
+            this.optmaster.BackColor = System.Drawing.Color.Transparent;
+            this.optmaster.ForeColor = System.Drawing.Color.Black;
+            this.optmaster.Location = new System.Drawing.Point(160, 22);
+            this.optmaster.Name = "optmaster";
+            this.optmaster.Size = new System.Drawing.Size(120, 20);
+            this.optmaster.TabIndex = 7;
+            this.optmaster.Text = "Master";
+            this.optmaster.UseVisualStyleBackColor = false;
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.Transparent;
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.opttransaction);
+            this.panel1.Controls.Add(this.optmaster);
+            this.panel1.Location = new System.Drawing.Point(14, 160);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(432, 64);
+            this.panel1.TabIndex = 8;
+            // 
+            // btnok
+            // 
+            this.btnok.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnok.Location = new System.Drawing.Point(105, 260);
+            this.btnok.Name = "btnok";
+            this.btnok.Size = new System.Drawing.Size(124, 45);
+            this.btnok.TabIndex = 9;
+            this.btnok.Text = "Print";
+            this.btnok.UseVisualStyleBackColor = true;
+            this.btnok.Click += new System.EventHandler(this.btnok_Click);
+            // 
+            // btnclose
+            // 
+            this.btnclose.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnclose.Location = new System.Drawing.Point(230, 260);
+            this.btnclose.Name = "btnclose";
+            this.btnclose.Size = new System.Drawing.Size(124, 45);
+            this.btnclose.TabIndex = 10;
+            this.btnclose.Text = "Close";
+            this.btnclose.UseVisualStyleBackColor = true;
+            this.btnclose.Click += new System.EventHandler(this.btnclose_Click);
             // 
             // frmOperationLog
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 400);
-            this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
+            this.ClientSize = new System.Drawing.Size(459, 320);
+            this.Controls.Add(this.btnclose);
+            this.Controls.Add(this.btnok);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.cbouser);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.dateTimePicker2);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.dateTimePicker1);
+            this.Controls.Add(this.label1);
+            this.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "frmOperationLog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Operation Log";
+            this.Load += new System.EventHandler(this.frmOperationLog_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmOperationLog_Paint);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
         #endregion
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.DateTimePicker dateTimePicker1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DateTimePicker dateTimePicker2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox cbouser;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.RadioButton opttransaction;
+        private System.Windows.Forms.RadioButton optmaster;
+        private System.Windows.Forms.Button btnok;
+        private System.Windows.Forms.Button btnclose;
     }
 }
