@@ -328,7 +328,8 @@ GO
 /* ===================================================================================== */
 
 -- Guest folio postings. Status C = cancelled (everything else counts). Flag D = posted directly,
--- N = room charge posted by the night audit (NextDateSave), F = food bill posted to the room.
+-- N = room charge posted by the night audit (NextDateSave), F = food bill posted to the room,
+-- L = laundry bill posted to the room (frmLaundryBill).
 -- MOD_CODE S: the bill prints Remark instead of Room_No.
 CREATE TABLE FO_BILL_TRN (
     TRN_RefNo nvarchar(20) NOT NULL,
@@ -550,7 +551,8 @@ CREATE TABLE FO_D_Item_trn (
 )
 GO
 
--- KOT line history (frmKOTModify, frmKOTCancel): Flag M quantity modified, C line or KOT cancelled.
+-- KOT line history (frmKOTModify, frmKOTCancel, frmKOTBillModify): Flag M quantity modified, C line or
+-- KOT cancelled, B changed on its bill by Bill Modify.
 CREATE TABLE FO_D_Item_Trn_His (
     Property_ID int NOT NULL,
     dt datetime NOT NULL,

@@ -443,6 +443,8 @@ namespace FrontOffice
 
                     // The document is created and printed while the bill printer is the system
                     // default. The original default is restored only after Print() returns.
+                    // The page handler prints the date from this field.
+                    dtBillDate = dt;
                     prnDocument = new PrintDocument();
                     prnDocument.PrintPage += prnDocument_PrintPage;
                     prnDocument.Print();

@@ -3243,12 +3243,12 @@ namespace FrontOffice
         }
         /// <summary>
         /// Reads the aggregator order numbers (SOrder_No, Flag) for a bill on a date. dt is the
-        /// ticket's date text, dd/MM/yyyy as PrintOrder formats it. Convert.ToDateTime parses it
-        /// with the current culture, which has to read that text day first to hit the stored date.
+        /// ticket's date text, dd/MM/yyyy as PrintOrder formats it, read day first whatever the
+        /// machine's culture.
         /// </summary>
         private DataSet GetAggregatorOrders(string BillNo, string dt)
         {
-            SqlDataAdapter daswg = new SqlDataAdapter("Select SOrder_No,Flag from POS_AGG_Order where  Bill_no=@billno and DT='" + Convert.ToDateTime(dt).ToString("yyyy/MM/dd") + "'", global.conn);
+            SqlDataAdapter daswg = new SqlDataAdapter("Select SOrder_No,Flag from POS_AGG_Order where  Bill_no=@billno and DT='" + DateTime.ParseExact(dt, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString("yyyy/MM/dd") + "'", global.conn);
             daswg.SelectCommand.Parameters.AddWithValue("@billno", BillNo);
             DataSet dsswg = new DataSet();
             daswg.Fill(dsswg);

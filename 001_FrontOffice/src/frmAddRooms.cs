@@ -80,6 +80,8 @@ namespace FrontOffice
             {
                 MessageBox.Show("Tariff Can't be Blank", "Tariff"); txtTariff.Focus(); return;
             }
+            // A typed template name picks its entry.
+            if (cboTaxStru.SelectedIndex == -1) cboTaxStru.SelectedIndex = cboTaxStru.FindStringExact(cboTaxStru.Text);
             if (cboTaxStru.SelectedIndex == -1)
             {
                 MessageBox.Show("Tax Template Can't be Blank", "Tax Template"); cboTaxStru.Focus(); return;

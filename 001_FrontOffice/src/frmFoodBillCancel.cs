@@ -261,6 +261,17 @@ namespace FrontOffice
 
 		private void cboundoBillNo_Enter(object sender, System.EventArgs e)
 		{
+			// Cancelled (STS='C') bills of the undo date.
+			SqlDataAdapter da=new SqlDataAdapter("select Bill_No from FO_D_Bill_Trn where Property_ID=@pid and dt=@dt and STS='C'",global.conn);
+			da.SelectCommand.Parameters.AddWithValue("@pid",global.objmain.Get_PropertyId());
+			da.SelectCommand.Parameters.AddWithValue("@dt",this.dtpundo.Value.ToString("yyyy/MM/dd"));
+			DataSet ds=new DataSet();
+			da.Fill(ds);
+			this.cboundoBillNo.Items.Clear();
+			foreach(DataRow dr in ds.Tables[0].Rows)
+			{
+				this.cboundoBillNo.Items.Add(dr["Bill_No"].ToString());
+			}
 		}
 
 		/// <summary>

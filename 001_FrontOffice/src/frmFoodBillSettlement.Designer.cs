@@ -24,6 +24,9 @@ namespace FrontOffice
             this.Amount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Paymode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Remark = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SettDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SettTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SettUID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnclose = new System.Windows.Forms.Button();
             this.btnClearSettlement = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
@@ -139,7 +142,10 @@ namespace FrontOffice
             this.BillNo,
             this.Amount,
             this.Paymode,
-            this.Remark});
+            this.Remark,
+            this.SettDate,
+            this.SettTime,
+            this.SettUID});
             this.grdsett.Location = new System.Drawing.Point(17, 343);
             this.grdsett.Name = "grdsett";
             this.grdsett.Size = new System.Drawing.Size(802, 116);
@@ -171,6 +177,15 @@ namespace FrontOffice
             this.Remark.HeaderText = "Remark";
             this.Remark.Name = "Remark";
             this.Remark.Width = 250;
+            // 
+            // SettDate, SettTime, SettUID: bindgridsettlement fills cells 5 to 7.
+            // 
+            this.SettDate.HeaderText = "Date";
+            this.SettDate.Name = "SettDate";
+            this.SettTime.HeaderText = "Time";
+            this.SettTime.Name = "SettTime";
+            this.SettUID.HeaderText = "User";
+            this.SettUID.Name = "SettUID";
             // 
             // btnclose
             // 
@@ -853,6 +868,9 @@ namespace FrontOffice
         private System.Windows.Forms.DataGridViewTextBoxColumn Amount;
         private System.Windows.Forms.DataGridViewTextBoxColumn Paymode;
         private System.Windows.Forms.DataGridViewTextBoxColumn Remark;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SettDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SettTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SettUID;
         private System.Windows.Forms.Panel panelroom;
         private System.Windows.Forms.Button btnroomhelp;
         private System.Windows.Forms.Label lblRoomGuest;

@@ -348,7 +348,7 @@ namespace FrontOffice
         {
             if (cbosettBillNo.Text.ToString() != "")
             {
-                SqlDataAdapter da = new SqlDataAdapter("select a.DT,a.Bill_no,a.Amount,b.SETT_DESC,a.SETT_Typ,a.SETT_Date,a.UID from POS_REC_Trn a,POS_SETTLEMENT_MST b where a.SETTID=b.ID and a.Bill_No=@billno  and a.dt='" + dtpsett.Value.ToString("yyyy/MM/dd") + "'", global.conn);
+                SqlDataAdapter da = new SqlDataAdapter("select a.DT,a.Bill_no,a.Amount,b.SETT_DESC,a.SETT_Typ,a.SETT_Date,a.UID from FO_D_Rec_Trn a,POS_SETTLEMENT_MST b where a.SETTID=b.ID and a.Bill_No=@billno  and a.dt='" + dtpsett.Value.ToString("yyyy/MM/dd") + "'", global.conn);
                 da.SelectCommand.Parameters.AddWithValue("@billno", cbosettBillNo.Text);
                 DataSet ds = new DataSet();
                 da.Fill(ds);

@@ -603,6 +603,11 @@ namespace FrontOffice
                     dt1.Rows.Add(dr);
                 }
             }
+            if (dt1.Rows.Count == 0)
+            {
+                MessageBox.Show("Add Item to Save KOT", "Item Name");
+                return;
+            }
             SqlCommand cmd = new SqlCommand("FOOrdTrn", global.conn);
             cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@propertyid", SqlDbType.Int).Value = global.objmain.getPropertyID();

@@ -796,6 +796,7 @@ namespace FrontOffice
             grds.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grds.Size = new Size(980, 536);
             grds.TabIndex = 0;
+            grds.CellPainting += grds_CellPainting;
             RoomTypeS.HeaderText = "Room Type";
             RoomTypeS.Name = "RoomTypeS";
             RoomTypeS.Width = 200;

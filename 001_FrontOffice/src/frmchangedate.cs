@@ -233,9 +233,9 @@ namespace FrontOffice
                     foreach (string mn in mno)
                     {
                         string api_version = "v20.0";
-                        String recepient_id = "<WHATSAPP_PHONE_NUMBER_ID>";
-                        String sender_access_token = "<WHATSAPP_ACCESS_TOKEN>";
-                        String url = "https://graph.facebook.com/" + api_version + "/" + recepient_id + "/messages";
+                        String recepient_id = global.objmain.getSetting("WhatsAppPhoneNumberId");
+                        String sender_access_token = global.objmain.getSetting("WhatsAppAccessToken");
+                        String url = global.objmain.getSetting("WhatsAppUrl") + api_version + "/" + recepient_id + "/messages";
                         WebRequest tRequest = WebRequest.Create(url);
                         tRequest.Method = "POST";
                         tRequest.ContentType = "application/json";
@@ -601,15 +601,15 @@ namespace FrontOffice
         }
         /// <summary>
         /// Zips today's local .bak file, named by DateTime.Now rather than the application date,
-        /// from the Backup folder under the startup path, and uploads it by FTP. Errors are shown,
+        /// from the Backup folder under the server path, and uploads it by FTP. Errors are shown,
         /// not rethrown.
         /// </summary>
         private void uploadbackup()
         {
             try
             {
-                string pathString = Application.StartupPath + "/Backup/Backup" + DateTime.Now.ToString("yyyy-MM-dd") + ".bak";
-                string zippathString = Application.StartupPath + "/Backup/Backup" + global.objmain.getClientID().ToString() + "-" + global.objmain.getPropertyID().ToString() + ".zip";
+                string pathString = global.objmain.ServerPath() + "/Backup/Backup" + DateTime.Now.ToString("yyyy-MM-dd") + ".bak";
+                string zippathString = global.objmain.ServerPath() + "/Backup/Backup" + global.objmain.getClientID().ToString() + "-" + global.objmain.getPropertyID().ToString() + ".zip";
                 string localfilepath1 = "Backup" + global.objmain.getClientID().ToString() + "-" + global.objmain.getPropertyID().ToString() + ".zip";
 
                 // The zip name is fixed per client and property, so FileMode.Create overwrites the
@@ -624,8 +624,8 @@ namespace FrontOffice
 
                 using (WebClient client = new WebClient())
                 {
-                    client.Credentials = new NetworkCredential("backup", "<FTP_PASSWORD>");
-                    client.UploadFile("ftp://storage.example/" + localfilepath1, "STOR", zippathString);
+                    client.Credentials = new NetworkCredential(global.objmain.getSetting("BackupFtpUser"), global.objmain.getSetting("BackupFtpPassword"));
+                    client.UploadFile(global.objmain.getSetting("BackupFtpUrl") + localfilepath1, "STOR", zippathString);
 
                 }
 

@@ -699,10 +699,10 @@ namespace FrontOffice
                     // number id, ending in /messages. The access token goes in the Authorization
                     // header as a Bearer value.
                     string apiVersion = "v20.0";
-                    string phoneNoID = "<PHONE_NUMBER_ID_1>";
-                    string AccessToken = "<ACCESS_TOKEN_1>";
+                    string phoneNoID = global.objmain.getSetting("WhatsAppCheckinPhoneNumberId1");
+                    string AccessToken = global.objmain.getSetting("WhatsAppCheckinAccessToken1");
 
-                    var tUri = "https://graph.facebook.com/" + apiVersion + "/" + phoneNoID + "/" + "messages";
+                    var tUri = global.objmain.getSetting("WhatsAppUrl") + apiVersion + "/" + phoneNoID + "/" + "messages";
                     WebRequest tRequest;
                     tRequest = WebRequest.Create(tUri);
                     tRequest.Method = "POST";
@@ -803,10 +803,10 @@ namespace FrontOffice
                     // Its four body values are sent in this order: title plus name, room, company
                     // name, hotel phone. The template's placeholders must expect that same order.
                     string apiVersion = "v20.0";
-                    string phoneNoID = "<PHONE_NUMBER_ID_2>";
-                    string AccessToken = "<ACCESS_TOKEN_2>";
+                    string phoneNoID = global.objmain.getSetting("WhatsAppCheckinPhoneNumberId2");
+                    string AccessToken = global.objmain.getSetting("WhatsAppCheckinAccessToken2");
                      
-                    var tUri = "https://graph.facebook.com/" + apiVersion + "/" + phoneNoID + "/" + "messages";
+                    var tUri = global.objmain.getSetting("WhatsAppUrl") + apiVersion + "/" + phoneNoID + "/" + "messages";
                     WebRequest tRequest;
                     tRequest = WebRequest.Create(tUri);
                     tRequest.Method = "POST";

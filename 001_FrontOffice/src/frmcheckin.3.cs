@@ -777,8 +777,12 @@ namespace FrontOffice
 
         }
 
+        // Mono raises RowLeave again when CurrentCell is set inside it, without end.
+        bool inrowleave = false;
         private void grdrooms_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
+            if (inrowleave) return;
+            inrowleave = true;
             if (grdrooms.Rows[e.RowIndex].Cells[0].FormattedValue.ToString() != "")
             {
                 if (grdrooms.Rows[e.RowIndex].Cells[1].FormattedValue.ToString() == "")
@@ -803,6 +807,7 @@ namespace FrontOffice
                     grdrooms.BeginEdit(true);
                 }
             }
+            inrowleave = false;
         }
     }
 }

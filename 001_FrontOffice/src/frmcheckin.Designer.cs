@@ -827,7 +827,7 @@ namespace FrontOffice
             // btnAddRooms
             // 
             this.btnAddRooms.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAddRooms.Location = new System.Drawing.Point(144, 340);
+            this.btnAddRooms.Location = new System.Drawing.Point(386, 340);
             this.btnAddRooms.Name = "btnAddRooms";
             this.btnAddRooms.Size = new System.Drawing.Size(112, 30);
             this.btnAddRooms.TabIndex = 35;

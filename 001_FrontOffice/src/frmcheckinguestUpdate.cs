@@ -274,7 +274,7 @@ namespace FrontOffice
                         txtregno.Text = dr["GR_No"].ToString();
                         txtGuestID.Text = dr["GuestID"].ToString();
                         txtguestname.Text = dr["GuestName"].ToString();
-                        txtArrivalDate.Text = Convert.ToDateTime(dr["Arrival_Date"]).ToString("dd/MM/yyyy");
+                        txtArrivalDate.Value = Convert.ToDateTime(dr["Arrival_Date"]);
                         dtpexpdep.Value = Convert.ToDateTime(dr["Exp_Dep"]);
                         cboTitle.Text = dr["Title"].ToString();
                         if (dr["Company"].ToString() != "")

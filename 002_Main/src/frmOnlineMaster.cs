@@ -143,7 +143,7 @@ namespace Main
 
         private void bindgrid()
         {
-            DataTable dt = GetTable("select ID as [Code],Description,Code as [Short Code],case status when 'A' then 'Active' when 'I' then 'Inactive' end as Status from POS_Online_Mst where Flag=@flag order by ID", new SqlParameter("@flag", strflag));
+            DataTable dt = GetTable("select ID as [ID],Description,Code,case status when 'A' then 'Active' when 'I' then 'Inactive' end as Status from POS_Online_Mst where Flag=@flag order by ID", new SqlParameter("@flag", strflag));
             grd.AutoGenerateColumns = true;
             grd.DataSource = dt;
         }

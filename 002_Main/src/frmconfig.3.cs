@@ -795,7 +795,7 @@ namespace Main
                     if (dr["Def_Folio"].ToString() != "")
                     {
                         cboFolio.SelectedValue = dr["Def_Folio"].ToString();
-                        cboFolio.Text = cboFolio.GetItemText(cboFolio.SelectedItem);
+                        cboFolio.Text = cboFolio.SelectedItem == null ? "" : cboFolio.GetItemText(cboFolio.SelectedItem);
                     }
                     if (dr["Tax_Template"].ToString() != "")
                     {
@@ -803,7 +803,7 @@ namespace Main
                         // item only when the combo's value member holds Int32 values. A string
                         // value would select nothing.
                         cbotaxtemplate.SelectedValue = Convert.ToInt32(dr["Tax_Template"]);
-                        cbotaxtemplate.Text = cbotaxtemplate.GetItemText(cbotaxtemplate.SelectedItem);
+                        cbotaxtemplate.Text = cbotaxtemplate.SelectedItem == null ? "" : cbotaxtemplate.GetItemText(cbotaxtemplate.SelectedItem);
                     }
                     if (dr["Lodging_Departure"].ToString() != "")
                         chklodgingafterdeparture.Checked = Convert.ToBoolean(dr["Lodging_Departure"].ToString());
@@ -836,17 +836,17 @@ namespace Main
                     if (dr["Nationality"].ToString() != "")
                     {
                         cbofonationality.SelectedValue = dr["Nationality"].ToString();
-                        cbofonationality.Text = cbofonationality.GetItemText(cbofonationality.SelectedItem);
+                        cbofonationality.Text = cbofonationality.SelectedItem == null ? "" : cbofonationality.GetItemText(cbofonationality.SelectedItem);
                     }
                     if (dr["Country"].ToString() != "")
                     {
                         cbofocountry.SelectedValue = dr["Country"].ToString();
-                        cbofocountry.Text = cbofocountry.GetItemText(cbofocountry.SelectedItem);
+                        cbofocountry.Text = cbofocountry.SelectedItem == null ? "" : cbofocountry.GetItemText(cbofocountry.SelectedItem);
                     }
                     if (dr["State"].ToString() != "")
                     {
                         cbofostate.SelectedValue = dr["state"].ToString(); 
-                        cbofostate.Text = cbofostate.GetItemText(cbofostate.SelectedItem);
+                        cbofostate.Text = cbofostate.SelectedItem == null ? "" : cbofostate.GetItemText(cbofostate.SelectedItem);
                     }
                     if(dr["App_Date"].ToString() !="")
                     {

@@ -196,6 +196,12 @@ namespace Main
             return ToInt(Setting("ClientId"));
         }
 
+        /// <summary>An appSettings value by key, "" when missing (outside service addresses and credentials).</summary>
+        public string getSetting(string key)
+        {
+            return Setting(key);
+        }
+
         /// <summary>
         /// Key of this computer's POS_Printer rows: the MachineName setting, or the computer's
         /// name when it is blank.

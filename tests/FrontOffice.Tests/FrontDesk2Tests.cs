@@ -236,8 +236,9 @@ namespace FrontOffice.Tests
                 g.Rows[i].Cells[2].Value = "1";
                 g.Rows[i].Cells[4].Value = "3000.00";
                 g.Rows[i].Cells[5].Value = "FD2 GST 12";
-                bool done = false;
-                Ui.Answer(() => Ui.Call(f, button, f, EventArgs.Empty), d => { if (!done) { done = true; dialog(d); } });
+                Form dlg = null;
+                Ui.Answer(() => Ui.Call(f, button, f, EventArgs.Empty), d => { if (dlg == null) { dlg = d; d.BeginInvoke(new Action(() => dialog(d))); } });
+                dlg.Dispose();
                 var seen = Ui.Answer(() => Ui.Call(f, "btnok_Click", f, EventArgs.Empty), "No");
                 Assert.True(seen.Count == 1 && seen[0].Contains("Do You Want To Print"), string.Join("|", seen));
             }
@@ -278,17 +279,20 @@ namespace FrontOffice.Tests
             upd.Show();
             Ui.Field<ComboBox>(upd, "cboroomNo").Text = "412";
             Assert.Equal(reg, Ui.Field<TextBox>(upd, "txtregno").Text);
-            bool done = false;
+            Form dlg = null;
+            string taxname = "";
             var seen = Ui.Answer(() => Ui.Call(upd, "btnAddRooms_Click", upd, EventArgs.Empty), d =>
             {
-                if (done) return;
-                done = true;
-                Assert.Equal("FD2 GST 12", Ui.Field<ComboBox>(d, "cboTaxStru").Text);
+                if (dlg != null) return;
+                dlg = d;
+                taxname = Ui.Field<ComboBox>(d, "cboTaxStru").Text;
                 Ui.Field<ComboBox>(d, "cboRoomNo").Text = "414";
                 Ui.Field<TextBox>(d, "txtguestname").Text = "FD2 Ravi Menon";
-                Ui.Call(d, "btnSave_Click", d, EventArgs.Empty);
-                d.Close();
+                // Saved from the dialog's own message loop, so the timer can answer its message.
+                d.BeginInvoke(new Action(() => { Ui.Call(d, "btnSave_Click", d, EventArgs.Empty); d.Close(); }));
             });
+            Assert.Equal("FD2 GST 12", taxname);
+            dlg.Dispose();
             upd.Close();
             Assert.Contains("Add Rooms: Room 414 Added Successfully", seen);
             Assert.Equal("3|FD2 Ravi Menon|3000", Col("select cast(b.SN as nvarchar(5))+'|'+c.GuestName+'|'+cast(cast(b.Tariff as int) as nvarchar(10)) from FO_Checkin_Detail b,POS_Guest c where b.GuestID=c.ID and b.GR_No='" + reg + "' and b.Room_No='414'"));

@@ -100,7 +100,7 @@ namespace FrontOffice.Tests
             string report = File.ReadAllText(new DirectoryInfo(crystal).GetFiles("*BRAROLIO_Bill_Print_Format2*").OrderBy(f => f.LastWriteTime).Last().FullName);
             Assert.Contains("Pr Masala Tea", report);
             Assert.Contains("PrSGST | 360 | 9", report);
-            Assert.Contains("billamount = 378.00", report);
+            Assert.Contains("billamount=378.00", report);
         }
 
         // J65: a laundry bill prints in format 1 with its items, taxes and total.
@@ -112,6 +112,7 @@ namespace FrontOffice.Tests
                 Assert.Empty(Ui.Answer(() => Assert.True(new BillPrintLD().PrintBill(global.AppDate, "", "PRL1", false, 126)))));
             string bill = Spool("PRBILL", t0);
             Assert.Contains("Pr Shirt Wash", bill);
+            Assert.Contains("PrCGST @ 2.5%".PadRight(20) + "120.00".PadLeft(10) + "3.00".PadLeft(12), bill);
             Assert.Contains("126.00", bill);
         }
 
@@ -152,7 +153,10 @@ namespace FrontOffice.Tests
                 bool ok = true;
                 var seen = Ui.Answer(() => ok = new FoodBillPrint().PrintReceiptOnly("", "PRB1", global.AppDate));
                 Assert.False(ok);
-                Assert.Contains(seen, s => s.StartsWith("Print Error: "));
+                // Print's own box, then PrintReceiptOnly's with the spooler's error text.
+                Assert.Equal(2, seen.Count);
+                Assert.Equal(": Error", seen[0]);
+                Assert.StartsWith("Print Error: ", seen[1]);
             }
             finally
             {

@@ -410,6 +410,8 @@ namespace FrontOffice.Report
                     }
                     drm.Dispose();
                     cmdm.Dispose();
+                    // The page handler prints the date from this field.
+                    dtBillDate = dt;
                     prnDocument = new PrintDocument();
                     prnDocument.PrintPage += new PrintPageEventHandler(prnDocument_PrintPage);
                     prnDocument.Print();

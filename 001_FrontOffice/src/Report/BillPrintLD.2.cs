@@ -250,18 +250,21 @@ namespace FrontOffice.Report
                                     }
 
 
-                                    // strtaxdesc and dbltax are parallel lists holding one total
-                                    // per rate description across all items. The first amount is
-                                    // stored as a string and later totals as a double, so both
-                                    // kinds have to be converted when read.
+                                    // strtaxdesc, dbltax and dbltaxable (the taxable amount) are
+                                    // parallel lists holding one total per rate description across
+                                    // all items. The first tax amount is stored as a string and
+                                    // later totals as a double, so both kinds have to be converted
+                                    // when read.
                                     if (strtaxdesc.Contains(results1[1].ToString()))
                                     {
                                         dbltax[strtaxdesc.IndexOf(results1[1].ToString())] = (Convert.ToDouble(dbltax[strtaxdesc.IndexOf(results1[1].ToString())]) + Convert.ToDouble(results1[2]));
+                                        dbltaxable[strtaxdesc.IndexOf(results1[1].ToString())] = Convert.ToDouble(dbltaxable[strtaxdesc.IndexOf(results1[1].ToString())]) + Convert.ToDouble(drp["Item_Qty"]) * Convert.ToDouble(drp["Item_Rate"]) * (1 - Convert.ToDouble(drp["Item_DISC"]) / 100);
                                     }
                                     else
                                     {
                                         strtaxdesc.Add(results1[1].ToString());
                                         dbltax.Add(results1[2].ToString());
+                                        dbltaxable.Add(Convert.ToDouble(drp["Item_Qty"]) * Convert.ToDouble(drp["Item_Rate"]) * (1 - Convert.ToDouble(drp["Item_DISC"]) / 100));
                                     }
 
 
@@ -283,9 +286,10 @@ namespace FrontOffice.Report
                             itemRemark.Add(drp["Item_Remark"].ToString());
                             itemdiscount.Add(Convert.ToDouble(drp["Item_Qty"]) * Convert.ToDouble(drp["Item_Rate"]) * Convert.ToDouble(drp["Item_Disc"]) / 100);
                             itemtaxes.Add(Convert.ToDouble(drp["Item_Tax1"]) + Convert.ToDouble(drp["Item_Tax2"]) + Convert.ToDouble(drp["Item_Tax3"]) + Convert.ToDouble(drp["Item_Tax4"]));
-                            itemRemark.Add(drp["Item_Remark"].ToString());
                             itemcombo.Add("");
                             UOM.Add("");
+                            // Laundry lines have no variants; the formats index one per item.
+                            variants.Add("");
 
                             string[] results = resulttax.Split(Convert.ToChar(2));
                             for (int j = 0; j <= results.Length - 1; j++)
@@ -318,11 +322,13 @@ namespace FrontOffice.Report
                                             if (strtaxdesc.Contains(results1[1].ToString()))
                                             {
                                                 dbltax[strtaxdesc.IndexOf(results1[1].ToString())] = (Convert.ToDouble(dbltax[strtaxdesc.IndexOf(results1[1].ToString())]) + Convert.ToDouble(results1[2]));
+                                                dbltaxable[strtaxdesc.IndexOf(results1[1].ToString())] = Convert.ToDouble(dbltaxable[strtaxdesc.IndexOf(results1[1].ToString())]) + Convert.ToDouble(drp["Item_Qty"]) * Convert.ToDouble(drp["Item_Rate"]) * (1 - Convert.ToDouble(drp["Item_DISC"]) / 100);
                                             }
                                             else
                                             {
                                                 strtaxdesc.Add(results1[1].ToString());
                                                 dbltax.Add(results1[2].ToString());
+                                                dbltaxable.Add(Convert.ToDouble(drp["Item_Qty"]) * Convert.ToDouble(drp["Item_Rate"]) * (1 - Convert.ToDouble(drp["Item_DISC"]) / 100));
                                             }
                                         }
                                     }
