@@ -20,5 +20,6 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   for _ in $(seq 50); do grep -q listening "$data/sqlserver.log" && break; sleep 0.2; done
 fi
 export FO_SPOOL_DIR=${FO_SPOOL_DIR:-$data/spool}
+[ -f "$bin/libptymodem.so" ] && export LD_PRELOAD="$bin/libptymodem.so${LD_PRELOAD:+:$LD_PRELOAD}"
 cd "$bin"
 MONO_IOMAP=all exec mono FrontOffice.exe "$@"

@@ -1,6 +1,7 @@
 /*
- * Splits the food lines off a checkout bill or merges them back, opened from Bill Split/Merge. Its
- * screen and behaviour come with the issue that names it; until then it is an empty dialog.
+ * Bill Split/Merge. Its menu item is hidden and nothing else opens it, so it stays the plain
+ * dialog the menu handler names; the split and merge themselves are global.splitBill and
+ * global.MergeBill, which checkout uses.
  */
 using System;
 using System.Windows.Forms;

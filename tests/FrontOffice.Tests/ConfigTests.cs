@@ -62,14 +62,20 @@ namespace FrontOffice.Tests
         static List<string> Dialogs(Action act, params Action<Form>[] steps)
         {
             var queue = new Queue<Action<Form>>(steps);
+            var dialogs = new HashSet<Form>();
             bool busy = false;
-            return Ui.Answer(act, f =>
+            var seen = Ui.Answer(act, f =>
             {
+                dialogs.Add(f);
                 if (busy || queue.Count == 0) return;
                 busy = true;
                 var step = queue.Dequeue();
                 f.BeginInvoke((Action)(() => { step(f); busy = false; }));
             });
+            // Disposed here: under Mono a dialog left to the finalizer lays out its owner, which
+            // may be gone by then, and ends the run.
+            foreach (var f in dialogs) f.Dispose();
+            return seen;
         }
 
         // J24: the configuration opens on its Front Office tab, loaded from FO_Config; OK saves
