@@ -210,7 +210,7 @@ namespace FrontOffice
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(640, 380);
+            this.ClientSize = new System.Drawing.Size(640, 410);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.dtpdate);
             this.Controls.Add(this.label2);

@@ -10,7 +10,7 @@ using Xunit;
 namespace FrontOffice.Tests
 {
     /// <summary>
-    /// Food billing (J26-J33, J120-J134). Own data: tables FT1-FT19 (one or two a test), rooms 851-853, items "Fd ...",
+    /// Food billing (J26-J33, J120-J134). Own data: tables FT1-FT20 (one or two a test), rooms 851-853, items "Fd ...",
     /// tax structure "Fd GST 5", printers FDBILL/FDKOT of machine TESTPC.
     /// </summary>
     [Collection("db")]
@@ -38,7 +38,7 @@ namespace FrontOffice.Tests
             Exec("insert into FO_ITEM_MST(Name,Head,TAXID,Rate,IsOpen,Status) values('Fd Lassi','FDFB'," + stru + ",50,0,1)");
             dosa = Convert.ToInt32(Scalar("select ID from FO_ITEM_MST where Name='Fd Dosa'"));
             lassi = Convert.ToInt32(Scalar("select ID from FO_ITEM_MST where Name='Fd Lassi'"));
-            for (int i = 1; i <= 19; i++)
+            for (int i = 1; i <= 20; i++)
                 Exec("insert into POS_Online_Mst(Code,Description,Flag,status) values('FT" + i + "','FT" + i + "','TB','A')");
             Exec("insert into POS_Online_Mst(Code,Description,Flag,status) values('FDNC','Fd Staff Meal','CM','A')");
             Exec("insert into POS_SETTLEMENT_MST(SETT_DESC,SETT_TYP,Status) values('Fd Card','C','A')");
@@ -275,6 +275,31 @@ namespace FrontOffice.Tests
             });
             f.Close();
             Assert.Equal("B", Scalar("select STS from FO_D_Bill_Trn where Bill_No='" + bill + "'"));
+        }
+
+        // J30: "Bill NC" makes the bill non-chargeable with the NC type picked.
+        [Fact]
+        public void J30_BillNcTakesNcType()
+        {
+            Kot("FT20", "Fd Dosa", 1);
+            string bill = Bill("FT20");
+            var f = new frmFoodBillCancel();
+            Ui.Answer(() =>
+            {
+                f.Show();
+                Ui.Call(f, "cboBillNoCancel_Enter", f, EventArgs.Empty);
+                Pick(F<ComboBox>(f, "cboBillNoCancel"), bill);
+                F<TextBox>(f, "txtReasonCancel").Text = "Staff";
+                F<CheckBox>(f, "chkBillNc").Checked = true;
+                Click(f, "btnokCancel_Click");
+            }, d =>
+            {
+                var b = d.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).FirstOrDefault(x => x.Text == "Fd Staff Meal");
+                if (b != null) b.PerformClick(); else d.Close();
+            });
+            f.Close();
+            Assert.Equal("Q", Scalar("select STS from FO_D_Bill_Trn where Bill_No='" + bill + "'"));
+            Assert.Equal("Fd Staff Meal", Scalar("select NC_Guest from FO_D_Order_Trn where Bill_No='" + bill + "' and dt='2026/12/18'"));
         }
 
         // J31: the table view lists the open KOT items grouped by table.

@@ -93,13 +93,13 @@ namespace FrontOffice.Tests
             return f;
         }
 
+        // The main window the program finds by name (Get_Mdifo, frmchangedate), shown.
         static frmmdifo Mdi()
         {
-            var mdi = Application.OpenForms.OfType<frmmdifo>().FirstOrDefault(m => m.Visible);
-            if (mdi != null) return mdi;
-            mdi = new frmmdifo();
+            var mdi = Application.OpenForms["frmmdifo"] as frmmdifo;
+            if (mdi == null || mdi.IsDisposed) mdi = new frmmdifo();
+            if (!mdi.Visible) Ui.Answer(mdi.Show);
             global.MDIPOS = mdi;
-            Ui.Answer(mdi.Show);
             return mdi;
         }
 
@@ -113,9 +113,12 @@ namespace FrontOffice.Tests
 
         // Runs Change Date (J13) on the application date and puts the date back afterwards, so
         // the other test classes keep theirs; postings made for rooms of other classes are dropped.
-        static System.Collections.Generic.List<string> DayEnd(Action<frmchangedate> after)
+        // Food billing is off meanwhile: open food orders of other classes would stop the day end.
+        static System.Collections.Generic.List<string> DayEnd(Action<frmchangedate, System.Collections.Generic.List<string>> after)
         {
             var mdi = Mdi();
+            bool food = global.bolFoodBill;
+            global.bolFoodBill = false;
             DateTime day = global.AppDate;
             string before = "select TRN_RefNo from FO_BILL_TRN where DT='" + day.ToString("yyyy/MM/dd") + "'";
             var old = DatabaseFixture.Table(before).Rows.Cast<DataRow>().Select(r => "'" + r[0] + "'").ToList();
@@ -124,12 +127,13 @@ namespace FrontOffice.Tests
             {
                 Ui.Answer(f.Show);
                 var seen = Ui.Answer(() => Ui.Call(f, "btnnext_Click", f, EventArgs.Empty), "Yes");
-                after(f);
+                after(f, seen);
                 return seen;
             }
             finally
             {
                 f.Close();
+                global.bolFoodBill = food;
                 string others = before + " and Room_No not like '1__'" + (old.Count > 0 ? " and TRN_RefNo not in (" + string.Join(",", old) + ")" : "");
                 DatabaseFixture.Exec("delete from FO_TRN_TAX where TRN_RefNo in (" + others + ")");
                 DatabaseFixture.Exec("delete from FO_BILL_TRN where TRN_RefNo in (" + others.Replace("select TRN_RefNo from FO_BILL_TRN where ", "select TRN_RefNo from FO_BILL_TRN x where ") + ")");
@@ -304,9 +308,9 @@ namespace FrontOffice.Tests
             DateTime day = global.AppDate;
             string bak = Path.Combine(global.objmain.ServerPath(), "Backup", "Backup" + DateTime.Now.ToString("yyyy-MM-dd") + ".bak");
             if (File.Exists(bak)) File.Delete(bak);
-            var seen = DayEnd(f =>
+            var seen = DayEnd((f, msgs) =>
             {
-                Assert.Equal(day.AddDays(1), global.AppDate);
+                Assert.True(day.AddDays(1) == global.AppDate, string.Join("|", msgs));
                 Assert.Contains(day.AddDays(1).ToString("dd/MMM/yyyy"), Mdi().toolStripStatusLabel5.Text);
                 Assert.Contains(Ui.Field<DataGridView>(f, "grd").Rows.Cast<DataGridViewRow>(), r => r.Cells[2].Value + "" == reg);
             });
@@ -321,7 +325,7 @@ namespace FrontOffice.Tests
         {
             EnsureRooms();
             CheckIn("Posting Print", "No", "112");
-            DayEnd(f => Ui.Call(f, "btnprint_Click", f, EventArgs.Empty));
+            DayEnd((f, msgs) => Ui.Call(f, "btnprint_Click", f, EventArgs.Empty));
             string text = LastReport();
             Assert.Contains("Transaction Posting Report As On Date " + global.AppDate.ToString("dd/MM/yyyy"), text);
             Assert.Contains("Posting Print", text);
@@ -367,9 +371,11 @@ namespace FrontOffice.Tests
             EnsureRooms();
             CheckIn("Chart Guest", "No", "113");
             var mdi = Mdi();
+            bool clicked = false;
             Ui.Answer(() => Ui.Call(mdi, "toolroomchart_Click", mdi, EventArgs.Empty), d =>
             {
-                if (!(d is frmRoomChart)) return;
+                if (!(d is frmRoomChart) || clicked) return;
+                clicked = true;
                 var tile = Descendants(d).OfType<Button>().First(b => b.Tag + "" == "113");
                 Assert.Equal(System.Drawing.Color.FromArgb(249, 69, 49).ToArgb(), tile.BackColor.ToArgb());
                 tile.PerformClick();
