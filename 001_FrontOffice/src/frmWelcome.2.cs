@@ -27,6 +27,7 @@ namespace FrontOffice
                     return;
                 }
                 global.objmain.Set_UID(uid);
+                Application.Idle += KeepFormsFromFinalizer;
                 global.ConnectionOpen();
                 LoadAppDate();
 
@@ -101,6 +102,17 @@ namespace FrontOffice
                 if (dr["App_Date"].ToString() != "")
                     global.AppDate = Convert.ToDateTime(dr["App_Date"]);
             }
+        }
+
+        /// <summary>
+        /// Dialogs shown with ShowDialog and never disposed are left to the finalizer, which under
+        /// Mono ends the process (GDI+ InvalidParameter while the closed form lays itself out). Every
+        /// form that has been open is therefore kept from the finalizer.
+        /// </summary>
+        internal static void KeepFormsFromFinalizer(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms)
+                GC.SuppressFinalize(f);
         }
 
         private void ActivateMain()

@@ -84,7 +84,7 @@ namespace Main
             try
             {
                 SqlCommand cmd = new SqlCommand("update FO_Config set App_Date=@appdate", globalclass.conn);
-                cmd.Parameters.AddWithValue("@appdate", dtpdate.Value.Date);
+                cmd.Parameters.AddWithValue("@appdate", dtpdate.Value.ToString("yyyy/MM/dd"));
                 cmd.ExecuteNonQuery();
                 MessageBox.Show("Data Saved", "Done");
                 this.Close();

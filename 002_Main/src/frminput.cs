@@ -86,7 +86,7 @@ namespace Main
                     stored = dr["Password"].ToString();
                 dr.Dispose();
                 cmd.Dispose();
-                if (stored != null && txtpassword.Text != "" && objm.Decrypt_Password(stored) == txtpassword.Text)
+                if (stored != null && objm.Decrypt_Password(stored) == txtpassword.Text)
                 {
                     globalclass.IsPasswordok = true;
                     this.Close();

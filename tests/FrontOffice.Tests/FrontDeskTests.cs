@@ -99,6 +99,7 @@ namespace FrontOffice.Tests
             var mdi = Application.OpenForms["frmmdifo"] as frmmdifo;
             if (mdi == null || mdi.IsDisposed) mdi = new frmmdifo();
             if (!mdi.Visible) Ui.Answer(mdi.Show);
+            foreach (Form child in mdi.MdiChildren) child.Close();   // left by earlier tests
             global.MDIPOS = mdi;
             return mdi;
         }
