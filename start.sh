@@ -19,6 +19,8 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   (cd "$bin" && sp=$(setting ServerPath) && mkdir -p "${sp:-.}" && cd "${sp:-.}" && nohup dotnet "$server" --port "$port" --data "$data" > "$data/sqlserver.log" 2>&1 &)
   for _ in $(seq 50); do grep -q listening "$data/sqlserver.log" && break; sleep 0.2; done
 fi
+# The program expects the short date dd/MM/yyyy (frmmdifo sets it in the Windows registry).
+export LANG=en_GB.UTF-8
 export FO_SPOOL_DIR=${FO_SPOOL_DIR:-$data/spool}
 [ -f "$bin/libptymodem.so" ] && export LD_PRELOAD="$bin/libptymodem.so${LD_PRELOAD:+:$LD_PRELOAD}"
 cd "$bin"

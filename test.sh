@@ -3,6 +3,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The program expects the short date dd/MM/yyyy (frmmdifo sets it in the Windows registry).
+export LANG=en_GB.UTF-8
 export MONO_IOMAP=all
 # Each run works on its own copy of the test folder, since the fixture writes the settings file.
 bin=$(mktemp -d)
