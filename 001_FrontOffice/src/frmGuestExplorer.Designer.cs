@@ -71,10 +71,10 @@ namespace FrontOffice
             // 
             // optName
             // 
-            this.optName.AutoSize = true;
             this.optName.BackColor = System.Drawing.Color.Transparent;
             this.optName.Checked = true;
-            this.optName.Location = new System.Drawing.Point(360, 20);
+            this.optName.Location = new System.Drawing.Point(360, 18);
+            this.optName.Size = new System.Drawing.Size(75, 24);
             this.optName.Name = "optName";
             this.optName.TabIndex = 1;
             this.optName.TabStop = true;
@@ -83,9 +83,9 @@ namespace FrontOffice
             // 
             // optPhone
             // 
-            this.optPhone.AutoSize = true;
             this.optPhone.BackColor = System.Drawing.Color.Transparent;
-            this.optPhone.Location = new System.Drawing.Point(440, 20);
+            this.optPhone.Location = new System.Drawing.Point(445, 18);
+            this.optPhone.Size = new System.Drawing.Size(75, 24);
             this.optPhone.Name = "optPhone";
             this.optPhone.TabIndex = 2;
             this.optPhone.Text = "Phone";
@@ -93,9 +93,9 @@ namespace FrontOffice
             // 
             // optCompany
             // 
-            this.optCompany.AutoSize = true;
             this.optCompany.BackColor = System.Drawing.Color.Transparent;
-            this.optCompany.Location = new System.Drawing.Point(520, 20);
+            this.optCompany.Location = new System.Drawing.Point(530, 18);
+            this.optCompany.Size = new System.Drawing.Size(95, 24);
             this.optCompany.Name = "optCompany";
             this.optCompany.TabIndex = 3;
             this.optCompany.Text = "Company";

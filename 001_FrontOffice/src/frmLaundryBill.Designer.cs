@@ -110,10 +110,10 @@ namespace FrontOffice
             // 
             // optWalkin
             // 
-            this.optWalkin.AutoSize = true;
             this.optWalkin.BackColor = System.Drawing.Color.Transparent;
             this.optWalkin.Checked = true;
-            this.optWalkin.Location = new System.Drawing.Point(20, 52);
+            this.optWalkin.Location = new System.Drawing.Point(20, 50);
+            this.optWalkin.Size = new System.Drawing.Size(80, 24);
             this.optWalkin.Name = "optWalkin";
             this.optWalkin.TabIndex = 20;
             this.optWalkin.TabStop = true;
@@ -122,9 +122,9 @@ namespace FrontOffice
             // 
             // optRoom
             // 
-            this.optRoom.AutoSize = true;
             this.optRoom.BackColor = System.Drawing.Color.Transparent;
-            this.optRoom.Location = new System.Drawing.Point(110, 52);
+            this.optRoom.Location = new System.Drawing.Point(105, 50);
+            this.optRoom.Size = new System.Drawing.Size(70, 24);
             this.optRoom.Name = "optRoom";
             this.optRoom.TabIndex = 21;
             this.optRoom.Text = "Room";

@@ -14,9 +14,27 @@ namespace FrontOffice.Tests
     /// tax structure "Fd GST 5", printers FDBILL/FDKOT of machine TESTPC.
     /// </summary>
     [Collection("db")]
-    public class FoodTests
+    public class FoodTests : IClassFixture<FoodTests.Restore>
     {
         static bool ready;
+        static DataRow config;
+
+        /// <summary>After the class: FO_Config's food settings put back and its printers dropped, so
+        /// other classes get neither food billing's day-end checks nor a clashing printer key.</summary>
+        public class Restore : IDisposable
+        {
+            public void Dispose()
+            {
+                if (config == null) return;
+                using (var cmd = new System.Data.SqlClient.SqlCommand("update FO_Config set Food_Billing=@b,FBill_Format=@f,FKit_Format=@k,Header=@h,Footer=@t", global.conn))
+                {
+                    foreach (var p in new[] { "b", "f", "k", "h", "t" })
+                        cmd.Parameters.AddWithValue("@" + p, config["c" + p]);
+                    cmd.ExecuteNonQuery();
+                }
+                Exec("delete from POS_Printer where Printer in ('FDBILL','FDKOT')");
+            }
+        }
         static int dosa, lassi, card, roompost;
         readonly DatabaseFixture fx;
 
@@ -25,6 +43,7 @@ namespace FrontOffice.Tests
             this.fx = fx;
             if (ready) return;
             ready = true;
+            config = Rows("select Food_Billing cb,FBill_Format cf,FKit_Format ck,Header ch,Footer ct from FO_Config").Rows[0];
             Exec("update FO_Config set Food_Billing=1,FBill_Format=1,FKit_Format=1,Header='Demo Hotel Restaurant',Footer='Thank You'");
             Exec("insert into POS_TAXCODE(TaxName,TaxType,IS_Manual,prnord,status) values('FdCGST','0',0,1,'A')");
             Exec("insert into POS_TAXCODE(TaxName,TaxType,IS_Manual,prnord,status) values('FdSGST','1',0,2,'A')");
@@ -50,7 +69,7 @@ namespace FrontOffice.Tests
             Exec("insert into POS_EMP_MST(UserID,Name,Desg,UserTyp,status,Password) values('FDSTW','Fd Steward','Server',2,'A','')");
             // Rooms 851-853 in house (guest 8851).
             Exec("insert into POS_Guest(ID,GuestID,GuestName,Flag) values('8851','8851','Ravi Food','F')");
-            Exec("insert into FO_Checkin(GR_No,Property_ID,Status) values('8851',1,'I')");
+            Exec("insert into FO_Checkin(GR_No,Property_ID,Arrival_Date,EXP_DEP,Status) values('8851',1,'2026/12/17','2026/12/20','I')");
             for (int r = 851; r <= 853; r++)
             {
                 Exec("insert into FO_Room_Mst(RoomNo,Room_Type,Status,Room_Status,Property_ID) values('" + r + "',1,'A','O',1)");
