@@ -72,7 +72,8 @@ namespace FrontOffice
 
         private void cboKOTNo_Enter(object sender, EventArgs e)
         {
-            // Open KOTs of the application date.
+            // Open KOTs of the application date (kept while a KOT's lines are being edited).
+            if (grd.Rows.Count > 0) return;
             SqlCommand cmd = new SqlCommand("select Order_No from FO_D_Order_Trn where Property_ID=@pid and dt=@dt and STS='O' order by Order_No", global.conn);
             cmd.Parameters.AddWithValue("@pid", global.objmain.Get_PropertyId());
             cmd.Parameters.AddWithValue("@dt", global.AppDate.ToString("yyyy/MM/dd"));

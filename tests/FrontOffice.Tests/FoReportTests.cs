@@ -56,9 +56,9 @@ namespace FrontOffice.Tests
             Exec("insert into FO_HouseKeeping_Detail values ('602','" + D(day) + "','D')");
             Exec("insert into FO_Block_Room values ('606','" + D(day) + "','" + D(day.AddDays(2)) + "','FR repair')");
             // A laundry bill of two lines for the guest of 601, as frmLaundryBill saves it.
-            Exec("insert into FO_L_BILL_TRN values ('" + D(day) + "','FRL1','" + g1 + "','601','SYSADMIN','" + D(day) + " 09:30',290,0,'','B'," + pid + ")");
-            Exec("insert into FO_L_Item_trn values ('" + D(day) + "','FRL1',1,9601,'FR Shirt',2,100,0,0,0,0,0,0,'')");
-            Exec("insert into FO_L_Item_trn values ('" + D(day) + "','FRL1',2,9602,'FR Trouser',1,100,10,0,0,0,0,0,'')");
+            Exec("insert into FO_L_BILL_TRN values ('" + D(day) + "','96001','" + g1 + "','601','SYSADMIN','" + D(day) + " 09:30',290,0,'','B'," + pid + ")");
+            Exec("insert into FO_L_Item_trn values ('" + D(day) + "','96001',1,9601,'FR Shirt',2,100,0,0,0,0,0,0,'')");
+            Exec("insert into FO_L_Item_trn values ('" + D(day) + "','96001',2,9602,'FR Trouser',1,100,10,0,0,0,0,0,'')");
             // The log rows a posting edit and the check-in cancel leave.
             Exec("insert into POS_Transaction_log values ('127.0.0.1','" + D(day) + " 10:15:00','FRUSER','Charge Posting','FR edit','Wrong amount','FRT1','FO','E')");
             Exec("insert into POS_Transaction_log values ('127.0.0.1','" + D(day) + " 11:00:00','FRUSER','Cancel Checkin','','Guest left','FR603','FO','C')");
@@ -162,9 +162,9 @@ namespace FrontOffice.Tests
         public void J108_LaundryBillReprintPreview()
         {
             string text = null;
-            Print(new Report.frmBillReprintL(), f => { Ui.Field<ComboBox>(f, "cboBillNo").Text = "FRL1"; Ui.Field<CheckBox>(f, "chkpreview").Checked = true; },
+            Print(new Report.frmBillReprintL(), f => { Ui.Field<ComboBox>(f, "cboBillNo").Text = "96001"; Ui.Field<CheckBox>(f, "chkpreview").Checked = true; },
                 d => { if (d is frmShowBill) text = Ui.Field<TextBox>(d, "txtBill").Text; d.Close(); });
-            Assert.Contains("FRL1", text);
+            Assert.Contains("96001", text);
             Assert.Contains("FR Shirt", text);
             Assert.Contains("FR Trouser", text);
         }
@@ -235,10 +235,10 @@ namespace FrontOffice.Tests
         public void J115_LaundryReport()
         {
             var r = Print(new Report.frmLaundryReport(), null);
-            Assert.Equal(new[] { "FR Shirt 200", "FR Trouser 90" }, Rows(r, "BillNo", "FRL1").Select(x => x["ItemName"] + " " + x["Amount"]));
-            Assert.Equal("FR Guest One", Rows(r, "BillNo", "FRL1")[0]["GuestName"]);
+            Assert.Equal(new[] { "FR Shirt 200", "FR Trouser 90" }, Rows(r, "BillNo", "96001").Select(x => x["ItemName"] + " " + x["Amount"]));
+            Assert.Equal("FR Guest One", Rows(r, "BillNo", "96001")[0]["GuestName"]);
             r = Print(new Report.frmLaundryReport(), f => Opt(f, "optsummary"));
-            var row = Rows(r, "BillNo", "FRL1").Single();
+            var row = Rows(r, "BillNo", "96001").Single();
             Assert.Equal(new object[] { 300.0, 10.0, 290.0 }, new[] { row["Amount"], row["Discount"], row["Total"] });
         }
 

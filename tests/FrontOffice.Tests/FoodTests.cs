@@ -69,11 +69,13 @@ namespace FrontOffice.Tests
             Exec("insert into POS_EMP_MST(UserID,Name,Desg,UserTyp,status,Password) values('FDSTW','Fd Steward','Server',2,'A','')");
             // Rooms 851-853 in house (guest 8851).
             Exec("insert into POS_Guest(ID,GuestID,GuestName,Flag) values('8851','8851','Ravi Food','F')");
-            Exec("insert into FO_Checkin(GR_No,Property_ID,Arrival_Date,EXP_DEP,Status) values('8851',1,'2026/12/17','2026/12/20','I')");
+            Exec("insert into FO_Checkin(GR_No,DT,Property_ID,C_Type,Arrival_Date,Arrival_Time,EXP_DEP,Exp_Time,Status,UID) values('8851','2026/12/17',1,'D','2026/12/17','2026/12/17 12:00','2026/12/20','2026/12/20 12:00','I','SYSADMIN')");
+            Exec("insert into FO_Room_Type_Mst(Room_Type,Status,TotalRooms) values('Fd Room','A',3)");
+            string type = Scalar("select max(ID) from FO_Room_Type_Mst where Room_Type='Fd Room'");
             for (int r = 851; r <= 853; r++)
             {
-                Exec("insert into FO_Room_Mst(RoomNo,Room_Type,Status,Room_Status,Property_ID) values('" + r + "',1,'A','O',1)");
-                Exec("insert into FO_Checkin_Detail(GR_No,Property_ID,SN,Room_No,GuestID,Adult,Arr_Date,Exp_Date,Status) values('8851',1," + (r - 850) + ",'" + r + "',8851,2,'2026/12/17','2026/12/20','I')");
+                Exec("insert into FO_Room_Mst(RoomNo,Room_Type,Status,Room_Status,Property_ID) values('" + r + "'," + type + ",'A','O',1)");
+                Exec("insert into FO_Checkin_Detail(GR_No,DT,Property_ID,SN,Room_No,GuestID,Meal_Plan,Adult,Minor,Extra_Bed,Tariff,Tax_Stru,Disc,Arr_Date,Arr_Time,Exp_Date,Status) values('8851','2026/12/17',1," + (r - 850) + ",'" + r + "',8851,'EP',2,0,0,2000,0,0,'2026/12/17','2026/12/17 12:00','2026/12/20','I')");
             }
         }
 

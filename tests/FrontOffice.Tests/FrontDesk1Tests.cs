@@ -48,7 +48,7 @@ namespace FrontOffice.Tests
             Masters();
             DatabaseFixture.Exec("insert into POS_Guest(GuestID,Flag,Title,GuestName) values('" + grno + "','F','Mr.','" + guest + "')");
             string id = DatabaseFixture.Scalar("select max(ID) from POS_Guest where GuestName='" + guest + "'").ToString();
-            DatabaseFixture.Exec("insert into FO_Checkin(GR_No,DT,Property_ID,C_Type,Arrival_Date,Arrival_Time,EXP_DEP,Status,UID) values('" + grno + "','" + Day + "',1,'D','" + Day + "','" + Day + " 12:00','" + Day + "','I','SYSADMIN')");
+            DatabaseFixture.Exec("insert into FO_Checkin(GR_No,DT,Property_ID,C_Type,Arrival_Date,Arrival_Time,EXP_DEP,Exp_Time,Status,UID) values('" + grno + "','" + Day + "',1,'D','" + Day + "','" + Day + " 12:00','" + Day + "','" + Day + " 12:00','I','SYSADMIN')");
             DatabaseFixture.Exec("insert into FO_Checkin_Detail(GR_No,DT,Property_ID,SN,Room_No,GuestID,Meal_Plan,Adult,Minor,Extra_Bed,Tariff,Tax_Stru,Disc,Arr_Date,Arr_Time,Exp_Date,Status) values('" + grno + "','" + Day + "',1,1,'" + room + "'," + id + ",'EP',2,0,0,3000," + taxstru + ",0,'" + Day + "','" + Day + " 12:00','" + Day + "','I')");
             DatabaseFixture.Exec("update FO_Room_Mst set Room_Status='O' where RoomNo='" + room + "'");
         }
@@ -296,7 +296,7 @@ namespace FrontOffice.Tests
             CheckIn("201", "2207", "FD1 Old Guest");
             DatabaseFixture.Exec("update FO_Checkin set Status='O' where GR_No='2207'");
             DatabaseFixture.Exec("update FO_Checkin_Detail set Status='O' where GR_No='2207'");
-            DatabaseFixture.Exec("insert into FO_Bill_Mst(Bill_No,Reg_No,DT,Amount,Total,Status,Property_ID) values('FD1-77','2207','" + Day + "',1000,1000,'B',1)");
+            DatabaseFixture.Exec("insert into FO_Bill_Mst(Bill_No,Reg_No,DT,Amount,Discount,CGST,SGST,IGST,Cess,Total,Status,Property_ID) values('FD1-77','2207','" + Day + "',1000,0,0,0,0,0,1000,'B',1)");
             var f = new frmBillSettlement();
             f.Show();
             var cbo = Ui.Field<ComboBox>(f, "cboBillNo");

@@ -49,7 +49,7 @@ namespace FrontOffice.Tests
             Masters();
             Exec("insert into POS_Guest(GuestID,Flag,Title,GuestName) values('" + grno + "','F','Ms.','" + guest + "')");
             string id = Scalar("select max(ID) from POS_Guest where GuestName='" + guest + "'").ToString();
-            Exec("insert into FO_Checkin(GR_No,DT,Property_ID,C_Type,Arrival_Date,Arrival_Time,EXP_DEP,Status,UID) values('" + grno + "','" + Day + "',1,'D','" + Day + "','" + Day + " 12:00','" + Day + "','I','SYSADMIN')");
+            Exec("insert into FO_Checkin(GR_No,DT,Property_ID,C_Type,Arrival_Date,Arrival_Time,EXP_DEP,Exp_Time,Status,UID) values('" + grno + "','" + Day + "',1,'D','" + Day + "','" + Day + " 12:00','" + Day + "','" + Day + " 12:00','I','SYSADMIN')");
             Exec("insert into FO_Checkin_Detail(GR_No,DT,Property_ID,SN,Room_No,GuestID,CompID,Meal_Plan,Adult,Minor,Extra_Bed,Tariff,Tax_Stru,Disc,Arr_Date,Arr_Time,Exp_Date,Status) values('" + grno + "','" + Day + "',1,1,'" + room + "'," + id + ",0,'EP',2,0,0,3000," + taxstru + ",0,'" + Day + "','" + Day + " 12:00','" + Day + "','I')");
             Exec("update FO_Room_Mst set Room_Status='O' where RoomNo='" + room + "'");
         }

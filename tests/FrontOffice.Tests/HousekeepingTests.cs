@@ -35,7 +35,7 @@ namespace FrontOffice.Tests
             Exec("insert into FO_Company_Master(Name,Status) values('Hk Travels Co','A')");
             Exec("insert into POS_Guest(GuestID,GuestName,Phone,Company,Flag) values('HK505','Meera Hkexplorer','9800500500',(select max(ID) from FO_Company_Master where Name='Hk Travels Co'),'F')");
             string guest = Scalar("select max(ID) from POS_Guest where GuestID='HK505'");
-            Exec("insert into FO_Checkin(GR_No,Property_ID,Arrival_Date,EXP_DEP,Status) values('HK505',1,'2026/12/17','2026/12/20','I')");
+            Exec("insert into FO_Checkin(GR_No,Property_ID,Arrival_Date,Arrival_Time,EXP_DEP,Exp_Time,Status) values('HK505',1,'2026/12/17','2026/12/17 12:00','2026/12/20','2026/12/20 12:00','I')");
             Exec("insert into FO_Checkin_Detail(GR_No,Property_ID,SN,Room_No,GuestID,Adult,Tariff,Arr_Date,Exp_Date,Status) values('HK505',1,1,'505'," + guest + ",2,2500,'2026/12/17','2026/12/20','I')");
             // An earlier stay of the same guest, checked out.
             Exec("insert into FO_Checkin(GR_No,Property_ID,Arrival_Date,EXP_DEP,Dep_Date,Status,Bill_No) values('HK501',1,'2026/10/04','2026/10/06','2026/10/06','O','HKB1')");

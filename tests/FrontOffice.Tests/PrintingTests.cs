@@ -14,7 +14,7 @@ namespace FrontOffice.Tests
     /// Printing (J63, J65, J66, J68): the print classes called as their callers call them, on rows
     /// shaped as Bill Generate and the laundry bill leave them. Own data: printers PRBILL ('B') and
     /// PRKOT ('K') of machine TESTPC (POS_CODE 88), KOT PR1 at table PT1, food bill PRB1, laundry
-    /// bill PRL1, tax codes PrCGST/PrSGST in structure "Pr GST 5".
+    /// bill 88001, tax codes PrCGST/PrSGST in structure "Pr GST 5".
     /// </summary>
     [Collection("db")]
     public class PrintingTests
@@ -43,9 +43,9 @@ namespace FrontOffice.Tests
             Exec("insert into FO_D_Bill_Trn(Property_ID,DT,Bill_No,Tbl,Stw,Pax,Guest,UID,Time,Total,RoundOff,Remark,STS) values(1,'" + Dt + "','PRB1','PT1','PRSTW',2,'','SYSADMIN','" + Dt + " 13:40:00',378,0,'','P')");
             Exec("insert into FO_D_TAX_TRN(dt,Bill_No,taxID,TaxOnAmt,TaxAmt,Property_ID) values('" + Dt + "','PRB1',(select ID from POS_TAXCODE where TaxName='PrCGST'),360,9,1)");
             Exec("insert into FO_D_TAX_TRN(dt,Bill_No,taxID,TaxOnAmt,TaxAmt,Property_ID) values('" + Dt + "','PRB1',(select ID from POS_TAXCODE where TaxName='PrSGST'),360,9,1)");
-            // Laundry bill PRL1 for room 881: 4 shirts at 30 = 120, 5% GST = 6.
-            Exec("insert into FO_L_BILL_TRN(dt,Bill_No,Guest,Room,UID,Time,Total,RoundOff,Remark,STS,Property_ID) values('" + Dt + "','PRL1','','881','SYSADMIN','" + Dt + " 10:00:00',126,0,'','B',1)");
-            Exec("insert into FO_L_Item_trn(dt,Bill_No,S_No,ItemID,Item_Name,Item_Qty,Item_Rate,Item_DISC,Taxid,Item_Tax1,Item_Tax2,Item_Tax3,Item_Tax4,Item_Remark) values('" + Dt + "','PRL1',1,8811,'Pr Shirt Wash',4,30,0," + stru + ",3,3,0,0,'')");
+            // Laundry bill 88001 for room 881: 4 shirts at 30 = 120, 5% GST = 6.
+            Exec("insert into FO_L_BILL_TRN(dt,Bill_No,Guest,Room,UID,Time,Total,RoundOff,Remark,STS,Property_ID) values('" + Dt + "','88001','','881','SYSADMIN','" + Dt + " 10:00:00',126,0,'','B',1)");
+            Exec("insert into FO_L_Item_trn(dt,Bill_No,S_No,ItemID,Item_Name,Item_Qty,Item_Rate,Item_DISC,Taxid,Item_Tax1,Item_Tax2,Item_Tax3,Item_Tax4,Item_Remark) values('" + Dt + "','88001',1,8811,'Pr Shirt Wash',4,30,0," + stru + ",3,3,0,0,'')");
         }
 
         static void Exec(string sql) { DatabaseFixture.Exec(sql); }
@@ -109,7 +109,7 @@ namespace FrontOffice.Tests
         {
             DateTime t0 = DateTime.Now.AddSeconds(-1);
             WithConfig("FO_Config", "LBill_Format", "1", () =>
-                Assert.Empty(Ui.Answer(() => Assert.True(new BillPrintLD().PrintBill(global.AppDate, "", "PRL1", false, 126)))));
+                Assert.Empty(Ui.Answer(() => Assert.True(new BillPrintLD().PrintBill(global.AppDate, "", "88001", false, 126)))));
             string bill = Spool("PRBILL", t0);
             Assert.Contains("Pr Shirt Wash", bill);
             Assert.Contains("PrCGST @ 2.5%".PadRight(20) + "120.00".PadLeft(10) + "3.00".PadLeft(12), bill);

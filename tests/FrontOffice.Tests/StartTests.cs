@@ -26,6 +26,9 @@ namespace FrontOffice.Tests
         [Fact]
         public void LogInOpensMainWindowAndExitCloses()
         {
+            // Main windows other classes left open: Exit closes the first one by name.
+            foreach (var m in Application.OpenForms.OfType<frmmdifo>().ToList()) m.Close();
+            global.ConnectionOpen();
             var welcome = new frmWelcome();
             int tries = 0;
             var seen = Ui.Answer(() => Ui.Call(welcome, "frmWelcome_Load", welcome, EventArgs.Empty), f =>
@@ -52,9 +55,9 @@ namespace FrontOffice.Tests
         public void InhouseListShowsOnlyRoomsInHouse()
         {
             DatabaseFixture.Exec("insert into POS_Guest(ID,GuestID,GuestName,Flag) values('9901','9901','Asha Rao','F')");
-            DatabaseFixture.Exec("insert into FO_Checkin(GR_No,Property_ID,Status) values(9901,1,'I')");
-            DatabaseFixture.Exec("insert into FO_Checkin_Detail(GR_No,Property_ID,Room_No,GuestID,Arr_Date,Exp_Date,Adult,Status,SN) values(9901,1,'991','9901','2026/12/17','2026/12/20',2,'I',1)");
-            DatabaseFixture.Exec("insert into FO_Checkin_Detail(GR_No,Property_ID,Room_No,GuestID,Arr_Date,Exp_Date,Adult,Status,SN) values(9901,1,'992','9901','2026/12/17','2026/12/20',1,'O',2)");
+            DatabaseFixture.Exec("insert into FO_Checkin(GR_No,DT,Property_ID,C_Type,Arrival_Date,Arrival_Time,EXP_DEP,Exp_Time,Status,UID) values(9901,'2026/12/17',1,'D','2026/12/17','2026/12/17 12:00','2026/12/20','2026/12/20 12:00','I','SYSADMIN')");
+            DatabaseFixture.Exec("insert into FO_Checkin_Detail(GR_No,DT,Property_ID,Room_No,GuestID,Meal_Plan,Tariff,Arr_Date,Arr_Time,Exp_Date,Adult,Status,SN) values(9901,'2026/12/17',1,'991','9901','EP',2000,'2026/12/17','2026/12/17 12:00','2026/12/20',2,'I',1)");
+            DatabaseFixture.Exec("insert into FO_Checkin_Detail(GR_No,DT,Property_ID,Room_No,GuestID,Meal_Plan,Tariff,Arr_Date,Arr_Time,Exp_Date,Dep_Date,Dep_Time,Adult,Status,SN) values(9901,'2026/12/17',1,'992','9901','EP',2000,'2026/12/17','2026/12/17 12:00','2026/12/20','2026/12/17','2026/12/17 18:00',1,'O',2)");
             using (var start = new frmStart())
             {
                 start.fillcheckinguest();
