@@ -149,12 +149,6 @@ namespace Main
                         ctr.ForeColor = clrLabelFore;
                     }
                 }
-                if (ctr is TextBox)
-                {
-                }
-                if (ctr is ComboBox)
-                {
-                }
                 // On the form itself only Black radio buttons are recoloured, while nested ones
                 // are recoloured whatever their colour. CheckBoxes are reached only on the form
                 // and directly on tab pages.
@@ -181,15 +175,9 @@ namespace Main
                                 ctr1.ForeColor = clrLabelFore;
                             }
                         }
-                        if (ctr1 is TextBox)
-                        {
-                        }
                         if (ctr1 is RadioButton)
                         {
                             ctr1.ForeColor = clrLabelFore;
-                        }
-                        if (ctr1 is ComboBox)
-                        {
                         }
                     }
                 }
@@ -208,15 +196,9 @@ namespace Main
                                 ctr1.ForeColor = clrLabelFore;
                             }
                         }
-                        if (ctr1 is TextBox)
-                        {
-                        }
                         if (ctr1 is RadioButton)
                         {
                             ctr1.ForeColor = clrLabelFore;
-                        }
-                        if (ctr1 is ComboBox)
-                        {
                         }
                         if (ctr1 is Panel)
                         {
@@ -233,15 +215,9 @@ namespace Main
                                         ctr2.ForeColor = clrLabelFore;
                                     }
                                 }
-                                if (ctr2 is TextBox)
-                                {
-                                }
                                 if (ctr2 is RadioButton)
                                 {
                                     ctr2.ForeColor = clrLabelFore;
-                                }
-                                if (ctr2 is ComboBox)
-                                {
                                 }
                             }
                         }
@@ -268,15 +244,9 @@ namespace Main
                                             ctr3.ForeColor = clrLabelFore;
                                         }
                                     }
-                                    if (ctr3 is TextBox)
-                                    {
-                                    }
                                     if (ctr3 is RadioButton)
                                     {
                                         ctr3.ForeColor = clrLabelFore;
-                                    }
-                                    if (ctr3 is ComboBox)
-                                    {
                                     }
                                 }
                             }
@@ -290,12 +260,6 @@ namespace Main
                                 {
                                     ctr2.ForeColor = clrLabelFore;
                                 }
-                            }
-                            if (ctr2 is TextBox)
-                            {
-                            }
-                            if (ctr2 is ComboBox)
-                            {
                             }
                             if (ctr2 is CheckBox)
                             {
