@@ -194,7 +194,9 @@ namespace FrontOffice
             object[] objArray = new string[2] { this.grdguest.Rows[e.RowIndex].Cells[1].FormattedValue.ToString(), this.grdguest.Rows[e.RowIndex].Cells[2].FormattedValue.ToString() };
             rows.Add(objArray);
             // Cells are copied before the row is removed because removal shifts the indexes. Moves
-            // are one-way; only Clear and reselecting the group bring rooms back.
+            // are one-way; only Clear and reselecting the group bring rooms back. The edit is closed
+            // first: removing the row moves the current cell, which would commit the tick again.
+            this.grdguest.CancelEdit();
             this.grdguest.Rows.RemoveAt(e.RowIndex);
         }
 

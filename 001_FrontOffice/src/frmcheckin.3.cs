@@ -526,6 +526,8 @@ namespace FrontOffice
 
         private void grdrooms_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono adds rows and drops the keys typed when an edit begins on the new row as it is entered.
+            if (e.RowIndex == grdrooms.NewRowIndex) return;
             DataGridViewCell cell = grdrooms.Rows[e.RowIndex].Cells[e.ColumnIndex];
             grdrooms.CurrentCell = cell;
             grdrooms.BeginEdit(true);

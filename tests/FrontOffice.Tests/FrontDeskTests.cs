@@ -233,7 +233,12 @@ namespace FrontOffice.Tests
                 Assert.Empty(Ui.Answer(() => Ui.Field<ComboBox>(f, "cboregno").Text = reg));
                 var upper = Ui.Field<DataGridView>(f, "grdguest");
                 int row = upper.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value + "" == "105").Index;
-                upper.Rows[row].Cells[0].Value = "True";
+                // Ticked as a click does: the tick commits when the edit ends and the handler moves the row.
+                upper.CurrentCell = upper.Rows[row].Cells[0];
+                upper.BeginEdit(false);
+                ((IDataGridViewEditingCell)upper.CurrentCell).EditingCellFormattedValue = true;
+                upper.EndEdit();
+                Assert.Equal("105", Ui.Field<DataGridView>(f, "grd").Rows[0].Cells[0].Value);
                 Assert.Empty(Ui.Answer(() => Ui.Call(f, "btnok_Click", f, EventArgs.Empty)));
             }
             Assert.Equal(reg, Scalar("select GR_No from FO_Checkin_Detail where Room_No='104' and Status='I'").ToString());
