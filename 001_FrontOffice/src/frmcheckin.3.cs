@@ -526,8 +526,9 @@ namespace FrontOffice
 
         private void grdrooms_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            // Mono adds rows and drops the keys typed when an edit begins on the new row as it is entered.
-            if (e.RowIndex == grdrooms.NewRowIndex) return;
+            // Under Mono an edit begun on the new row, or begun again on the cell a keystroke is
+            // already editing, drops the keys typed; typing starts those edits by itself.
+            if (e.RowIndex == grdrooms.NewRowIndex || grdrooms.IsCurrentCellInEditMode) return;
             DataGridViewCell cell = grdrooms.Rows[e.RowIndex].Cells[e.ColumnIndex];
             grdrooms.CurrentCell = cell;
             grdrooms.BeginEdit(true);
