@@ -57,8 +57,8 @@ namespace FrontOffice.Report
         ArrayList catDiscountAmt = new ArrayList();
         ArrayList catName = new ArrayList();
         ArrayList catAmt = new ArrayList();
-        ArrayList arpaymode = new ArrayList();
-        ArrayList arpayamt = new ArrayList();
+        internal ArrayList arpaymode = new ArrayList();
+        internal ArrayList arpayamt = new ArrayList();
         // Fonts and brushes of the page-drawn invoice (SetInvoiceHead).
         System.Drawing.Font InvoiceFont = new System.Drawing.Font("Arial", 8F);
         System.Drawing.Font InvTitleFont = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
