@@ -138,7 +138,8 @@ namespace FrontOffice
                 DataSet ds = global.GetDataset("select * from POS_Emp_Mst where UserTyp not in(Select ID from POS_user_Typ where AdminRights=1)", "tbl");
                 foreach (DataRow sdr in ds.Tables[0].Rows)
                 {
-                    dt.Columns.Add(sdr["UserID"].ToString(), typeof(bool));
+                    // An unticked cell holds false, not null: Mono formats a null check cell as DBNull.
+                    dt.Columns.Add(sdr["UserID"].ToString(), typeof(bool)).DefaultValue = false;
                 }
                 // Row order here is the order shown. Each label must appear word for word in
                 // findopCodeSales.
@@ -196,7 +197,7 @@ namespace FrontOffice
                         DataSet ds1 = global.GetDataset("select * from POS_USER_RIGHT where userid='" + grd.Columns[j].HeaderText.Replace("'", "''") + "' and propertyid=" + global.objmain.getPropertyID().ToString() + " and module='F' and op='" + findopCodeSales(grd.Rows[i].Cells[0].FormattedValue.ToString()) + "' AND Flag='O'", "tbl");
                         foreach (DataRow sdr in ds1.Tables[0].Rows)
                         {
-                            // With no matching row the cell keeps its null value and shows
+                            // With no matching row the cell keeps its default false and shows
                             // unticked. If several rows match, the last one read decides.
                             grd.Rows[i].Cells[j].Value = Convert.ToBoolean(sdr["AD"]);
                         }

@@ -597,7 +597,7 @@ namespace Main
                     cboTransactionFormat.Text = "1";
                 string strfolio = "";
                 // With no folio chosen, "0" is stored. On the next load, SelectedValue is set to
-                // "0", which selects an item only if one has a matching value.
+                // 0, which selects an item only if one has a matching ID.
                 if (cboFolio.Text == "")
                     strfolio = "0";
                 else
@@ -794,7 +794,7 @@ namespace Main
                         chkhousekeeping.Checked = Convert.ToBoolean(dr["House_Keeping"]);
                     if (dr["Def_Folio"].ToString() != "")
                     {
-                        cboFolio.SelectedValue = dr["Def_Folio"].ToString();
+                        cboFolio.SelectedValue = Convert.ToInt32(dr["Def_Folio"]);
                         cboFolio.Text = cboFolio.SelectedItem == null ? "" : cboFolio.GetItemText(cboFolio.SelectedItem);
                     }
                     if (dr["Tax_Template"].ToString() != "")
@@ -835,17 +835,17 @@ namespace Main
                     }
                     if (dr["Nationality"].ToString() != "")
                     {
-                        cbofonationality.SelectedValue = dr["Nationality"].ToString();
+                        cbofonationality.SelectedValue = Convert.ToInt32(dr["Nationality"]);
                         cbofonationality.Text = cbofonationality.SelectedItem == null ? "" : cbofonationality.GetItemText(cbofonationality.SelectedItem);
                     }
                     if (dr["Country"].ToString() != "")
                     {
-                        cbofocountry.SelectedValue = dr["Country"].ToString();
+                        cbofocountry.SelectedValue = Convert.ToInt32(dr["Country"]);
                         cbofocountry.Text = cbofocountry.SelectedItem == null ? "" : cbofocountry.GetItemText(cbofocountry.SelectedItem);
                     }
                     if (dr["State"].ToString() != "")
                     {
-                        cbofostate.SelectedValue = dr["state"].ToString(); 
+                        cbofostate.SelectedValue = Convert.ToInt32(dr["state"]);
                         cbofostate.Text = cbofostate.SelectedItem == null ? "" : cbofostate.GetItemText(cbofostate.SelectedItem);
                     }
                     if(dr["App_Date"].ToString() !="")

@@ -79,11 +79,17 @@ namespace FrontOffice.Tests
         }
 
         // J24: the configuration opens on its Front Office tab, loaded from FO_Config; OK saves
-        // it and the values reopen the same.
+        // it and the values reopen the same, the picked folio and geography too, and survive a
+        // second OK.
         [Fact]
         public void J24_FrontOfficeTabSavesAndReopens()
         {
             var before = Snapshot();
+            DatabaseFixture.Exec("insert into FO_Folio_Master(Name) values('CF Folio')");
+            DatabaseFixture.Exec("insert into POS_GEOGRAPHY(Flag,Nationality,status) values('N','CF Indian','A')");
+            DatabaseFixture.Exec("insert into POS_GEOGRAPHY(Flag,Country,status) values('C','CF India','A')");
+            DatabaseFixture.Exec("insert into POS_GEOGRAPHY(Flag,State,status) values('S','CF Kerala','A')");
+            var picks = new[] { "cboFolio CF Folio", "cbofonationality CF Indian", "cbofocountry CF India", "cbofostate CF Kerala" };
             try
             {
                 var f = OpenConfig();
@@ -94,12 +100,20 @@ namespace FrontOffice.Tests
                 Ui.Field<TextBox>(f, "txtcformrefno").Text = "CF77";
                 Ui.Field<ComboBox>(f, "cboTransactionFormat").Text = "2";
                 Ui.Field<CheckBox>(f, "chkphonemandatory").Checked = true;
+                foreach (string p in picks)
+                {
+                    var cbo = Ui.Field<ComboBox>(f, p.Split(' ')[0]);
+                    cbo.SelectedIndex = cbo.FindStringExact(p.Substring(p.IndexOf(' ') + 1));
+                }
                 Assert.Equal(new[] { "Done: Data Saved" }, Ui.Answer(() => Ui.Call(f, "btnfook_Click", f, EventArgs.Empty)));
                 Assert.False(f.Visible);
                 f = OpenConfig();
                 Assert.Equal("CF77|2|True", Ui.Field<TextBox>(f, "txtcformrefno").Text + "|" + Ui.Field<ComboBox>(f, "cboTransactionFormat").Text + "|" + Ui.Field<CheckBox>(f, "chkphonemandatory").Checked);
+                Assert.Equal(picks, picks.Select(p => p.Split(' ')[0] + " " + Ui.Field<ComboBox>(f, p.Split(' ')[0]).Text));
+                Assert.Equal(new[] { "Done: Data Saved" }, Ui.Answer(() => Ui.Call(f, "btnfook_Click", f, EventArgs.Empty)));
+                Assert.Equal(Scalar("select ID from POS_GEOGRAPHY where State='CF Kerala'"), Scalar("select State from FO_Config"));
+                Assert.Equal(Scalar("select ID from FO_Folio_Master where Name='CF Folio'"), Scalar("select Def_Folio from FO_Config"));
                 Assert.Equal(before["App_Date"], Scalar("select App_Date from FO_Config"));
-                f.Close();
             }
             finally
             {
@@ -282,10 +296,19 @@ namespace FrontOffice.Tests
                 using (var f = Open(new frmuserrole()))
                 {
                     var grd = Ui.Field<DataGridView>(f, "grd");
+                    int col = grd.Columns["CFCLERK"].Index;
+                    // A header click ticks the clerk's whole column, a second one clears it.
+                    var click = new DataGridViewCellMouseEventArgs(col, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Ui.Call(f, "grd_ColumnHeaderMouseClick", grd, click);
+                    Assert.All(grd.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, r.Cells[col].Value));
+                    Ui.Call(f, "grd_ColumnHeaderMouseClick", grd, click);
                     grd.Rows[0].Cells["CFCLERK"].Value = true;
                     Assert.Equal("Checkin", grd.Rows[0].Cells[0].Value);
-                    Ok(f);
+                    Assert.Empty(Ok(f));
                 }
+                // Every operation is stored for the clerk, the unticked ones as not granted.
+                Assert.Equal(13, Convert.ToInt32(Scalar("select count(*) from POS_USER_RIGHT where UserID='CFCLERK'")));
+                Assert.Equal("CI", Scalar("select OP from POS_USER_RIGHT where UserID='CFCLERK' and AD=1"));
                 global.objmain.Set_UID("CFCLERK");
                 Assert.Empty(Ui.Answer(() => Ui.Call(mdi, "mnuCheckin_Click", mdi, EventArgs.Empty)));
                 var ci = Application.OpenForms.OfType<frmcheckin>().Single();
