@@ -646,6 +646,9 @@ namespace FrontOffice
                         }
                     }
 
+                    // The in-house list on the start form shows the new stay.
+                    frmStart objstart = (frmStart)Application.OpenForms["frmStart"];
+                    if (objstart != null) objstart.fillcheckinguest();
                     // The clear button's handler is then called directly with a fresh EventArgs.
                     btnok.Enabled = true;
                     btnClear_Click(this, new EventArgs());

@@ -512,6 +512,9 @@ namespace FrontOffice
             txtcheckinremark.Text = "";
             cboFolio.SelectedIndex = -1;
             txtGSTNo.Text = "";
+            // Set twice: from any company but the first, Mono's bound list moves to the first one
+            // on the first -1, and only the second leaves no company selected.
+            cbocompany.SelectedIndex = -1;
             cbocompany.SelectedIndex = -1;
             cbomealplan.SelectedIndex = -1;
             cbotaxtemplate.SelectedIndex = -1;

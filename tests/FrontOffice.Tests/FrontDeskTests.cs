@@ -83,7 +83,7 @@ namespace FrontOffice.Tests
             DatabaseFixture.Exec("insert into FO_Folio_Master(Name) values('FD Folio B')");
             DatabaseFixture.Exec("insert into FO_Transaction_Head_Mst(Code,Name,Head,HSN,ORD) values('FDL','FD Room Charge','Lodging','996311',1)");
             for (int r = 101; r <= 108; r++) Room(r.ToString(), "FD Deluxe", 2000, 2500);
-            for (int r = 110; r <= 115; r++) Room(r.ToString(), "FD Suite", 4000, 4800);
+            for (int r = 110; r <= 117; r++) Room(r.ToString(), "FD Suite", 4000, 4800);
         }
 
         static T Open<T>() where T : Form, new()
@@ -157,13 +157,16 @@ namespace FrontOffice.Tests
             }
         }
 
-        // J05: check-in through the Checkin procedure takes the rate of the plan, occupies the
-        // room and prints the registration card.
+        // J05, J92: check-in through the Checkin procedure takes the rate of the plan, occupies the
+        // room, prints the registration card and shows the guest in the main window's in-house list.
         [Fact]
         public void J05_CheckInSavesAndPrintsCard()
         {
             EnsureRooms();
+            Mdi();
             string reg = CheckIn("Ravi Menon", "Yes", "101");
+            var inhouse = Ui.Field<DataGridView>(Application.OpenForms["frmStart"], "grdinhouse").Rows.Cast<DataGridViewRow>();
+            Assert.Contains(inhouse, r => r.Cells[0].Value + " " + r.Cells[1].Value == "101 Ravi Menon");
             Assert.Equal("O", Scalar("select Room_Status from FO_Room_Mst where RoomNo='101'"));
             Assert.Equal(2000.0, Convert.ToDouble(Scalar("select Tariff from FO_Checkin_Detail where GR_No='" + reg + "'")));
             var viewer = Application.OpenForms.OfType<Main.frmReportViewer>().Last();
@@ -200,6 +203,28 @@ namespace FrontOffice.Tests
                 Assert.Empty(Ui.Answer(() => Ui.Call(f, "btnok_Click", f, EventArgs.Empty)));
             }
             Assert.Equal("Anil Kumar Nair", Scalar("select GuestName from POS_Guest where ID in (select GuestID from FO_Checkin_Detail where GR_No='" + reg + "')"));
+        }
+
+        // J07: after a stay with a company (not the first listed) is cleared, a stay without one
+        // is saved without one.
+        [Fact]
+        public void J07_StayWithoutCompanyKeepsNoneAfterClear()
+        {
+            EnsureRooms();
+            DatabaseFixture.Exec("insert into FO_Company_Master(Name,Status) values('FD Zeta Tours','A')");
+            string withco = CheckIn("Kiran Rao", "No", "116");
+            DatabaseFixture.Exec("update FO_Checkin_Detail set CompID=(select max(ID) from FO_Company_Master where Name='FD Zeta Tours') where GR_No='" + withco + "'");
+            string without = CheckIn("Lata Shah", "No", "117");
+            using (var f = Open<frmcheckinguestUpdate>())
+            {
+                var room = Ui.Field<ComboBox>(f, "cboroomNo");
+                Assert.Empty(Ui.Answer(() => room.Text = "116"));
+                Assert.Equal("FD Zeta Tours", Ui.Field<ComboBox>(f, "cbocompany").Text);
+                Ui.Call(f, "btnClear_Click", f, EventArgs.Empty);
+                Assert.Empty(Ui.Answer(() => room.Text = "117"));
+                Assert.Empty(Ui.Answer(() => Ui.Call(f, "btnok_Click", f, EventArgs.Empty)));
+            }
+            Assert.Equal(0, Convert.ToInt32(Scalar("select isnull(CompID,0) from FO_Checkin_Detail where GR_No='" + without + "'")));
         }
 
         // J08: the guest moves to a vacant room; the old room is vacant again.
