@@ -589,7 +589,8 @@ CREATE TABLE FO_D_Bill_Trn (
 )
 GO
 
--- Food bill settlements. Sett_Typ B bill payment, T tip (only B reduces the balance).
+-- Food bill settlements. Sett_Typ B bill payment, T tip (only B reduces the balance). A bill may
+-- be paid in parts, by the same mode on the same day too, so no key.
 CREATE TABLE FO_D_Rec_Trn (
     Property_ID int NOT NULL,
     dt datetime NOT NULL,
@@ -602,8 +603,7 @@ CREATE TABLE FO_D_Rec_Trn (
     UID nvarchar(20) NULL,
     GuestID nvarchar(20) NULL,
     Card_No nvarchar(50) NULL,
-    SETT_Date datetime NULL,
-    PRIMARY KEY (Property_ID, dt, Bill_No, SETTID, Sett_Typ)
+    SETT_Date datetime NULL
 )
 GO
 

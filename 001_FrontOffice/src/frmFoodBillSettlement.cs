@@ -332,10 +332,11 @@ namespace FrontOffice
                 cmmd.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = global.objmain.Get_IPADD();
                 cmmd.Parameters.AddWithValue("@tmpsett", dt);
                 cmmd.ExecuteNonQuery();
-                // The grid is refreshed before clearing because the clear does not touch
-                // cbosettBillNo, so the same bill is still selected. The clear resets only the
-                // amounts, modes, remarks and labels.
+                // The grid and the balance are refreshed before clearing because the clear does
+                // not touch cbosettBillNo, so the same bill is still selected. The clear resets
+                // only the amounts, modes, remarks and labels.
                 bindgridsettlement();
+                cbosettBillNo_SelectedIndexChanged(this, new EventArgs());
                 btnClearSettlement_Click(this, new EventArgs());
 
             }

@@ -238,13 +238,20 @@ namespace FrontOffice.Tests
             Assert.Equal("Fd Staff Meal", Scalar("select NC_Guest from FO_D_Order_Trn where Tbl='FT5' and STS='O'"));
         }
 
-        // J29: a bill settled by card becomes P with its receipt; undo makes it B again.
+        // J29: a bill settled by card in two parts becomes P with its receipts; after the first
+        // part the balance is what is left and more is refused; undo makes it B again.
         [Fact]
         public void J29_SettleByCardAndUndo()
         {
             Kot("FT6", "Fd Dosa", 1);
             string bill = Bill("FT6");
             var f = new frmFoodBillSettlement("FT6");
+            Action<string> pay = amount =>
+            {
+                F<TextBox>(f, "txtSettAmt").Text = amount;
+                F<ComboBox>(f, "cbobillPaymentMode").SelectedValue = card;
+                Click(f, "btnOK_Click");
+            };
             var seen = Ui.Answer(() =>
             {
                 f.Show();
@@ -252,13 +259,15 @@ namespace FrontOffice.Tests
                 Ui.Call(f, "cbosettBillNo_Enter", f, EventArgs.Empty);
                 Pick(cbo, bill);
                 Assert.Equal("105.00", F<TextBox>(f, "txtSettBalance").Text);
-                F<ComboBox>(f, "cbobillPaymentMode").SelectedValue = card;
-                Click(f, "btnOK_Click");
+                pay("40");
+                Assert.Equal("65.00", F<TextBox>(f, "txtSettBalance").Text);
+                pay("105");
+                pay("65");
             });
-            Assert.Empty(seen);
-            Assert.Equal(1, F<DataGridView>(f, "grdsett").Rows.Cast<DataGridViewRow>().Count(r => (r.Cells[1].Value + "") == bill));
+            Assert.Equal(new[] { "Amount: Settlement Amount Can't be Greater Than Balance Amount" }, seen);
+            Assert.Equal(2, F<DataGridView>(f, "grdsett").Rows.Cast<DataGridViewRow>().Count(r => (r.Cells[1].Value + "") == bill));
             Assert.Equal("P", Scalar("select STS from FO_D_Bill_Trn where Bill_No='" + bill + "'"));
-            Assert.Equal(105.0, Convert.ToDouble(Scalar("select Amount from FO_D_Rec_Trn where Bill_No='" + bill + "' and Sett_Typ='B'")), 2);
+            Assert.Equal(105.0, Convert.ToDouble(Scalar("select sum(Amount) from FO_D_Rec_Trn where Bill_No='" + bill + "' and Sett_Typ='B'")), 2);
             Ui.Answer(() =>
             {
                 Ui.Call(f, "cboundoBillNo_Enter", f, EventArgs.Empty);
