@@ -270,9 +270,9 @@ namespace FrontOffice
                     foreach (DataRow drsett in dssett.Tables[0].Rows)
                     {
 
-                        // Each settlement is printed as a credit row. Its amount is both
-                        // subtracted from subtotal and added to advance, so when the loop ends,
-                        // subtotal is net of payments and advance holds their total.
+                        // Each settlement is printed as a credit row. Its amount is added to
+                        // advance, so when the loop ends advance holds their total; the balance
+                        // below takes them off the bill amount once.
                         DataRow dpr = dtbillprint.NewRow();
                         dpr["DT"] = Convert.ToDateTime(drsett["dt"]);
                         dpr["Head"] = drsett["SETT_DESC"].ToString();
@@ -280,7 +280,6 @@ namespace FrontOffice
                         dpr["credit"] = drsett["Amount"].ToString();
                         dpr["refno"] = drsett["ref_No"].ToString();
                         dpr["sn"] = i;
-                        subtotal = subtotal - Convert.ToDouble(drsett["Amount"]);
                         dtbillprint.Rows.Add(dpr);
                         advance += Convert.ToDouble(drsett["Amount"]);
 

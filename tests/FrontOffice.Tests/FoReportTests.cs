@@ -99,10 +99,11 @@ namespace FrontOffice.Tests
                  + no + "','" + D(day) + "','" + D(day) + " 11:00','" + reg + "','" + room + "'," + (bill == null ? "NULL" : "'" + bill + "'") + ",'FRH'," + amount + ",0,0," + tax + "," + tax + ",0,0,'A','D','','FR charge','SYSADMIN'," + pid + ")");
         }
 
+        // Amount holds the rounded grand total, as the checkout writes it.
         static void Bill(string no, string reg, int amount, string status)
         {
             int tax = amount * 6 / 100;
-            Exec("insert into FO_Bill_Mst (Bill_No,Reg_No,DT,Amount,Discount,CGST,SGST,IGST,Cess,Total,Status,Property_ID,UID,TRN_Time,IS_Split,IS_Food) values ('" + no + "','" + reg + "','" + D(day) + "'," + amount + ",0," + tax + "," + tax + ",0,0," + (amount + 2 * tax) + ",'" + status + "'," + pid + ",'SYSADMIN','" + D(day) + " 18:00',0,0)");
+            Exec("insert into FO_Bill_Mst (Bill_No,Reg_No,DT,Amount,Discount,CGST,SGST,IGST,Cess,Total,Status,Property_ID,UID,TRN_Time,IS_Split,IS_Food) values ('" + no + "','" + reg + "','" + D(day) + "'," + (amount + 2 * tax) + ",0," + tax + "," + tax + ",0,0," + (amount + 2 * tax) + ",'" + status + "'," + pid + ",'SYSADMIN','" + D(day) + " 18:00',0,0)");
         }
 
         static List<string> boxes = new List<string>();
@@ -217,7 +218,7 @@ namespace FrontOffice.Tests
         {
             var r = Print(new Report.frmCompanywiseSale(), f => Ui.Field<ComboBox>(f, "cbocompany").Text = "FR Corp");
             var row = r.DataSources[0].Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "FR Corp", "FRB1", "FR Guest Two", "602", 2000.0, 2240.0 }, new[] { row["CompanyName"], row["BillNo"], row["GuestName"], row["RoomNo"], row["Amount"], row["Total"] });
+            Assert.Equal(new object[] { "FR Corp", "FRB1", "FR Guest Two", "602", 2240.0, 2240.0 }, new[] { row["CompanyName"], row["BillNo"], row["GuestName"], row["RoomNo"], row["Amount"], row["Total"] });
             Assert.Equal("Company Wise Sale Report " + Range, Heading(r));
         }
 
@@ -277,8 +278,14 @@ namespace FrontOffice.Tests
             Assert.Equal(new object[] { "FR Corp", 1, "602" }, new[] { row["CompanyName"], row["Visits"], row["LastRoom"] });
             Assert.Empty(Rows(r, "GuestName", "Mr FR Guest Three"));
             Assert.Empty(Rows(r, "GuestName", "Mr FR Guest Six"));
-            r = Print(new Report.frmCustomerReport(), f => Opt(f, "optallguest"));
-            Assert.Equal(0, Rows(r, "GuestName", "Mr FR Guest Six").Single()["Visits"]);
+            // A stay with a second room is still one visit.
+            Exec("insert into FO_Checkin_Detail values ('FR602','" + D(day) + "'," + pid + ",2,'606'," + g2 + "," + comp + ",'EP',2,1,0,3000,0,0,'" + D(day) + "','" + D(day) + " 10:00','" + D(day.AddDays(2)) + "','" + D(day) + "','" + D(day) + " 18:00','O')");
+            try
+            {
+                r = Print(new Report.frmCustomerReport(), f => Opt(f, "optallguest"));
+                Assert.Equal(new object[] { 0, 1 }, new[] { "Six", "Two" }.Select(n => Rows(r, "GuestName", "Mr FR Guest " + n).Single()["Visits"]));
+            }
+            finally { Exec("delete from FO_Checkin_Detail where GR_No='FR602' and SN=2"); }
         }
 
         // As the siblings: no number picked is refused with a message and no report; From after

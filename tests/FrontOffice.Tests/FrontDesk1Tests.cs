@@ -258,6 +258,16 @@ namespace FrontOffice.Tests
             Assert.Contains("FD1 Room Charge", text);
             Assert.Contains("3500.00 | 210.00 | FD1 CGST", text);
             Assert.Contains("3920.00 | 1000.00 | 2920.00", text);
+            // Layout 2 (J62) takes the payments off the bill amount once.
+            DataRow gen = null;
+            Ui.Answer(() => new billprint().PrintBillFormat2("2202", billno, true), d =>
+            {
+                var v = d as Main.frmReportViewer;
+                if (v == null) return;
+                gen = v.Report.DataSources[0].Rows[0];
+                v.Close();
+            });
+            Assert.Equal("3920.00 1000.00 2920.00", gen["BillAmount"] + " " + gen["Advance"] + " " + gen["Balance"]);
         }
 
         // Checkout rules: with settlement mandatory an unsettled balance is refused; with split

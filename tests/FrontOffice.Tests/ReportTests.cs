@@ -60,7 +60,7 @@ namespace FrontOffice.Tests
             // 303 checks out with a bill holding one posting.
             billC = "RB303";
             Post(regC, "303", 2000, billC);
-            Exec("insert into FO_Bill_Mst (Bill_No,Reg_No,DT,Amount,Discount,CGST,SGST,IGST,Cess,Total,Status,Property_ID,UID,TRN_Time,IS_Split,IS_Food) values ('" + billC + "','" + regC + "','" + D(day) + "',2000,0,120,120,0,0,2240,'B'," + pid + ",'SYSADMIN','" + D(day) + "',0,0)");
+            Exec("insert into FO_Bill_Mst (Bill_No,Reg_No,DT,Amount,Discount,CGST,SGST,IGST,Cess,Total,Status,Property_ID,UID,TRN_Time,IS_Split,IS_Food) values ('" + billC + "','" + regC + "','" + D(day) + "',2240,0,120,120,0,0,2240,'B'," + pid + ",'SYSADMIN','" + D(day) + "',0,0)");
             Exec("insert into FO_Bill_Tax values (" + pid + ",'" + billC + "','" + D(day) + "'," + cgst + ",2000,120,6)");
             Exec("insert into FO_Bill_Tax values (" + pid + ",'" + billC + "','" + D(day) + "'," + sgst + ",2000,120,6)");
             Exec("update FO_Checkin set Status='O',Dep_Date='" + D(day) + "',Bill_No='" + billC + "' where GR_No='" + regC + "'");
@@ -386,7 +386,7 @@ namespace FrontOffice.Tests
         {
             var r = Print(new Report.frmBillChecklist(), "btnprint_Click", Dates);
             var rows = Rows(r, "billno", billC).ToDictionary(x => x["caption"].ToString(), x => x["amount"]);
-            Assert.Equal(new object[] { 2000.0, 1000.0, 1000.0 }, new[] { rows["Grand Total"], rows["Paid Amt"], rows["Balance Amt"] });
+            Assert.Equal(new object[] { 2240.0, 1000.0, 1240.0 }, new[] { rows["Grand Total"], rows["Paid Amt"], rows["Balance Amt"] });
         }
 
         [Fact]

@@ -130,9 +130,9 @@ namespace FrontOffice.Report
                 {
                     DataTable stays;
                     if (optperiod.Checked)
-                        stays = gettable("select b.Arr_Date,b.Room_No from FO_Checkin a,FO_Checkin_Detail b where a.GR_No=b.GR_No and a.Status<>'C' and b.GuestID=@id and b.Arr_Date>=@from and b.Arr_Date<=@to order by b.Arr_Date", "@id", dr["ID"], "@from", dateTimePicker1.Value.Date, "@to", dateTimePicker2.Value.Date);
+                        stays = gettable("select b.GR_No,b.Arr_Date,b.Room_No from FO_Checkin a,FO_Checkin_Detail b where a.GR_No=b.GR_No and a.Status<>'C' and b.GuestID=@id and b.Arr_Date>=@from and b.Arr_Date<=@to order by b.Arr_Date", "@id", dr["ID"], "@from", dateTimePicker1.Value.Date, "@to", dateTimePicker2.Value.Date);
                     else
-                        stays = gettable("select b.Arr_Date,b.Room_No from FO_Checkin a,FO_Checkin_Detail b where a.GR_No=b.GR_No and a.Status<>'C' and b.GuestID=@id order by b.Arr_Date", "@id", dr["ID"]);
+                        stays = gettable("select b.GR_No,b.Arr_Date,b.Room_No from FO_Checkin a,FO_Checkin_Detail b where a.GR_No=b.GR_No and a.Status<>'C' and b.GuestID=@id order by b.Arr_Date", "@id", dr["ID"]);
                     if (optperiod.Checked && stays.Rows.Count == 0) continue;
 
                     DataRow rw = tbl.NewRow();
@@ -145,7 +145,8 @@ namespace FrontOffice.Report
                     rw["IDNo"] = dr["ID_No"].ToString();
                     if (dr["dob"].ToString() != "") rw["dob"] = Convert.ToDateTime(dr["dob"]);
                     if (dr["dom"].ToString() != "") rw["dom"] = Convert.ToDateTime(dr["dom"]);
-                    rw["Visits"] = stays.Rows.Count;
+                    // A stay with several rooms is one visit.
+                    rw["Visits"] = stays.DefaultView.ToTable(true, "GR_No").Rows.Count;
                     foreach (DataRow drs in stays.Rows)
                     {
                         rw["LastArrival"] = Convert.ToDateTime(drs["Arr_Date"]);
