@@ -760,9 +760,13 @@ namespace Main
             cboFolio.SelectedIndex = -1;
         }
 
+        // Mono raises Enter again each time the focus moves inside the page; the values are read
+        // once, as when the page is first entered on Windows, so a choice is not put back before OK.
+        bool foLoaded;
         private void tabPage13_Enter(object sender, EventArgs e)
         {
-
+            if (foLoaded) return;
+            foLoaded = true;
             try
             {
                 // The lists are bound first so the SelectedValue assignments below can find their

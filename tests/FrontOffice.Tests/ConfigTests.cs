@@ -105,6 +105,9 @@ namespace FrontOffice.Tests
                     var cbo = Ui.Field<ComboBox>(f, p.Split(' ')[0]);
                     cbo.SelectedIndex = cbo.FindStringExact(p.Substring(p.IndexOf(' ') + 1));
                 }
+                // Moving the focus inside the page (Mono enters the page again) keeps what was entered.
+                Ui.Field<ComboBox>(f, "cboFolio").Focus();
+                Ui.Field<TextBox>(f, "txtcformrefno").Focus();
                 Assert.Equal(new[] { "Done: Data Saved" }, Ui.Answer(() => Ui.Call(f, "btnfook_Click", f, EventArgs.Empty)));
                 Assert.False(f.Visible);
                 f = OpenConfig();
