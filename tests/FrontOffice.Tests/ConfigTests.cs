@@ -337,7 +337,7 @@ namespace FrontOffice.Tests
             DatabaseFixture.Exec("insert into POS_SETTLEMENT_MST(SETT_DESC,SETT_TYP,COMPID,Status) values('CF Cash','C',0,'A')");
             string tax = Scalar("select ID from POS_TAXCODE where TaxName='CF GST'").ToString();
             string mode = Scalar("select ID from POS_SETTLEMENT_MST where SETT_DESC='CF Cash'").ToString();
-            DatabaseFixture.Exec("insert into FO_Bill_Mst(Bill_No,Reg_No,DT,Amount,Total,Status) values('CF923','CFR923','" + day + "',1000,1120,'P')");
+            DatabaseFixture.Exec("insert into FO_Bill_Mst(Bill_No,Reg_No,DT,Amount,Total,Status) values('CF923','CFR923','" + day + "',1120,1120,'P')");
             DatabaseFixture.Exec("insert into FO_BILL_TRN(TRN_RefNo,DT,Reg_No,Room_No,Bill_No,TRN_Type,Amount,Disc,Status) values('CFT923','" + day + "','CFR923','C923','CF923','CFL',1000,0,'B')");
             DatabaseFixture.Exec("insert into FO_Bill_Tax(Bill_No,DT,TAXCODE,TAXONAMT,TAXAMT,TAXPER) values('CF923','" + day + "'," + tax + ",1000,120,12)");
             DatabaseFixture.Exec("insert into FO_REC_TRN(Ref_No,DT,GR_No,Room_No,Bill_No,Amount,Pay_Mode,Trn_Type,Status) values('CF923','" + day + "','CFR923','C923','CF923',1120," + mode + ",'R','A')");
