@@ -247,7 +247,7 @@ namespace FrontOffice
                     // The preview text is captured here, before the QR codes, trailing feeds and
                     // cut are added.
                     sReceipt = Rcpt;
-                    BW.Write(Rcpt);
+                    BW.Write(Rcpt.ToCharArray());
 
                     string Merchant_Name = "";
                     string UPI_ID = "";
@@ -536,7 +536,7 @@ namespace FrontOffice
                     if (ShowFlag) Rcpt = Rcpt + Footer + "\n"; else Rcpt = Rcpt + ((char)27).ToString() + "!" + ((char)8).ToString() + Footer + "\n";
                     // The preview text is captured before the QR code, trailing feeds and cut.
                     sReceipt = Rcpt;
-                    BW.Write(Rcpt);
+                    BW.Write(Rcpt.ToCharArray());
 
                     string paymenturl = "";
                     // The last config row's FURL wins, and an empty value prints no QR code.
