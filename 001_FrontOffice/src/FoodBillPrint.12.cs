@@ -270,11 +270,17 @@ namespace FrontOffice
                     // Every Flag 'B' printer registered for this machine gets the same bytes. If
                     // none are registered, nothing prints and the method still returns true.
                     SqlDataReader reader = cmd1.ExecuteReader();
-                    while (reader.Read())
+                    try
                     {
-                        Print(reader["Printer"].ToString(), stream.ToArray());
+                        while (reader.Read())
+                        {
+                            Print(reader["Printer"].ToString(), stream.ToArray());
+                        }
                     }
-                    reader.Dispose();
+                    finally
+                    {
+                        reader.Dispose();
+                    }
                     cmd1.Dispose();
 
                 }
