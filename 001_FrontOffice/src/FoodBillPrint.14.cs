@@ -129,12 +129,14 @@ namespace FrontOffice
                     drow["taxes"] = itemtaxes[i].ToString();
                     drow["hsn"] = itemhsn[i].ToString();
                     drow["ItemRemark"] = itemRemark[i].ToString();
+                    drow["MRP"] = (mrp != null && i < mrp.Count) ? Convert.ToString(mrp[i]) : "";
                     dt_Bill.Rows.Add(drow);
                 }
 
 
                 // This format uses the report class compiled into the program, so changing the
                 // layout needs a rebuild. Format6 loads its .rpt from disk instead.
+                rpt.Dispose();
                 rpt = new FrontOffice.FDReport.POS_Bill_Print_Format27();
 
                 rpt.SetDataSource(dt_Bill);
@@ -161,13 +163,13 @@ namespace FrontOffice
 
                 foreach (string s in arrStr)
                 {
-                    Footer = Footer + s + "'+ chr(010) +'";
+                    Footer = Footer + EscapeFormulaQuote(s) + "'+ chr(010) +'";
                 }
                 arrStr = (Header.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
                 Header = "";
                 foreach (string s in arrStr)
                 {
-                    Header = Header + s + "'+ chr(010) +'";
+                    Header = Header + EscapeFormulaQuote(s) + "'+ chr(010) +'";
                 }
 
                 rpt.DataDefinition.FormulaFields["header"].Text = "'" + Header + "'";
@@ -177,10 +179,10 @@ namespace FrontOffice
                 // prints as '1234.50'.
                 rpt.DataDefinition.FormulaFields["billamount"].Text = "'" + BillAmt.ToString("0.00") + "'";
                 rpt.DataDefinition.FormulaFields["billdate"].Text = "'" + dt.ToString("dd/MM/yyyy") + "' ";
-                rpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + GuestName + "' ";
+                rpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + EscapeFormulaQuote(GuestName) + "' ";
                 string addressText = GuestAddress1 + " " + GuestAddress2;
 
-                rpt.DataDefinition.FormulaFields["address"].Text = "'" + addressText + "'";
+                rpt.DataDefinition.FormulaFields["address"].Text = "'" + EscapeFormulaQuote(addressText) + "'";
                 rpt.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "' ";
                 rpt.DataDefinition.FormulaFields["state"].Text = "'" + statename + "' ";
                 rpt.DataDefinition.FormulaFields["statecode"].Text = "'" + state + "' ";
@@ -188,7 +190,7 @@ namespace FrontOffice
                 rpt.DataDefinition.FormulaFields["transportmode"].Text = "'" + hex + "' ";
                 rpt.DataDefinition.FormulaFields["vehicleno"].Text = "'" + family + "' ";
                 rpt.DataDefinition.FormulaFields["refno"].Text = "'" + shade + "' ";
-                rpt.DataDefinition.FormulaFields["remark"].Text = "'" + billremark + "' ";
+                rpt.DataDefinition.FormulaFields["remark"].Text = "'" + EscapeFormulaQuote(billremark) + "' ";
 
 
                 string shippingText = ToCrystalFormulaString(shippingAddress);
@@ -199,7 +201,11 @@ namespace FrontOffice
                 if (ShowFlag == true)
                     global.objmain.showReportViewer(rpt);
                 else
+                {
                     rpt.PrintToPrinter(1, true, 0, 0);
+                    rpt.Close();
+                    rpt.Dispose();
+                }
 
                 return true;
             }
@@ -221,12 +227,18 @@ namespace FrontOffice
 
             // Replace all possible newline combinations first
             string formula = dbText
+                .Replace("\"", "\"\"")
                 .Replace("\r\n", "\" + Chr(13) + Chr(10) + \"")
                 .Replace("\n", "\" + Chr(13) + Chr(10) + \"");
             // The ~n~ marker stored in text is treated as a line break too.
             formula = formula.Replace("~n~", "\" + Chr(13) + Chr(10) + \"");
 
             return "\"" + formula + "\"";
+        }
+
+        private static string EscapeFormulaQuote(string text)
+        {
+            return (text ?? "").Replace("'", "''");
         }
 
         /// <summary>
@@ -322,13 +334,13 @@ namespace FrontOffice
 
                 foreach (string s in arrStr)
                 {
-                    Footer = Footer + s + "'+ chr(010) +'";
+                    Footer = Footer + EscapeFormulaQuote(s) + "'+ chr(010) +'";
                 }
                 arrStr = (Header.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
                 Header = "";
                 foreach (string s in arrStr)
                 {
-                    Header = Header + s + "'+ chr(010) +'";
+                    Header = Header + EscapeFormulaQuote(s) + "'+ chr(010) +'";
                 }
 
                 rpt.DataDefinition.FormulaFields["header"].Text = "'" + Header + "'";
@@ -336,8 +348,8 @@ namespace FrontOffice
                 rpt.DataDefinition.FormulaFields["billno"].Text = "'" + BillNo + "'";
                 rpt.DataDefinition.FormulaFields["billamount"].Text = "'" + BillAmt.ToString("0.00") + "'";
                 rpt.DataDefinition.FormulaFields["billdate"].Text = "'" + dt.ToString("dd/MM/yyyy") + "' ";
-                rpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + GuestName + "' ";
-                rpt.DataDefinition.FormulaFields["address"].Text = "'" + GuestAddress1 + "' ";
+                rpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + EscapeFormulaQuote(GuestName) + "' ";
+                rpt.DataDefinition.FormulaFields["address"].Text = "'" + EscapeFormulaQuote(GuestAddress1) + "' ";
                 rpt.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "' ";
                 rpt.DataDefinition.FormulaFields["state"].Text = "'" + statename + "' ";
                 rpt.DataDefinition.FormulaFields["statecode"].Text = "'" + state + "' ";
@@ -345,7 +357,11 @@ namespace FrontOffice
                 if (ShowFlag == true)
                     global.objmain.showReportViewer(rpt);
                 else
+                {
                     rpt.PrintToPrinter(1, true, 0, 0);
+                    rpt.Close();
+                    rpt.Dispose();
+                }
 
                 return true;
             }
@@ -850,16 +866,19 @@ namespace FrontOffice
         private void DrawCentered(Graphics g, string text, Font font, float pageWidth, ref float y)
         {
             if (text == null) text = "";
-            // The box starts at x = 0 and is one line high, so y always moves by exactly one line
-            // whatever the text holds.
+            // The box starts at x = 0 and grows to fit the wrapped text, so y moves by the height
+            // of every line drawn, and by at least one line.
+            float textHeight = font.GetHeight(g);
             RectangleF rect = new RectangleF(0, y, pageWidth, font.GetHeight(g) + 5);
             using (StringFormat sf = new StringFormat())
             {
                 sf.Alignment = StringAlignment.Center;
                 sf.LineAlignment = StringAlignment.Near;
+                textHeight = Math.Max(textHeight, g.MeasureString(text, font, (int)pageWidth, sf).Height);
+                rect.Height = textHeight + 5;
                 g.DrawString(text, font, Brushes.Black, rect, sf);
             }
-            y += (font.GetHeight(g) + 2);
+            y += (textHeight + 2);
         }
 
         private void DrawLine(Graphics g, float x, float pageWidth, ref float y)

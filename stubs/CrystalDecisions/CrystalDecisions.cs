@@ -164,6 +164,10 @@ namespace CrystalDecisions.CrystalReports.Engine
             if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
             File.WriteAllText(fileName, RenderText(), new UTF8Encoding(false));
         }
+
+        /// <summary>The stand-in holds no engine job, so closing and disposing free nothing.</summary>
+        public void Close() { }
+        public void Dispose() { }
     }
 
     public class ReportClass : ReportDocument { }
