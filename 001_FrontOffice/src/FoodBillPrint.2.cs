@@ -78,7 +78,7 @@ namespace FrontOffice
                 StrBillNo = BillNo;
                 SqlCommand cmd1 = new SqlCommand();
                 SqlCommand cmd2 = new SqlCommand();
-                // Counts the active tax codes. The inner j loops below run this many times, so
+                // Counts the active tax codes. The inner j loops below run once if any is active, so
                 // with zero active codes no CGST, SGST or IGST entry is recorded for any item.
                 cmd2.CommandText = "Select count(*) from POS_TAXCODE where status='A'";
                 cmd2.Connection = global.conn;
@@ -94,6 +94,8 @@ namespace FrontOffice
                 cmd1.CommandText = "Select * from FO_Config";
                 cmd1.Connection = global.conn;
                 dr1 = cmd1.ExecuteReader();
+                try
+                {
                 // Only the first FO_Config row is used. With no row, Header, Footer and billformat
                 // keep whatever they already held.
                 if (dr1.Read())
@@ -107,7 +109,11 @@ namespace FrontOffice
                     billBefore = 0;
                     billAfter = Convert.ToInt32(dr1["FBill_LF"]);
                 }
-                dr1.Dispose();
+                }
+                finally
+                {
+                    dr1.Dispose();
+                }
                 cmd1.Dispose();
 
                 //Find the Lines Details from Transaction Table
@@ -288,27 +294,27 @@ namespace FrontOffice
                                 for (int i = 0; i <= taxElements.Length - 1; i++)
                                 {
                                     var taxElefinal = taxElements[i].Split(Convert.ToChar(1));
-                                    for (int j = 0; j <= TAXCODECNT - 1; j++)
+                                    for (int j = 0; j <= Math.Min(TAXCODECNT, 1) - 1; j++)
                                     {
                                         if (taxElefinal[0].ToString() is object)
                                         {
                                             if (taxElefinal[0].ToString() == "0")
                                             {
                                                 dblTaxRate[itemname.IndexOf(strItemName)] = taxElefinal[1];
-                                                dblCGST[itemname.IndexOf(strItemName)] = (Convert.ToDouble(dblCGST[itemcode.IndexOf(drow2["ItemID"].ToString())]) + Convert.ToDouble(taxElefinal[2])).ToString();
+                                                dblCGST[itemname.IndexOf(strItemName)] = (Convert.ToDouble(dblCGST[itemname.IndexOf(strItemName)]) + Convert.ToDouble(taxElefinal[2])).ToString();
                                             }
 
                                             if (taxElefinal[0].ToString() == "1")
                                             {
                                                 dblTaxRate[itemname.IndexOf(strItemName)] = taxElefinal[1];
-                                                dblSGST[itemname.IndexOf(strItemName)] = (Convert.ToDouble(dblSGST[itemcode.IndexOf(drow2["ItemID"].ToString())]) + Convert.ToDouble(taxElefinal[2])).ToString();
+                                                dblSGST[itemname.IndexOf(strItemName)] = (Convert.ToDouble(dblSGST[itemname.IndexOf(strItemName)]) + Convert.ToDouble(taxElefinal[2])).ToString();
                                             }
 
 
                                             if (taxElefinal[0].ToString() == "2")
                                             {
                                                 dblTaxRate[itemname.IndexOf(strItemName)] = taxElefinal[1];
-                                                dblIGST[itemname.IndexOf(strItemName)] = (Convert.ToDouble(dblIGST[itemcode.IndexOf(drow2["ItemID"].ToString())]) + Convert.ToDouble(taxElefinal[2])).ToString();
+                                                dblIGST[itemname.IndexOf(strItemName)] = (Convert.ToDouble(dblIGST[itemname.IndexOf(strItemName)]) + Convert.ToDouble(taxElefinal[2])).ToString();
                                             }
 
                                         }
@@ -338,7 +344,7 @@ namespace FrontOffice
                                 for (int i = 0; i <= taxElements.Length - 1; i++)
                                 {
                                     var taxElefinal = taxElements[i].Split(Convert.ToChar(1));
-                                    for (int j = 0; j <= TAXCODECNT - 1; j++)
+                                    for (int j = 0; j <= Math.Min(TAXCODECNT, 1) - 1; j++)
                                     {
                                         if (taxElefinal[0].ToString() is object)
                                         {
@@ -520,7 +526,11 @@ namespace FrontOffice
                     }
                     else   //we did not print this document
                     {
-                        throw new Win32Exception();
+                        Win32Exception pageError = new Win32Exception();
+                        Marshal.FreeCoTaskMem(unmanagedBytes);
+                        NativeMethodss.EndDocPrinter(hPrinter);
+                        NativeMethodss.ClosePrinter(hPrinter);
+                        throw pageError;
                     }
                     Marshal.FreeCoTaskMem(unmanagedBytes);
                     NativeMethodss.EndDocPrinter(hPrinter);
@@ -528,7 +538,9 @@ namespace FrontOffice
                 else
                 {
                     MessageBox.Show("Print Error");
-                    throw new Win32Exception(); //we did not print this document
+                    Win32Exception docError = new Win32Exception();
+                    NativeMethodss.ClosePrinter(hPrinter);
+                    throw docError; //we did not print this document
                 }
                 // The handle is closed only after the document has been ended.
                 NativeMethodss.ClosePrinter(hPrinter);
@@ -599,10 +611,11 @@ namespace FrontOffice
                 bw.Write((char)0x0A);
             }
             bw.Write((char)0x1B);
+            bw.Write((char)0x32);
         }
 
         /// <summary>
-        /// Same band encoding as RenderQR, drawn from clientlogo.bmp. Unlike RenderQR, it ends by
+        /// Same band encoding as RenderQR, drawn from clientlogo.bmp. Like RenderQR, it ends by
         /// restoring the default line spacing.
         /// </summary>
         static void RenderLogo(BinaryWriter bw)
