@@ -81,6 +81,7 @@ namespace FrontOffice
                     bw.Write('\n');
                 }
                 bw.Write((char)27);
+                bw.Write((char)50);
             }
 
         }
@@ -366,8 +367,8 @@ namespace FrontOffice
                     else
                         strprint = strprint + Convert.ToChar(27).ToString() + "!" + Convert.ToChar(8).ToString() + Footer + "\n";
 
-                    // The footer image also lands in the stream ahead of strprint, which is
-                    // written below.
+                    // The bill text is written first so the footer image follows it.
+                    bw.Write(strprint);
                     RenderLogoFooter(bw);
 
                     for (int p = 0; p <= billAfter; p++)
@@ -378,7 +379,7 @@ namespace FrontOffice
                         strtemp = strtemp + Convert.ToChar(27).ToString() + "i";
 
                     strprint = strprint + strtemp;
-                    bw.Write(strprint);
+                    bw.Write(strtemp);
                     bw.Write((byte)66);
                     bw.Write((byte)3);
                     bw.Flush();
@@ -425,6 +426,10 @@ namespace FrontOffice
             // Every call saves to the same tmp.bmp, so the second QR generated for a bill replaces
             // the first image.
             qrCodeImage.Save(Application.StartupPath + "/" + "tmp.bmp");
+            qrCodeImage.Dispose();
+            qrCode.Dispose();
+            qrCodeData.Dispose();
+            qRCoder.Dispose();
 
         }
 
