@@ -218,7 +218,7 @@ namespace FrontOffice
                     x = InvoiceText;
                     // The QR bytes are appended to this same stream after the bill text, so the
                     // codes print below the footer.
-                    writer.Write(InvoiceText);
+                    writer.Write(System.Text.Encoding.UTF8.GetBytes(InvoiceText));
 
                     string gstno = "";
                     string upiId = "";
@@ -238,7 +238,7 @@ namespace FrontOffice
                         {
                             // The amount is billamt rounded to two decimals. Example: 432.5
                             // becomes am=432.50.
-                            string upiUrl = $"upi://pay?pa={upiId}&pn={gstno}&am={billamt.ToString("0.00")}&cu=INR";
+                            string upiUrl = $"upi://pay?pa={upiId}&pn={Uri.EscapeDataString(gstno)}&am={billamt.ToString("0.00")}&cu=INR";
 
                             printqrpayment(upiUrl);
 
@@ -289,6 +289,8 @@ namespace FrontOffice
                     // to be disposed before another command runs on that connection.
                     SqlDataReader dr1 = cmd1.ExecuteReader();
 
+                    try
+                    {
                     while (dr1.Read())
                     {
                         // ToArray still works after the using block has closed the stream, so
@@ -296,8 +298,12 @@ namespace FrontOffice
                         // printed and the method still returns true.
                         Print(dr1["Printer"].ToString(), m.ToArray());
                     }
+                    }
+                    finally
+                    {
                     dr1.Dispose();
                     cmd1.Dispose();
+                    }
                 }
                 else
                 {
@@ -538,7 +544,7 @@ namespace FrontOffice
 
                         if (upiId != "" && gstno != "")
                         {
-                            string upiUrl = $"upi://pay?pa={upiId}&pn={gstno}&am={billamt.ToString("0.00")}&cu=INR";
+                            string upiUrl = $"upi://pay?pa={upiId}&pn={Uri.EscapeDataString(gstno)}&am={billamt.ToString("0.00")}&cu=INR";
 
                             printqrpayment(upiUrl);
 
@@ -616,13 +622,18 @@ namespace FrontOffice
                     cmd1.Connection = global.conn;
                     SqlDataReader dr2 = cmd1.ExecuteReader();
 
+                    try
+                    {
                     while (dr2.Read())
                     {
                         Print(dr2["Printer"].ToString(), m.ToArray());
                     }
-
+                    }
+                    finally
+                    {
                     dr2.Dispose();
                     cmd1.Dispose();
+                    }
                 }
                 else
                 {
