@@ -288,7 +288,7 @@ namespace FrontOffice
                     // This is captured before any QR bytes are written, so the returned text holds
                     // only the bill body.
                     s1 = s2;
-                    binWriter.Write(s2);
+                    binWriter.Write(s2.ToCharArray());
 
                     #region "UPI"
 
@@ -351,7 +351,7 @@ namespace FrontOffice
                     if (!ShowFlag) //ie;printing using escp printer means this is the else part
                         s3 = s3 + Convert.ToChar(27) + "i";
 
-                    binWriter.Write(s3);
+                    binWriter.Write(s3.ToCharArray());
                     binWriter.Flush();
                 }
 
@@ -365,15 +365,20 @@ namespace FrontOffice
                     cur3.Connection = global.conn;
 
                     var dtr3 = cur3.ExecuteReader();
-                    while (dtr3.Read() == true)
+                    try
                     {
-                        // If one printer fails, the ones before it have already printed, and the
-                        // error box follows.
-                        Print(dtr3["Printer"].ToString(), ms.ToArray());
+                        while (dtr3.Read() == true)
+                        {
+                            // If one printer fails, the ones before it have already printed, and the
+                            // error box follows.
+                            Print(dtr3["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-
-                    dtr3.Dispose();
-                    cur3.Dispose();
+                    finally
+                    {
+                        dtr3.Dispose();
+                        cur3.Dispose();
+                    }
                 }
                 else //ie;using DotMatrix Printer
                 {
@@ -607,7 +612,7 @@ namespace FrontOffice
 
                     // The text is captured before the QR bytes, as in format 13.
                     s1 = s2;
-                    binWriter.Write(s2);
+                    binWriter.Write(s2.ToCharArray());
 
                     #region "UPI"
 
@@ -663,7 +668,7 @@ namespace FrontOffice
                     if (!ShowFlag) //ie;printing using escp printer means this is the else part
                         s3 = s3 + Convert.ToChar(27) + "i";
 
-                    binWriter.Write(s3);
+                    binWriter.Write(s3.ToCharArray());
                     binWriter.Flush();
                 }
 
@@ -677,13 +682,18 @@ namespace FrontOffice
                     cur3.Connection = global.conn;
 
                     var dtr3 = cur3.ExecuteReader();
-                    while (dtr3.Read() == true)
+                    try
                     {
-                        Print(dtr3["Printer"].ToString(), ms.ToArray());
+                        while (dtr3.Read() == true)
+                        {
+                            Print(dtr3["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-
-                    dtr3.Dispose();
-                    cur3.Dispose();
+                    finally
+                    {
+                        dtr3.Dispose();
+                        cur3.Dispose();
+                    }
                 }
                 else //ie;using DotMatrix Printer
                 {
@@ -917,7 +927,7 @@ namespace FrontOffice
                     // The text is captured before the QR bytes, so the dot-matrix return holds the
                     // bill body only.
                     s1 = s2;
-                    binWriter.Write(s2);
+                    binWriter.Write(s2.ToCharArray());
                     #region "UPI"
 
                     if (!ShowFlag)
@@ -971,7 +981,7 @@ namespace FrontOffice
                     if (!ShowFlag) //ie;printing using escp printer means this is the else part
                         s3 = s3 + Convert.ToChar(27) + "i";
 
-                    binWriter.Write(s3);
+                    binWriter.Write(s3.ToCharArray());
                     binWriter.Flush();
                 }
 
@@ -985,13 +995,18 @@ namespace FrontOffice
                     cur3.Connection = global.conn;
 
                     var dtr3 = cur3.ExecuteReader();
-                    while (dtr3.Read() == true)
+                    try
                     {
-                        Print(dtr3["Printer"].ToString(), ms.ToArray());
+                        while (dtr3.Read() == true)
+                        {
+                            Print(dtr3["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-
-                    dtr3.Dispose();
-                    cur3.Dispose();
+                    finally
+                    {
+                        dtr3.Dispose();
+                        cur3.Dispose();
+                    }
                 }
                 else //ie;using DotMatrix Printer
                 {
