@@ -311,13 +311,19 @@ namespace FrontOffice
                     cmdPrinter.Parameters.AddWithValue("@machinename", machineName);
                     cmdPrinter.Connection = global.conn;
                     SqlDataReader reader = cmdPrinter.ExecuteReader();
+                    try
+                    {
                     while (reader.Read())
                     {
                         // If one printer throws, printers earlier in the reader have already
                         // printed. The catch then reports failure for the whole bill.
                         Print(reader["Printer"].ToString(), stream.ToArray());
                     }
+                    }
+                    finally
+                    {
                     reader.Dispose();
+                    }
                     cmdPrinter.Dispose();
                 }
                 else
@@ -333,11 +339,13 @@ namespace FrontOffice
             }
         }
         /// <summary>
-        /// Each call adds one more delegate to the process-wide callback, and nothing removes them.
+        /// The delegate is registered once in the process-wide callback; a repeat call does not add another.
         /// sendwhatsapp calls this twice per send.
         /// </summary>
         public static void SetCertificatePolicy()
         {
+            ServicePointManager.ServerCertificateValidationCallback
+                -= RemoteCertificateValidate;
             ServicePointManager.ServerCertificateValidationCallback
                 += RemoteCertificateValidate;
         }
@@ -579,14 +587,26 @@ namespace FrontOffice
 
                     // The media endpoint returns an id. The message step needs that id to attach
                     // the PDF.
+                    try
+                    {
                     HttpResponseMessage respons = await client.PostAsync($"https://graph.facebook.com/v20.0/{phoneNumberId}/media", form);
                     result = await respons.Content.ReadAsStringAsync();
                     Console.WriteLine("Response:");
                     Console.WriteLine(result);
                     whatsappmedia mediaresp = JsonConvert.DeserializeObject<whatsappmedia>(result);
+                    if (mediaresp == null || mediaresp.id == null)
+                    {
+                        MessageBox.Show("Bill could not be sent on WhatsApp", "WhatsApp");
+                        return;
+                    }
                     // Sending starts only after the upload response has been parsed, because the
                     // template header refers to the uploaded media id.
                     sendwhatsapp(mediaresp.id, strphone,BillNo);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message.ToString(), "WhatsApp");
+                    }
                 }
             }
         }
@@ -671,19 +691,25 @@ namespace FrontOffice
         // set content type to your file content type
         req.ContentType = "application/json";
         req.ContentLength = postBytes.Length;
-        Stream requestStream = req.GetRequestStream();
         req.Headers.Add("Accept-Encoding", "gzip, deflate, br");
+        ((System.Net.HttpWebRequest)req).AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+        using (Stream requestStream = req.GetRequestStream())
+        {
                 // write body to stream in UTF8 format
                 requestStream.Write(postBytes, 0, postBytes.Length);
+        }
 
-        System.Net.HttpWebResponse res = (System.Net.HttpWebResponse)req.GetResponse();
+        string response;
+        using (System.Net.HttpWebResponse res = (System.Net.HttpWebResponse)req.GetResponse())
         // The response body is decoded as ASCII before JSON parsing.
-        System.IO.StreamReader sr = new System.IO.StreamReader(res.GetResponseStream(), System.Text.Encoding.ASCII);
-        string response = sr.ReadToEnd();
+        using (System.IO.StreamReader sr = new System.IO.StreamReader(res.GetResponseStream(), System.Text.Encoding.ASCII))
+        {
+        response = sr.ReadToEnd();
 
         // close resources
         res.Close();
         sr.Close();
+        }
         Restaurant.Model.response dasd = Newtonsoft.Json.JsonConvert.DeserializeObject<Restaurant.Model.response>(response);
         List<Restaurant.Model.Message> msgs = dasd.messages;
         string statuss = "";
