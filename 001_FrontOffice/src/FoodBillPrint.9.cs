@@ -55,8 +55,8 @@ namespace FrontOffice
                    
 
                     #endregion
-                    if (billstatus == "Q") printfile = printfile + "NC Bill";
-                    if (billstatus == "C") printfile = printfile + "Cancelled Bill";
+                    if (billstatus == "Q") printfile = printfile + "NC Bill\n";
+                    if (billstatus == "C") printfile = printfile + "Cancelled Bill\n";
                     // ESC ! n sets the print mode: 16 is double height, 8 is emphasised, 0 is
                     // normal.
                     if (ShowFlag) printfile = printfile + @global.objmain.getCompName() + "\n";
@@ -196,7 +196,7 @@ namespace FrontOffice
                     // ESC i cuts the paper after the trailing feed lines.
                     if (!ShowFlag) printfile = printfile + Convert.ToChar(0x1B).ToString() + "i";
                     #endregion
-                    writer.Write(printfile);
+                    writer.Write(printfile.ToCharArray());
                     writer.Flush();
                 }
 
@@ -263,8 +263,8 @@ namespace FrontOffice
                     {
                         printfileqr += "\n";
                     }
-                    // The centring code is added here whether or not ShowFlag is set.
-                    printfileqr +=  Convert.ToChar(0x1B).ToString() + Convert.ToChar(0x61).ToString() + Convert.ToChar(1);
+                    // The centring code is added here only when printing.
+                    if (!ShowFlag) printfileqr +=  Convert.ToChar(0x1B).ToString() + Convert.ToChar(0x61).ToString() + Convert.ToChar(1);
                     // RenderLogo writes to the stream at once, while the text in printfileqr
                     // reaches the stream only at the Write after the footer, so the logo bytes
                     // come before the init and centring codes.
@@ -472,7 +472,7 @@ namespace FrontOffice
                     // This keeps the bill text for preview before the QR codes and the end-of-bill
                     // feed are added, so the returned text has neither.
                     printfile = printfileqr;
-                    writer.Write(printfileqr);
+                    writer.Write(printfileqr.ToCharArray());
 
                     string strbank = "", upiid = "";
                     if (!ShowFlag)
@@ -531,7 +531,7 @@ namespace FrontOffice
                         printfileqr = printfileqr + "\n";
                     }
                     if (!ShowFlag) printfileqr = printfileqr + Convert.ToChar(0x1B).ToString() + "i";
-                    writer.Write(printfileqr);
+                    writer.Write(printfileqr.ToCharArray());
                     writer.Flush();
                     #endregion
                 }
