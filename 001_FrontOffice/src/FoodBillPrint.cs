@@ -111,7 +111,7 @@ namespace FrontOffice
                 int ImageWidth = CurrentX + (InvoiceWidth - img.Width) / 2;
                 ImageHeight = img.Height;
                 g.DrawImage(img, ImageWidth, CurrentY);
-                
+                img.Dispose();
             }
 
             // Font heights are truncated to whole units, so long receipts drift a little from the
@@ -148,7 +148,7 @@ namespace FrontOffice
             // its own font's height for the next one. This first step therefore uses the subtitle
             // height set above.
             CurrentY = CurrentY + InvSubTitleHeight;
-            InvST = (int)(g.MeasureString(rule, InvoiceFont).Width);
+            InvST = (int)(g.MeasureString(rule, InvSubTitleFont).Width);
             InvSubType = CurrentX + (InvoiceWidth - InvST) / 2;
             InvSubTitleHeight = (int)InvSubTitleFont.GetHeight(g);
             g.DrawString(rule, InvSubTitleFont, BlackBrush, InvSubType, CurrentY);
@@ -157,7 +157,7 @@ namespace FrontOffice
             // The date is fixed to day/month/year. Time is padded to 10 characters.
             rule = "Date    :    " + dtBillDate.ToString("dd/MM/yyyy") + "  Time    :    " + time.PadRight(10);
             CurrentY = CurrentY + InvSubTitleHeight;
-            InvST = (int)(g.MeasureString(rule, InvoiceFont).Width);
+            InvST = (int)(g.MeasureString(rule, InvSubTitleFont).Width);
             InvSubType = CurrentX + (InvoiceWidth - InvST) / 2;
             InvSubTitleHeight = (int)InvSubTitleFont.GetHeight(g);
             g.DrawString(rule, InvSubTitleFont, BlackBrush, InvSubType, CurrentY);
@@ -166,7 +166,7 @@ namespace FrontOffice
             {
                 rule = "Table   : " + tbl.PadRight(12) + "Steward : " + stw.PadRight(9);
                 CurrentY = CurrentY + InvSubTitleHeight;
-                InvST = (int)(g.MeasureString(rule, InvoiceFont).Width);
+                InvST = (int)(g.MeasureString(rule, InvSubTitleFont).Width);
                 InvSubType = CurrentX + (InvoiceWidth - InvST) / 2;
                 InvSubTitleHeight = (int)InvSubTitleFont.GetHeight(g);
                 g.DrawString(rule, InvSubTitleFont, BlackBrush, InvSubType, CurrentY);
