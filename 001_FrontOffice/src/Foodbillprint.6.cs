@@ -243,7 +243,7 @@ namespace FrontOffice
                     // The preview text is taken here, before the QR codes and the trailing feed
                     // and cut. A preview therefore never contains those parts.
                     strtemp = FinalBill;
-                    writer.Write(FinalBill);
+                    writer.Write(FinalBill.ToCharArray());
                     string merchname = "";
                     string upiid = "";
 
@@ -310,11 +310,17 @@ namespace FrontOffice
                     Cmd.Parameters.AddWithValue("@MachineName", @global.objmain.Get_MachineName() ?? "");
                     Cmd.Connection = @global.conn;
                     SqlDataReader dr1 = Cmd.ExecuteReader();
-                    while (dr1.Read())
+                    try
                     {
-                        Print(dr1["Printer"].ToString(), stream.ToArray());
+                        while (dr1.Read())
+                        {
+                            Print(dr1["Printer"].ToString(), stream.ToArray());
+                        }
                     }
-                    dr1.Dispose();
+                    finally
+                    {
+                        dr1.Dispose();
+                    }
                     Cmd.Dispose();
                 }
                 else
@@ -599,11 +605,17 @@ namespace FrontOffice
                     Cmd.Parameters.AddWithValue("@MachineName", @global.objmain.Get_MachineName() ?? "");
                     Cmd.Connection = @global.conn;
                     SqlDataReader dr1 = Cmd.ExecuteReader();
-                    while (dr1.Read())
+                    try
                     {
-                        Print(dr1["Printer"].ToString(), stream.ToArray());
+                        while (dr1.Read())
+                        {
+                            Print(dr1["Printer"].ToString(), stream.ToArray());
+                        }
                     }
-                    dr1.Dispose();
+                    finally
+                    {
+                        dr1.Dispose();
+                    }
                     Cmd.Dispose();
                 }
                 else
