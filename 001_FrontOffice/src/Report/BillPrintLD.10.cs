@@ -226,7 +226,7 @@ namespace FrontOffice.Report
                     // tmp is taken here, so the preview text has no QR codes and no trailing feed
                     // or cut.
                     tmp = str;
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
                     
                     // Check Dynamic or Static QR
                     string upiid = "";
@@ -510,7 +510,7 @@ namespace FrontOffice.Report
                         str = str + ((char)27).ToString() + "!" + ((char)0x08).ToString() + Footer + "\n";
                     
                     tmp = str;
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
                     
                     // Check Dynamic or Static QR
                     string upiid = "";
