@@ -280,7 +280,7 @@ namespace FrontOffice.Report
                     // codes, trailing feed lines and cut command added below never reach
                     // Set_ReturnValue.
                     jac = printstring;
-                    writer.Write(printstring);
+                    writer.Write(printstring.ToCharArray());
 
                     string qrpath = "";
                     string UpiId = "";
@@ -564,7 +564,7 @@ namespace FrontOffice.Report
                     // The preview text is taken before the QR codes, trailing feeds and cut
                     // command, so the preview returns only the bill text.
                     jac = printstring;
-                    writer.Write(printstring);
+                    writer.Write(printstring.ToCharArray());
 
                     string qrpath = "";
                     string UpiId = "";
