@@ -57,10 +57,12 @@ namespace FrontOffice.Report
                         result += "\n";
                     }
 
-                    // result is written to bw only after the footer, so anything RenderLogo puts
-                    // into bw comes before this text, including the initial reset and the leading
-                    // blank lines.
+                    // The text so far, including the initial reset and the leading blank lines, is
+                    // written to bw before RenderLogo, so the logo follows it.
                     result += (System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString());
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
+                    ss = result;
+                    result = "";
                     RenderLogo(bw);
 
                     // Only "Q" and "C" print a banner; any other status prints none.
@@ -285,8 +287,8 @@ namespace FrontOffice.Report
                     }
                     // This is the text returned for preview; it is captured before the QR codes
                     // and the trailing feed are added.
-                    ss = result;
-                    bw.Write(result);
+                    ss += result;
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
 
                     string Merchant_Name = "";
                     string UPI_ID = "";
@@ -348,7 +350,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         result += (System.Convert.ToChar(27).ToString() + "i");
 
-                    bw.Write(result);
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
                     bw.Flush();
                 }
 
@@ -438,6 +440,9 @@ namespace FrontOffice.Report
                     }
 
                     result += (System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString());
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
+                    ss = result;
+                    result = "";
                     RenderLogo(bw);
 
                     if (billstatus == "Q")
@@ -638,8 +643,8 @@ namespace FrontOffice.Report
                         result = result + (System.Convert.ToChar(27).ToString() + "!" + System.Convert.ToChar(8).ToString() + Footer + "\n");
                     }
                     // The preview text stops here, before the QR codes and the trailing feed.
-                    ss = result;
-                    bw.Write(result);
+                    ss += result;
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
 
                     string Merchant_Name = "";
                     string UPI_ID = "";
@@ -688,7 +693,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         result += (System.Convert.ToChar(27).ToString() + "i");
 
-                    bw.Write(result);
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
                     bw.Flush();
                 }
 
