@@ -217,9 +217,9 @@ namespace FrontOffice.Report
                     // The preview text ends here, so it has no QR codes and no trailing feeds or
                     // cut.
                     printString = printer2;
-                    // BinaryWriter.Write(string) puts a 7-bit-encoded length prefix in front of
-                    // the UTF-8 bytes.
-                    writer.Write(printer2);
+                    // BinaryWriter.Write(char[]) writes the UTF-8 bytes with no length prefix in
+                    // front of them.
+                    writer.Write(printer2.ToCharArray());
 
 
 
@@ -525,7 +525,7 @@ namespace FrontOffice.Report
                     else
                         printer2 = printer2 + Convert.ToChar(27).ToString() + "!" + Convert.ToChar(8).ToString() + Footer + "\n";
                     printString = printer2;
-                    writer.Write(printer2);
+                    writer.Write(printer2.ToCharArray());
 
 
                     string merchantname = "";
