@@ -119,10 +119,12 @@ namespace FrontOffice.Report
                     dr["taxes"] = itemtaxes[i].ToString();
                     dr["hsn"] = itemhsn[i].ToString();
                     dr["ItemRemark"] = itemRemark[i].ToString();
+                    dr["MRP"] = (mrp != null && i < mrp.Count) ? Convert.ToString(mrp[i]) : "";
                     dt_BillPrint.Rows.Add(dr);
                 }
                 // This format uses a compiled report class instead of loading an .rpt file at run
                 // time.
+                reportDocument1.Dispose();
                 reportDocument1 = new FrontOffice.FDReport.POS_Bill_Print_Format27();
                 reportDocument1.SetDataSource(dt_BillPrint);
                 SqlDataAdapter sda;
@@ -150,10 +152,10 @@ namespace FrontOffice.Report
                     // later wrapped in single quotes, so appending "'+ chr(010) +'" closes the
                     // literal, adds a line feed and opens a new one. "A\nB" ends as 'A'+ chr(010)
                     // +'B'+ chr(010) +'' with an empty literal at the end.
-                    Footer = Footer + s + "'+ chr(010) +'";
+                    Footer = Footer + EscapeFormulaText(s) + "'+ chr(010) +'";
                 }
 
-                string[] headerline = Header.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] headerline = EscapeFormulaText(Header).Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                 Header = "";
                 foreach (string s in headerline)
                 {
@@ -171,9 +173,9 @@ namespace FrontOffice.Report
                 // The "/" in a custom date format is the current culture's date separator, so some
                 // cultures print another character there.
                 reportDocument1.DataDefinition.FormulaFields["billdate"].Text = "'" + dt.ToString("dd/MM/yyyy") + "' ";
-                reportDocument1.DataDefinition.FormulaFields["buyersname"].Text = "'" + GuestName + "' ";
+                reportDocument1.DataDefinition.FormulaFields["buyersname"].Text = "'" + EscapeFormulaText(GuestName) + "' ";
                 string address = GuestAddress1 + " " + GuestAddress2;
-                reportDocument1.DataDefinition.FormulaFields["address"].Text = "'" + address + "'";
+                reportDocument1.DataDefinition.FormulaFields["address"].Text = "'" + EscapeFormulaText(address) + "'";
                 reportDocument1.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "' ";
                 reportDocument1.DataDefinition.FormulaFields["state"].Text = "'" + statename + "' ";
                 reportDocument1.DataDefinition.FormulaFields["statecode"].Text = "'" + state + "' ";
@@ -181,7 +183,7 @@ namespace FrontOffice.Report
                 reportDocument1.DataDefinition.FormulaFields["transportmode"].Text = "'" + transpmode + "' ";
                 reportDocument1.DataDefinition.FormulaFields["vehicleno"].Text = "'" + vehicleno + "' ";
                 reportDocument1.DataDefinition.FormulaFields["refno"].Text = "'" + gstRefNo + "' ";
-                reportDocument1.DataDefinition.FormulaFields["remark"].Text = "'" + billremark + "' ";
+                reportDocument1.DataDefinition.FormulaFields["remark"].Text = "'" + EscapeFormulaText(billremark) + "' ";
                 // Only the shipping address goes through the double-quote converter. It gets CR LF
                 // breaks and keeps ~n~ markers working; the other fields use single-quoted
                 // literals.
@@ -196,6 +198,8 @@ namespace FrontOffice.Report
 
                     // Prints one collated copy. Page range 0, 0 means all pages.
                     reportDocument1.PrintToPrinter(1, true, 0, 0);
+                    reportDocument1.Close();
+                    reportDocument1.Dispose();
                 }
                 return true;
 
@@ -220,8 +224,8 @@ namespace FrontOffice.Report
             if (string.IsNullOrEmpty(dbText))
                 return "\"\"";
 
-            // Replace actual CR/LF characters first
-            string cleaned = dbText
+            // Double embedded quotes, then replace actual CR/LF characters
+            string cleaned = dbText.Replace("\"", "\"\"")
                 .Replace("\r\n", "\" + Chr(13) + Chr(10) + \"")
                 .Replace("\n", "\" + Chr(13) + Chr(10) + \"");
 
@@ -229,6 +233,11 @@ namespace FrontOffice.Report
             cleaned = cleaned.Replace("~n~", "\" + Chr(13) + Chr(10) + \"");
 
             return "\"" + cleaned + "\"";
+        }
+
+        private static string EscapeFormulaText(string text)
+        {
+            return text == null ? "" : text.Replace("'", "''");
         }
 
         /// <summary>
@@ -344,6 +353,8 @@ namespace FrontOffice.Report
                 {
 
                     reportDocument1.PrintToPrinter(1, true, 0, 0);
+                    reportDocument1.Close();
+                    reportDocument1.Dispose();
                 }
                 return true;
 
@@ -767,20 +778,21 @@ namespace FrontOffice.Report
         }
 
         /// <summary>
-        /// Text is centred across 0..pageWidth. y advances by one line height plus 2, whatever the
-        /// text holds.
+        /// Text is centred across 0..pageWidth and wraps to its measured height. y advances by that
+        /// height plus 2.
         /// </summary>
         private void DrawCentered(Graphics g, string text, Font font, float pageWidth, ref float y)
         {
             if (text == null) text = "";
-            RectangleF rect = new RectangleF(0, y, pageWidth, font.GetHeight(g) + 5);
+            float textHeight = Math.Max(g.MeasureString(text, font, (int)pageWidth).Height, font.GetHeight(g));
+            RectangleF rect = new RectangleF(0, y, pageWidth, textHeight + 5);
             using (StringFormat sf = new StringFormat())
             {
                 sf.Alignment = StringAlignment.Center;
                 sf.LineAlignment = StringAlignment.Near;
                 g.DrawString(text, font, Brushes.Black, rect, sf);
             }
-            y += font.GetHeight(g) + 2;
+            y += textHeight + 2;
         }
 
         /// <summary>
