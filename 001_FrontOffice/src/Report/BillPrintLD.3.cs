@@ -80,6 +80,8 @@ namespace FrontOffice.Report
                 cmd_div.Parameters.AddWithValue("@MachineName", "" + global.objmain.Get_MachineName());
                 cmd_div.Connection = global.conn;
                 SqlDataReader rsc = cmd_div.ExecuteReader();
+                try
+                {
                 while (rsc.Read())
                 {
 
@@ -88,7 +90,11 @@ namespace FrontOffice.Report
                 }
 
               
+                }
+                finally
+                {
                 rsc.Dispose();
+                }
                 cmd_div.Dispose();
                 return true;
             }
@@ -307,7 +313,15 @@ namespace FrontOffice.Report
                         while (rsc.Read())
                         {
 
-                            Print(rsc["Printer"].ToString(), m.ToArray());
+                            try
+                            {
+                                Print(rsc["Printer"].ToString(), m.ToArray());
+                            }
+                            catch
+                            {
+                                rsc.Dispose();
+                                throw;
+                            }
                         }
 
                   
@@ -339,12 +353,14 @@ namespace FrontOffice.Report
         private void printqrpayment(string qrstring)
         {
 
-            QRCodeGenerator qrGenerator = new QRCodeGenerator();
-            QRCodeData qrCodeData = qrGenerator.CreateQrCode(qrstring, QRCodeGenerator.ECCLevel.Q);
-            QRCode qrCode = new QRCode(qrCodeData);
-            Bitmap qrCodeImage = qrCode.GetGraphic(6);
+            using (QRCodeGenerator qrGenerator = new QRCodeGenerator())
+            using (QRCodeData qrCodeData = qrGenerator.CreateQrCode(qrstring, QRCodeGenerator.ECCLevel.Q))
+            using (QRCode qrCode = new QRCode(qrCodeData))
+            using (Bitmap qrCodeImage = qrCode.GetGraphic(6))
+            {
 
             qrCodeImage.Save(Application.StartupPath + "/tmp.bmp");
+            }
 
         }
         /// <summary>
@@ -602,7 +618,15 @@ namespace FrontOffice.Report
                         {
 
                         
-                            Print(rsc["Printer"].ToString(), m.ToArray());
+                            try
+                            {
+                                Print(rsc["Printer"].ToString(), m.ToArray());
+                            }
+                            catch
+                            {
+                                rsc.Dispose();
+                                throw;
+                            }
 
                         }
 
