@@ -249,9 +249,8 @@ namespace FrontOffice.Report
                     // trailing feeds or the cut.
                     stt = stt1;
 
-                    // BinaryWriter.Write(string) puts a length prefix ahead of the UTF-8 text, and
-                    // those bytes go to the printer as well.
-                    bw.Write(stt1);
+                    // The text goes to the printer as plain UTF-8 bytes, with no length prefix.
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
 
                     String strmerchantname = "";
                     String struid = "";
@@ -316,7 +315,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         stt1 = stt1 + System.Convert.ToChar(27).ToString() + "i";
 
-                    bw.Write(stt1);
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
 
                     bw.Flush();
                 }
@@ -609,7 +608,7 @@ namespace FrontOffice.Report
 
                     stt = stt1;
 
-                    bw.Write(stt1);
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
 
                     String strmerchantname = "";
                     String struid = "";
@@ -664,7 +663,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         stt1 = stt1 + System.Convert.ToChar(27).ToString() + "i";
 
-                    bw.Write(stt1);
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
 
                     bw.Flush();
                 }
