@@ -321,14 +321,15 @@ namespace FrontOffice.Report
                     // SQL, so no printer is selected.
                     cmd.Parameters.AddWithValue("@MachineName", (object)global.objmain.Get_MachineName() ?? DBNull.Value);
                     cmd.Connection = global.conn;
-                    SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    using (SqlDataReader dr = cmd.ExecuteReader())
                     {
-                        // MM is read after the using block has closed it. MemoryStream.ToArray
-                        // still returns the contents of a closed stream.
-                        Print(dr["Printer"].ToString(), MM.ToArray());
+                        while (dr.Read())
+                        {
+                            // MM is read after the using block has closed it. MemoryStream.ToArray
+                            // still returns the contents of a closed stream.
+                            Print(dr["Printer"].ToString(), MM.ToArray());
+                        }
                     }
-                    dr.Dispose();
                     cmd.Dispose();
                 }
                 else
@@ -599,12 +600,13 @@ namespace FrontOffice.Report
                     cmd.CommandText = "select * from POS_Printer where Flag='B' and MachineName=@MachineName";
                     cmd.Parameters.AddWithValue("@MachineName", (object)global.objmain.Get_MachineName() ?? DBNull.Value);
                     cmd.Connection = global.conn;
-                    SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    using (SqlDataReader dr = cmd.ExecuteReader())
                     {
-                        Print(dr["Printer"].ToString(), MM.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), MM.ToArray());
+                        }
                     }
-                    dr.Dispose();
                     cmd.Dispose();
                 }
                 else
