@@ -33,7 +33,7 @@ namespace FrontOffice.Report
                         {
                             // ESC @ resets the printer so modes left by an earlier job don't carry
                             // over. It is sent only when printing.
-                            p1 += Convert.ToChar(27) + Convert.ToChar(64);
+                            p1 += Convert.ToChar(27).ToString() + Convert.ToChar(64);
                         }
 
 
@@ -45,7 +45,7 @@ namespace FrontOffice.Report
                     {
                         p1 += "\n";
                     }
-                    p1 += Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1); //Center
+                    p1 += Convert.ToChar(27).ToString() + Convert.ToChar(97) + Convert.ToChar(1); //Center
 
                     // The logo is written to the stream at once, while p1 is written only after
                     // the footer. So the logo bytes come before the reset and centring codes built
@@ -317,11 +317,17 @@ namespace FrontOffice.Report
                     cmd.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName());
                     cmd.Connection = global.conn;
                     SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    try
                     {
-                        Print(dr["Printer"].ToString(), stream.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), stream.ToArray());
+                        }
                     }
-                    dr.Dispose();
+                    finally
+                    {
+                        dr.Dispose();
+                    }
                     cmd.Dispose();
                 }
                 else
@@ -360,7 +366,7 @@ namespace FrontOffice.Report
                     {
                         if (!ShowFlag)
                         {
-                            p1 += Convert.ToChar(27) + Convert.ToChar(64);
+                            p1 += Convert.ToChar(27).ToString() + Convert.ToChar(64);
                         }
 
 
@@ -370,7 +376,7 @@ namespace FrontOffice.Report
                     {
                         p1 += "\n";
                     }
-                    p1 += Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1); //Center
+                    p1 += Convert.ToChar(27).ToString() + Convert.ToChar(97) + Convert.ToChar(1); //Center
 
                     RenderLogo(writer);
                     if (billstatus == "Q")
@@ -588,11 +594,17 @@ namespace FrontOffice.Report
                     cmd.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName());
                     cmd.Connection = global.conn;
                     SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    try
                     {
-                        Print(dr["Printer"].ToString(), stream.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), stream.ToArray());
+                        }
                     }
-                    dr.Dispose();
+                    finally
+                    {
+                        dr.Dispose();
+                    }
                     cmd.Dispose();
                 }
                 else
