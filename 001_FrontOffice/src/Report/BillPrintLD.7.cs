@@ -52,7 +52,7 @@ namespace FrontOffice.Report
                     // ESC a 1 selects centred alignment, which the printer keeps until it gets
                     // another ESC a. This method's text never sends one, so the whole bill is
                     // centred.
-                    s = s + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    if (ShowFlag == false) s = s + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
 
                     if (billstatus == "Q")
                     {
@@ -223,7 +223,7 @@ namespace FrontOffice.Report
 
                     // The bill text goes into the buffer before any QR code, so the QR images
                     // print below the footer and above the trailing feed and cut.
-                    writer.Write(s);
+                    writer.Write(s.ToCharArray());
 
                     string MerchantName = "";
                     string UPIID = "";
@@ -242,7 +242,7 @@ namespace FrontOffice.Report
                         {
                             // The link carries billamt to two places, so the payer's app opens
                             // with the gross amount filled in.
-                            string merchantpa = "upi://pay?pa=" + UPIID + "&pn=" + MerchantName + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string merchantpa = "upi://pay?pa=" + UPIID + "&pn=" + Uri.EscapeDataString(MerchantName) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
 
                             printqrpayment(merchantpa);
                             RenderQR(writer);
@@ -280,7 +280,7 @@ namespace FrontOffice.Report
                     // rather than through it.
                     if (ShowFlag == false) s = s + Convert.ToChar(27) + Convert.ToChar(105);
 
-                    writer.Write(s);
+                    writer.Write(s.ToCharArray());
                     writer.Flush();
                 }
 
@@ -490,7 +490,7 @@ namespace FrontOffice.Report
 
                     prn = s;
 
-                    writer.Write(s);
+                    writer.Write(s.ToCharArray());
 
                     string MerchantName = "";
                     string UPIID = "";
@@ -539,7 +539,7 @@ namespace FrontOffice.Report
 
                     if (ShowFlag == false) s = s + Convert.ToChar(27) + Convert.ToChar(105);
 
-                    writer.Write(s);
+                    writer.Write(s.ToCharArray());
                     writer.Flush();
                 }
 
@@ -746,7 +746,7 @@ namespace FrontOffice.Report
 
                     prn = s;
 
-                    writer.Write(s);
+                    writer.Write(s.ToCharArray());
 
                     string MerchantName = "";
                     string UPIID = "";
@@ -796,7 +796,7 @@ namespace FrontOffice.Report
                     // The cut follows the feed lines, below any QR code.
                     if (ShowFlag == false) s = s + Convert.ToChar(27) + Convert.ToChar(105);
 
-                    writer.Write(s);
+                    writer.Write(s.ToCharArray());
                     writer.Flush();
                 }
 
