@@ -62,7 +62,7 @@ namespace FrontOffice.Report
                     {
                         str = str + "\n";
                     }
-                    str = str + System.Convert.ToChar(27) + System.Convert.ToChar(97) + System.Convert.ToChar(1);
+                    if (ShowFlag == false) str = str + System.Convert.ToChar(27) + System.Convert.ToChar(97) + System.Convert.ToChar(1);
 
 
                     // "Q" marks an NC bill and "C" a cancelled one. Both also get the Comp. Guest
@@ -235,7 +235,7 @@ namespace FrontOffice.Report
 
                             // For example, a bill amount of 1250 gives "...&am=1250.00&cu=INR".
                             // The amount always has two decimals.
-                            string upiUrl = "upi://pay?pa=" + strfiscalupc + "&pn=" + strfiscalupcname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string upiUrl = "upi://pay?pa=" + strfiscalupc + "&pn=" + Uri.EscapeDataString(strfiscalupcname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(upiUrl);
                             RenderQR(sw);
                         }
@@ -319,11 +319,12 @@ namespace FrontOffice.Report
         }
 
         /// <summary>
-        /// Each call adds the callback again with +=. It applies to every HTTPS request in the
-        /// process.
+        /// Each call removes the callback before adding it, so it is registered only once. It
+        /// applies to every HTTPS request in the process.
         /// </summary>
         public static void SetCertificatePolicy()
         {
+            ServicePointManager.ServerCertificateValidationCallback -= RemoteCertificateValidate;
             ServicePointManager.ServerCertificateValidationCallback += RemoteCertificateValidate;
         }
 
@@ -545,6 +546,8 @@ namespace FrontOffice.Report
         private async void uploadmedia(string accessToken, string phoneNumberId, string filePath,string strphone,string BillNo)
         {
             string result = "";
+            try
+            {
             using (HttpClient client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Authorization =
@@ -580,6 +583,11 @@ namespace FrontOffice.Report
                         sendwhatsapp(resp.id,strphone,BillNo);
                     }
                 }
+            }
+            }
+            catch (Exception es)
+            {
+                MessageBox.Show(es.Message.ToString(), "WhatsApp");
             }
         }
 
@@ -671,9 +679,11 @@ namespace FrontOffice.Report
             tRequest.ContentType = "application/json";
             // HttpWebRequest needs ContentLength set before GetRequestStream is called.
             tRequest.ContentLength = bytez.LongLength;
-            System.IO.Stream dataStream = tRequest.GetRequestStream();
             tRequest.Headers.Add("Accept-Encoding", "gzip, deflate, br");
+            ((HttpWebRequest)tRequest).AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+            System.IO.Stream dataStream = tRequest.GetRequestStream();
             dataStream.Write(bytez, 0, bytez.Length);
+            dataStream.Close();
 
             HttpWebResponse tResponse = (HttpWebResponse)tRequest.GetResponse();
             System.IO.StreamReader tReader = new System.IO.StreamReader(tResponse.GetResponseStream(), System.Text.Encoding.ASCII);
