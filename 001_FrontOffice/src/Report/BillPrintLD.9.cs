@@ -63,8 +63,8 @@ namespace FrontOffice.Report
                     if (!ShowFlag)
                         msg = msg + (Convert.ToChar(27)).ToString() + (Convert.ToChar(97)).ToString() + (Convert.ToChar(1)).ToString() + "\n";                        
 
-                    if (billstatus == "Q") msg = msg + "NC Bill";
-                    if (billstatus == "C") msg = msg + "Cancelled Bill";
+                    if (billstatus == "Q") msg = msg + "NC Bill" + "\n";
+                    if (billstatus == "C") msg = msg + "Cancelled Bill" + "\n";
 
                     if (ShowFlag)
                         msg = msg + global.objmain.getCompName() + "\n";
@@ -208,7 +208,7 @@ namespace FrontOffice.Report
                     if (!ShowFlag)
                         msg = msg + (Convert.ToChar(27)).ToString() + (Convert.ToChar(105)).ToString();
 
-                    writer.Write(msg);
+                    writer.Write(msg.ToCharArray());
                     writer.Flush();
 
                 }
@@ -519,7 +519,7 @@ namespace FrontOffice.Report
                     // The preview text stops here and excludes the QR codes and trailing feeds.
                     lmsg = msg;
 
-                    writer.Write(msg);
+                    writer.Write(msg.ToCharArray());
 
                     string merchantname = "";
                     string upiid = "";
@@ -566,7 +566,7 @@ namespace FrontOffice.Report
                     if (!ShowFlag)
                         msg = msg + (Convert.ToChar(27)).ToString() + (Convert.ToChar(105)).ToString();
 
-                    writer.Write(msg);
+                    writer.Write(msg.ToCharArray());
                     writer.Flush();
 
                 }
