@@ -93,6 +93,7 @@ namespace FrontOffice.Report
 
                 ImageHeight = pic.Height;
                 g.DrawImage(pic, X, CurrentY);
+                pic.Dispose();
             }
 
             InvTitleHeight = (int)InvTitleFont.GetHeight(g);
@@ -137,7 +138,7 @@ namespace FrontOffice.Report
             // the height of its own font for the next step. Keep that order when adding or moving
             // lines.
             CurrentY = CurrentY + InvSubTitleHeight;
-            SubTitleWidth = (int)g.MeasureString(strData, InvoiceFont).Width;
+            SubTitleWidth = (int)g.MeasureString(strData, InvSubTitleFont).Width;
             SubTitleX = CurrentX + (InvoiceWidth - SubTitleWidth) / 2;
             InvSubTitleHeight = (int)InvSubTitleFont.GetHeight(g);
             g.DrawString(strData, InvSubTitleFont, BlackBrush, SubTitleX, CurrentY);
@@ -146,7 +147,7 @@ namespace FrontOffice.Report
             strData = "Date    :    " + dtBillDate.ToString("dd/MM/yyyy") + "  Time    :    " + time.PadRight(10) ;
 
             CurrentY = CurrentY + InvSubTitleHeight;
-            SubTitleWidth = (int)g.MeasureString(strData, InvoiceFont).Width;
+            SubTitleWidth = (int)g.MeasureString(strData, InvSubTitleFont).Width;
             SubTitleX = CurrentX + (InvoiceWidth - SubTitleWidth) / 2;
             InvSubTitleHeight = (int)InvSubTitleFont.GetHeight(g);
             g.DrawString(strData, InvSubTitleFont, BlackBrush, SubTitleX, CurrentY);
@@ -157,7 +158,7 @@ namespace FrontOffice.Report
             if (postype  == "0")
             {
                 CurrentY = CurrentY + InvSubTitleHeight;
-                SubTitleWidth = (int)g.MeasureString(strData, InvoiceFont).Width;
+                SubTitleWidth = (int)g.MeasureString(strData, InvSubTitleFont).Width;
                 SubTitleX = CurrentX + (InvoiceWidth - SubTitleWidth) / 2;
                 InvSubTitleHeight = (int)InvSubTitleFont.GetHeight(g);
                 g.DrawString(strData, InvSubTitleFont, BlackBrush, SubTitleX, CurrentY);
@@ -341,7 +342,6 @@ namespace FrontOffice.Report
                 SubTitleWidth = (int)g.MeasureString(strData, InvoiceFont).Width;
                 SubTitleX = CurrentX + (InvoiceWidth - SubTitleWidth) / 2;
                 InvSubTitleHeight = (int)InvoiceFont.GetHeight(g);
-                g.DrawString(strData, InvoiceFont, BlackBrush, SubTitleX, CurrentY);
             }
             strData = Footer;
             CurrentY = CurrentY + InvSubTitleHeight;
