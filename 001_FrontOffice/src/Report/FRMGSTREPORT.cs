@@ -196,7 +196,7 @@ namespace FrontOffice.Report
 						// Sums the bill's transaction amounts whose type code belongs to the
 						// 'Lodging' or 'Extra Bed' heads. For example, lodging of 2000 plus an
 						// extra bed of 500 gives Taxable 2500.
-						DataSet ds1 = global.GetDataset("Select sum(Amount) as Amt from FO_Bill_Trn where Bill_No='" + SqlText(r["Bill_No"].ToString()) + "' and TRN_TYPE in(Select Code from FO_Transaction_Head_Mst where Head in('Lodging','Extra Bed'))", "tbl");
+						DataSet ds1 = global.GetDataset("Select sum(Amount) as Amt from FO_Bill_Trn where Bill_No='" + SqlText(r["Bill_No"].ToString()) + "' and Status<>'C' and TRN_TYPE in(Select Code from FO_Transaction_Head_Mst where Head in('Lodging','Extra Bed'))", "tbl");
 						double tx = 0;
 
 
@@ -275,13 +275,12 @@ namespace FrontOffice.Report
 					dt.Columns.Add("igstper", typeof(double));
 					dt.Columns.Add("othper", typeof(double));
 
-					DateTime arrival = DateTime.Now;
-					DateTime departure = DateTime.Now;
-
 					// Same inclusive date range and status filter as the optAllNew branch.
 					DataSet ds = global.GetDataset("select * from FO_Bill_Mst where dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and status<>'C'", "tbl");
 					foreach (DataRow r in ds.Tables[0].Rows)
 					{
+						DateTime arrival = DateTime.Now;
+						DateTime departure = DateTime.Now;
 						int period = 0;
 						int pax = 0;
 						string guestname = "";
@@ -315,10 +314,10 @@ namespace FrontOffice.Report
 							}
 						}
 
-						// Lines for the bill's reg_no, excluding status 'C', are grouped by head
+						// Lines for the bill's number, excluding status 'C', are grouped by head
 						// name and tax structure. Each group becomes one report row with summed
 						// amount, CGST, SGST, IGST and cess.
-						DataSet dsi = global.GetDataset("select name,sum(amount) as Amount,sum(cgst) as cgst,sum(sgst) as sgst,sum(igst) as igst,sum(cess) as cess,a.tax_stru from FO_Bill_trn a,FO_Transaction_Head_Mst b where a.trn_type=b.code and reg_no='" + SqlText(r["reg_no"].ToString()) + "' and a.Status<>'C' group by name,a.tax_stru", "tbl");
+						DataSet dsi = global.GetDataset("select name,sum(amount) as Amount,sum(cgst) as cgst,sum(sgst) as sgst,sum(igst) as igst,sum(cess) as cess,a.tax_stru from FO_Bill_trn a,FO_Transaction_Head_Mst b where a.trn_type=b.code and a.Bill_No='" + SqlText(r["Bill_No"].ToString()) + "' and a.Status<>'C' group by name,a.tax_stru", "tbl");
 						foreach (DataRow ri in dsi.Tables[0].Rows)
 						{
 							DataRow dr = dt.NewRow();
