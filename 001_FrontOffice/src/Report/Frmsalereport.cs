@@ -54,7 +54,7 @@ namespace FrontOffice.Report
                 // status 'C' are left out. Both picker dates are inclusive. The inner join drops
                 // transactions whose type has no head master row.
                 DataSet dataset = global.GetDataset("select a.dt,a.TRN_REFNO,a.REG_NO,sum(a.Amount-a.Amount*a.disc/100) as Amount,c.Name,a.Room_No,(select sum(TAXAMT) from FO_TRN_TAX b where a.TRN_REFNO=b.TRN_REFNO) as Taxes from FO_Bill_TRN a,FO_TRANSACTION_HEAD_MST c  where a.TRN_TYPE=c.Code and  a.dt>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.dt<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and a.status<>'C' group by a.dt,a.TRN_REFNO,a.REG_NO,c.Name,a.Room_No", "tbl");
-                ReportDocument Report = new ReportDocument();
+                ReportDocument Report;
                 // These are the designer-created report instances, so the same document is reused
                 // on every print.
                 if(optdetail.Checked)
