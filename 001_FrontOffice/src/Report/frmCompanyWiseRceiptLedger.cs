@@ -219,7 +219,7 @@ namespace FrontOffice.Report
                         }
                     }
                 }
-                ReportDocument cryrpt = new ReportDocument();
+                ReportDocument cryrpt;
                 // The report class fixes the layout; dt supplies the main rows.
                 cryrpt = new FO_Company_Receipt_Ledger_Detail();
                 cryrpt.SetDataSource(dt);
@@ -322,7 +322,7 @@ namespace FrontOffice.Report
                 }
                 // The summary report uses the same letterhead subreport and heading formula as the
                 // detail view; only the report class and the heading text differ.
-                ReportDocument cryrpt = new ReportDocument();
+                ReportDocument cryrpt;
                 cryrpt = new FO_Company_Receipt_Ledger_Summary();
                 cryrpt.SetDataSource(dt);
                 DataSet ds4 = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
