@@ -246,8 +246,9 @@ namespace FrontOffice.Report
                 global.objmain.showReportViewer(rpt);
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
         }
