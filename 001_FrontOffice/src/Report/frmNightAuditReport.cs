@@ -173,7 +173,7 @@ namespace FrontOffice.Report
                             if (dr1["Amount"].ToString() != "") disc = disc + (Convert.ToDouble(dr1["Amount"]) * Convert.ToDouble(dr1["Disc"]) / 100);
                             // GST is the sum of the CGST, SGST and IGST columns on each charge
                             // row.
-                            gst = gst + Convert.ToDouble(dr1["CGST"]) + Convert.ToDouble(dr1["SGST"]) + Convert.ToDouble(dr1["IGST"]);
+                            gst = gst + (dr1["CGST"].ToString() != "" ? Convert.ToDouble(dr1["CGST"]) : 0) + (dr1["SGST"].ToString() != "" ? Convert.ToDouble(dr1["SGST"]) : 0) + (dr1["IGST"].ToString() != "" ? Convert.ToDouble(dr1["IGST"]) : 0);
                         }
                         double cash = 0, credit = 0;
                         // Receipts are matched on registration number only, not room, so every
@@ -292,7 +292,7 @@ namespace FrontOffice.Report
                                 if (dr1["Amount"].ToString() != "") OTHBF = OTHBF + Convert.ToDouble(dr1["Amount"]);
                             }
                             if (dr1["Amount"].ToString() != "") disc = disc + (Convert.ToDouble(dr1["Amount"]) * Convert.ToDouble(dr1["Disc"]) / 100);
-                            gst = gst + Convert.ToDouble(dr1["CGST"]) + Convert.ToDouble(dr1["SGST"]) + Convert.ToDouble(dr1["IGST"]);
+                            gst = gst + (dr1["CGST"].ToString() != "" ? Convert.ToDouble(dr1["CGST"]) : 0) + (dr1["SGST"].ToString() != "" ? Convert.ToDouble(dr1["SGST"]) : 0) + (dr1["IGST"].ToString() != "" ? Convert.ToDouble(dr1["IGST"]) : 0);
                         }
                         double cash = 0, credit = 0;
                         DataSet ds2 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Status<>'C' and DT='" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
