@@ -121,7 +121,7 @@ namespace FrontOffice.Report
         private void btnok_Click(object sender, EventArgs e)
         {
             // Any exception from any branch, including the queries, the row conversions and the
-            // report setup, ends the click with no report and no message.
+            // report setup, ends the click with no report and shows the exception message.
             try
             {
                 if (this.optdetail.Checked)
@@ -137,7 +137,7 @@ namespace FrontOffice.Report
                         "" +
                         " order by a.dt,a.gr_no  ", "tbl");
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument Selective_Report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument Selective_Report = null;
                     // The report instance created by the designer is reused, so each print
                     // overwrites its data source and header.
                     Selective_Report = fO_Room_Occupancy_Detail1;
@@ -208,7 +208,7 @@ namespace FrontOffice.Report
                                 dtroom.Rows.Add(dr);
                             }
                         }
-                        CrystalDecisions.CrystalReports.Engine.ReportDocument Selective_Report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                        CrystalDecisions.CrystalReports.Engine.ReportDocument Selective_Report = null;
                         Selective_Report = fO_ROOM_OCCUPANCY_FORMAT11;
                         Selective_Report.SetDataSource(dtroom);
 
@@ -275,7 +275,7 @@ namespace FrontOffice.Report
                             dr1["Adult"] = dr["Adult"].ToString();
                             dtroom.Rows.Add(dr1);
                         }
-                        CrystalDecisions.CrystalReports.Engine.ReportDocument Selective_Report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                        CrystalDecisions.CrystalReports.Engine.ReportDocument Selective_Report = null;
 
                         // The Detail option chooses the detail layout and Summary the summary
                         // layout. Unlike the other branches, a new report object is created on
@@ -330,7 +330,7 @@ namespace FrontOffice.Report
                                 dtroom.Rows.Add(dr);
                             }
                         }
-                        CrystalDecisions.CrystalReports.Engine.ReportDocument Selective_Report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                        CrystalDecisions.CrystalReports.Engine.ReportDocument Selective_Report = null;
                         // The Format2 report instance created by the designer is reused and
                         // refilled on each print.
                         Selective_Report = fO_Room_Occupancy_Format21;
@@ -345,7 +345,7 @@ namespace FrontOffice.Report
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         
         }
 
