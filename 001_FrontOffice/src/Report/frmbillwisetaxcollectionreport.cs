@@ -133,7 +133,7 @@ namespace FrontOffice.Report
                 }
 
 
-                CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument rpt;
                 // Uses the designer's report instance, so each print replaces the data set by the
                 // previous one.
                 rpt = fO_BILL_TAX_COLLECTION1;
@@ -148,8 +148,10 @@ namespace FrontOffice.Report
                 global.objmain.showReportViewer(rpt);
 
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         private void ColorButton()
         {
