@@ -235,7 +235,7 @@ namespace FrontOffice.Report
 
                 }
 
-                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
 
                 // Points the report variable at the designer component, so the data sources set
                 // below go to fO_Checkin_Checkout1.
