@@ -196,7 +196,7 @@ namespace FrontOffice.Report
                     dt.Rows.Add(dr1);
                 }
                 
-                ReportDocument report = new ReportDocument();
+                ReportDocument report;
                 // The report filled and shown is the instance the designer created on the form.
                 report = fO_CHECKIN_FORM1;
                 report.SetDataSource(dt);
