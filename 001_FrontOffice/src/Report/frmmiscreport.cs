@@ -316,7 +316,7 @@ namespace FrontOffice.Report
                 // Left-joins each bill in the range to its receipts and sums them per bill. isnull
                 // turns a bill with no receipts into rec 0. For example, a bill of 1000 with
                 // receipts of 300 and 200 gives amt 1000 and rec 500.
-                DataSet sumrec = global.GetDataset("select a.Bill_No,a.dt,a.Amount as amt,isnull(sum(b.Amount),0) rec,a.uid from fo_Bill_mst a left outer join FO_rec_Trn b on a.Bill_No=b.BILL_No where a.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'  group by a.Bill_No,a.dt,a.Amount,a.uid ", "rec");
+                DataSet sumrec = global.GetDataset("select a.Bill_No,a.dt,a.Amount as amt,isnull(sum(b.Amount),0) rec,a.uid from fo_Bill_mst a left outer join FO_rec_Trn b on a.Bill_No=b.BILL_No and b.Status<>'C' where a.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'  group by a.Bill_No,a.dt,a.Amount,a.uid ", "rec");
                 Cursor.Current = Cursors.WaitCursor;
                 CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 repdoc =fO_Pending_Bill_Report1;
