@@ -173,7 +173,7 @@ namespace FrontOffice.Report
                     }
                 }
 
-                CrystalDecisions.CrystalReports.Engine.ReportDocument pvcr = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument pvcr;
                 // The report used is the designer-created FO_SALE_SUMMARY instance. The main
                 // report and subreports 0 and 2 all read the same collection table, while
                 // subreport 1 gets the company name and address rows.
