@@ -170,7 +170,7 @@ namespace FrontOffice
 						}
 					
 					if(str.Length>50)
-						str=str.Substring(0,49);
+						str=str.Substring(0,50);
 
 					SqlCommand cmd=new SqlCommand("FOBillComplimentary",global.conn);
 					cmd.CommandType=CommandType.StoredProcedure;
@@ -202,8 +202,9 @@ namespace FrontOffice
 				// Resets the tab once the procedure has run, ready for the next bill.
 				this.btnclearcancel_Click(this,new EventArgs());
 				}
-				catch(Exception)
+				catch(Exception err)
 				{
+					MessageBox.Show(err.Message.ToString(),"Error");
 				}
 			}
 		}
@@ -283,7 +284,7 @@ namespace FrontOffice
 			try
 			{
 				SqlCommand cmd=new SqlCommand();
-				SqlDataAdapter dt=new SqlDataAdapter("select * from FO_D_Bill_Trn where Property_ID="+global.objmain.Get_PropertyId().ToString() +"  and dt='"+Convert.ToDateTime(this.dtpdate.Value).ToString("yyyy/MM/dd")+"' and Bill_No=@BillNo ",global.conn);
+				SqlDataAdapter dt=new SqlDataAdapter("select * from FO_D_Bill_Trn where Property_ID="+global.objmain.Get_PropertyId().ToString() +"  and dt='"+Convert.ToDateTime(this.dtpundo.Value).ToString("yyyy/MM/dd")+"' and Bill_No=@BillNo ",global.conn);
 				dt.SelectCommand.Parameters.Add("@BillNo",SqlDbType.NVarChar).Value=this.cboundoBillNo.Text;
 				DataSet ds=new DataSet();
 				dt.Fill(ds);
