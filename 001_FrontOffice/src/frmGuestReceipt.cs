@@ -336,11 +336,13 @@ namespace FrontOffice
 
         /// <summary>
         /// Fires on every keystroke and on every programmatic assignment. Name and balance are
-        /// refreshed only when the text exactly matches a master ID; otherwise the previous name
-        /// and balance stay on screen.
+        /// filled only when the text exactly matches a master ID; otherwise the name and balance
+        /// are cleared.
         /// </summary>
         private void txtGuestPhone_TextChanged(object sender, EventArgs e)
         {
+            txtGuestName.Text = "";
+            txtGuestBalance.Text = "";
             DataSet ds = GetDatasetByParam("Select * from FO_Company_Master where (ID=@id) ", "@id", txtGuestPhone.Text);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
