@@ -203,9 +203,9 @@ namespace FrontOffice
                         }
                         arrayList3.Add(num2.ToString());
                         var num4 = 0;
-                        // Counts FO_Block_Room rows whose From_Date to To_Date span, both ends
-                        // included, covers this day.
-                        var dataset4 = global.GetDataset("select count(*) from FO_Block_Room where From_Date<='" + dateTime.ToString("yyyy/MM/dd") + "' and To_Date>='" + dateTime.ToString("yyyy/MM/dd") + "'", "tbl");
+                        // Counts FO_Block_Room rows of this type's rooms whose From_Date to To_Date
+                        // span, both ends included, covers this day.
+                        var dataset4 = global.GetDataset("select count(*) from FO_Block_Room where Room_No in(select RoomNo from FO_Room_Mst where Room_Type='" + row1["ID"] + "') and From_Date<='" + dateTime.ToString("yyyy/MM/dd") + "' and To_Date>='" + dateTime.ToString("yyyy/MM/dd") + "'", "tbl");
                         foreach (DataRow row2 in dataset4.Tables[0].Rows)
                         {
                             if (row2[0].ToString() != "")
@@ -213,10 +213,10 @@ namespace FrontOffice
                         }
                         arrayList4.Add(num4.ToString());
                         var num6 = 0;
-                        // Counts check-in detail rows still in house on this day, meaning arrived
-                        // on or before it, expected to leave after it, with status 'I' and no
-                        // departure date.
-                        var dataset5 = global.GetDataset("select count(*) from FO_Checkin a,FO_Checkin_Detail b where a.GR_No=b.GR_No and a.Arrival_Date<='" + dateTime.ToString("yyyy/MM/dd") + "' and EXP_DEP>'" + dateTime.ToString("yyyy/MM/dd") + "' and a.Status='I' and a.Dep_Date is null", "tbl");
+                        // Counts check-in detail rows of this type still in house on this day,
+                        // meaning arrived on or before it, expected to leave after it, with status
+                        // 'I' and no departure date.
+                        var dataset5 = global.GetDataset("select count(*) from FO_Checkin a,FO_Checkin_Detail b where a.GR_No=b.GR_No and b.Room_No in(select RoomNo from FO_Room_Mst where Room_Type='" + row1["ID"] + "') and a.Arrival_Date<='" + dateTime.ToString("yyyy/MM/dd") + "' and EXP_DEP>'" + dateTime.ToString("yyyy/MM/dd") + "' and a.Status='I' and a.Dep_Date is null", "tbl");
                         foreach (DataRow row2 in dataset5.Tables[0].Rows)
                         {
                             if (row2[0].ToString() != "")
