@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
@@ -110,6 +111,7 @@ namespace FrontOffice
             if (ds != null)
             {
                 grdinfo.Rows.Clear();
+                txtguestid.Text = ""; txtguestname.Text = ""; cboregno.Text = "";
                 string rooms = "";
                 foreach (DataRow dr1 in ds.Tables[0].Rows)
                 {
@@ -163,9 +165,10 @@ namespace FrontOffice
                 // Images are looked up by guest ID under ServerPath()/Photo: "<id>.png" is the
                 // photo and "<id>ID.png" is the ID image. A missing file clears the picture box.
                 // The ID comes from the sn 1 row.
+                Image oldPhoto = picPhoto.Image, oldId = picid.Image;
                 if (System.IO.File.Exists(global.objmain.ServerPath() + @"/Photo/" + txtguestid.Text + ".png"))
                 {
-                    picPhoto.Image = Image.FromFile(global.objmain.ServerPath() + @"/Photo/" + txtguestid.Text + ".png");
+                    using (Image img = Image.FromFile(global.objmain.ServerPath() + @"/Photo/" + txtguestid.Text + ".png")) picPhoto.Image = new Bitmap(img);
                 }
                 else
                 {
@@ -173,12 +176,14 @@ namespace FrontOffice
                 }
                 if (System.IO.File.Exists(global.objmain.ServerPath() + @"/Photo/" + txtguestid.Text + "ID.png"))
                 {
-                    picid.Image = Image.FromFile(global.objmain.ServerPath() + @"/Photo/" + txtguestid.Text + "ID.png");
+                    using (Image img = Image.FromFile(global.objmain.ServerPath() + @"/Photo/" + txtguestid.Text + "ID.png")) picid.Image = new Bitmap(img);
                 }
                 else
                 {
                     picid.Image = null;
                 }
+                if (oldPhoto != null) oldPhoto.Dispose();
+                if (oldId != null) oldId.Dispose();
             }
 
         }
@@ -215,7 +220,7 @@ namespace FrontOffice
                 }
             }
             // A blank spacer row and a total row go below the charges. Their date cells are empty
-            // or blank, so the row click handlers fail Convert.ToDateTime on them and open
+            // or blank, so the row click handlers fail to parse them and open
             // nothing.
             string[] row2 = { "", "","","","","","" };
 
@@ -334,6 +339,7 @@ namespace FrontOffice
             try
             {
                 FillInfo();
+                if (optsummary.Checked) FillTransactionSummary();
                 FillTransaction();
                 FillReceipts();
                 txttransactiontotal.Text = transactionTotal.ToString("0.00");
@@ -439,7 +445,7 @@ namespace FrontOffice
         /// <summary>
         /// The single-click and double-click handlers for this grid all do the same thing. Cells[1]
         /// holds the reference number, and Cells[0] holds the dd/MM/yyyy date string, which is
-        /// parsed back with the current culture. Any failure is swallowed and the posting form is
+        /// parsed back with that exact format. Any failure is swallowed and the posting form is
         /// not shown.
         /// </summary>
         private void grdtransaction_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -449,7 +455,7 @@ namespace FrontOffice
                 frmTransactionPostingSummary fm_transaction = new frmTransactionPostingSummary();
                 fm_transaction.edit = true;
                 fm_transaction.trnrefno = grdtransaction.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
-                fm_transaction.dateTimePicker1.Value = Convert.ToDateTime(grdtransaction.Rows[e.RowIndex].Cells[0].FormattedValue.ToString());
+                fm_transaction.dateTimePicker1.Value = DateTime.ParseExact(grdtransaction.Rows[e.RowIndex].Cells[0].FormattedValue.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture);
                 fm_transaction.ShowDialog();
                 FillTransaction();
             }
@@ -463,7 +469,7 @@ namespace FrontOffice
                 frmTransactionPostingSummary fm_transaction = new frmTransactionPostingSummary();
                 fm_transaction.edit = true;
                 fm_transaction.trnrefno = grdtransaction.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
-                fm_transaction.dateTimePicker1.Value = Convert.ToDateTime(grdtransaction.Rows[e.RowIndex].Cells[0].FormattedValue.ToString());
+                fm_transaction.dateTimePicker1.Value = DateTime.ParseExact(grdtransaction.Rows[e.RowIndex].Cells[0].FormattedValue.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture);
                 fm_transaction.ShowDialog();
                 FillTransaction();
             }
@@ -545,7 +551,7 @@ namespace FrontOffice
                 frmTransactionPostingSummary fm_transaction = new frmTransactionPostingSummary();
                 fm_transaction.edit = true;
                 fm_transaction.trnrefno = grdtransaction.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
-                fm_transaction.dateTimePicker1.Value = Convert.ToDateTime(grdtransaction.Rows[e.RowIndex].Cells[0].FormattedValue.ToString());
+                fm_transaction.dateTimePicker1.Value = DateTime.ParseExact(grdtransaction.Rows[e.RowIndex].Cells[0].FormattedValue.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture);
                 fm_transaction.ShowDialog();
                 FillTransaction();
             }
