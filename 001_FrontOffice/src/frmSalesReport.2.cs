@@ -87,7 +87,7 @@ namespace FrontOffice
             panel2.Visible = true;
             optwithitemdetail.Text = "With Item Detail";
             optwithoutItemDetail.Text = "Without Item Detail";
-            chkExcel.Visible = true;
+            chkExcel.Visible = !optwithitemdetail.Checked;
         }
 
         private void cbopropertyid_SelectedIndexChanged(object sender, EventArgs e)
