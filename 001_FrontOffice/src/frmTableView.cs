@@ -29,7 +29,7 @@ namespace FrontOffice
             {
                 case MouseButtons.Right:
                     {
-                        Point pp = Cursor.Position;
+                        Point pp = this.PointToClient(Cursor.Position);
 
                         contextitem.Show(this, new Point(pp.X, pp.Y));
                         break;
@@ -44,7 +44,7 @@ namespace FrontOffice
             {
                 case MouseButtons.Right:
                     {
-                        Point pp = Cursor.Position;
+                        Point pp = this.PointToClient(Cursor.Position);
 
                         contextMenuroom.Show(this, new Point(pp.X, pp.Y));
                         break;
@@ -64,9 +64,10 @@ namespace FrontOffice
         public void bindtableroom()
         {
             // Clear existing controls
-            foreach (Control ctrl in this.Controls)
+            foreach (Control ctrl in new System.Collections.ArrayList(this.Controls))
             {
                 this.Controls.Remove(ctrl);
+                ctrl.Dispose();
             }
             this.Controls.Clear();
 
