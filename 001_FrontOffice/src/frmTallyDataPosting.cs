@@ -46,7 +46,7 @@ namespace FrontOffice
         private void ColorButton()
         {
             // ----------------OK Button
-            Bitmap backgroundBitmap = new Bitmap(btnclose.Width, btnclose.Height);
+            Bitmap backgroundBitmap = new Bitmap(btnok.Width, btnok.Height);
 
             // The bitmap is handed to the button as its background, so only the Graphics and brush
             // are disposed here.
@@ -413,9 +413,13 @@ namespace FrontOffice
                                         // voucher is written after each bill row. The company name
                                         // is looked up again on every write.
                                         if (isvalue)
+                                        {
                                             objm.GenerateTallyVoucher(writer, mainpath, dr1["Bill_No"].ToString(), "SALES", currentDate,
                                                  findCompanyname(dr["COMPID"].ToString()),
                                                 -(filertotalAmount), dataList, dr["SETT_DESC"].ToString() + " Sales Dated " + currentDate.ToString("dd/MM/yyyy"));
+                                            dataList = new List<Main.TallyData>();
+                                            filertotalAmount = 0;
+                                        }
 
                                     }
                                 }
@@ -427,10 +431,10 @@ namespace FrontOffice
                         }
                         else
                         {
-                            // Per-bill mode reads only bills with STATUS 'P' in the picked range.
+                            // Per-bill mode reads only the loop day's bills with STATUS 'P'.
                             // Receipts, charges and taxes below are matched by bill or
                             // registration alone, with no date filter.
-                            DataSet dss = global.GetDataset("select * from FO_BILL_MST where DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and STATUS='P'", "tbl");
+                            DataSet dss = global.GetDataset("select * from FO_BILL_MST where DT='" + currentDate.ToString("yyyy/MM/dd") + "' and STATUS='P'", "tbl");
                             foreach (DataRow da in dss.Tables[0].Rows)
                             {
 
@@ -571,8 +575,8 @@ namespace FrontOffice
                             }
                             currentDate = currentDate.AddDays(1);
                         }
-                        objm.GenerateTallyVoucherFooter(writer);
                     }
+                    objm.GenerateTallyVoucherFooter(writer);
                 }
 
                 // This runs after the using block has disposed the writer, so the file is closed
