@@ -252,9 +252,9 @@ namespace FrontOffice
                 }
                 else
                 {
-                    // Tests the visible text, not SelectedValue, so a folio that was selected and
-                    // then emptied by editing still counts as blank.
-                    if (CboFolioCI.Text == "")
+                    // Tests both the visible text and SelectedValue, so emptied or unmatched text
+                    // counts as blank.
+                    if (CboFolioCI.Text == "" || CboFolioCI.SelectedValue == null)
                     {
                         MessageBox.Show("Folio Can't be Blank", "Folio");
                         CboFolioCI.Focus();
@@ -279,7 +279,7 @@ namespace FrontOffice
                 }
                 else
                 {
-                    if (cboFolioCheckout.Text == "")
+                    if (cboFolioCheckout.Text == "" || cboFolioCheckout.SelectedValue == null)
                     {
                         MessageBox.Show("Folio Can't be Blank", "Folio");
                         cboFolioCheckout.Focus();
