@@ -53,6 +53,7 @@ namespace FrontOffice
         /// </summary>
         public static void SetCertificatePolicy()
         {
+            ServicePointManager.ServerCertificateValidationCallback -= RemoteCertificateValidate;
             ServicePointManager.ServerCertificateValidationCallback += RemoteCertificateValidate;
         }
         /// <summary>
@@ -282,10 +283,12 @@ namespace FrontOffice
                         // ContentLength has to be set before GetRequestStream is called, because
                         // the stream is opened for that exact length.
                         request.ContentLength = byteArray.Length;
-                        Stream dataStream = request.GetRequestStream();
                         request.Headers.Add("Accept-Encoding", "gzip, deflate, br");
+                        ((HttpWebRequest)request).AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+                        Stream dataStream = request.GetRequestStream();
 
                         dataStream.Write(byteArray, 0, byteArray.Length);
+                        dataStream.Close();
                         // A non-success HTTP status makes GetResponse throw into the outer catch,
                         // so nothing is logged for that number.
                         HttpWebResponse response = (HttpWebResponse)request.GetResponse();
