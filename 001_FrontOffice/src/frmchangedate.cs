@@ -181,6 +181,7 @@ namespace FrontOffice
         
         public static void SetCertificatePolicy()
         {
+            System.Net.ServicePointManager.ServerCertificateValidationCallback -= RemoteCertificateValidate;
             System.Net.ServicePointManager.ServerCertificateValidationCallback += RemoteCertificateValidate;
         }
         
@@ -409,9 +410,12 @@ namespace FrontOffice
                         tRequest.ContentType = "application/json";
                         tRequest.ContentLength = data.Length;
 
-                        Stream stream = tRequest.GetRequestStream();
                         tRequest.Headers.Add("Accept-Encoding", "gzip, deflate, br");
-                        stream.Write(data, 0, data.Length);
+                        ((HttpWebRequest)tRequest).AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+                        using (Stream stream = tRequest.GetRequestStream())
+                        {
+                            stream.Write(data, 0, data.Length);
+                        }
 
                         HttpWebResponse response = (HttpWebResponse)tRequest.GetResponse();
                         StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.ASCII);
