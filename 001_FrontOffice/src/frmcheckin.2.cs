@@ -404,6 +404,7 @@ namespace FrontOffice
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), "Error");
+                return;
             }
             string s = "";
             try
@@ -506,11 +507,11 @@ namespace FrontOffice
                     cmd.Parameters.AddWithValue("@nationality", inationality);
                     cmd.Parameters.AddWithValue("@phone", txtPhone.Text);
                     cmd.Parameters.AddWithValue("@email", txtEmail.Text);
-                    if (mskdob.Text == "  /  /  ")
+                    if (mskdob.Text == "  /  /")
                         cmd.Parameters.AddWithValue("@dob", "");
                     else
                         cmd.Parameters.AddWithValue("@dob", mskdob.Text);
-                    if (mskdom.Text == "  /  /  ")
+                    if (mskdom.Text == "  /  /")
                         cmd.Parameters.AddWithValue("@dom", "");
                     else
                         cmd.Parameters.AddWithValue("@dom", mskdom.Text);
@@ -602,8 +603,9 @@ namespace FrontOffice
                         PrintCheckin(returnregno);
                         
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message.ToString(), "Error");
                     }
 
                     // A WhatsApp message is sent only when a phone number was entered, Otp_Auth is
@@ -656,6 +658,7 @@ namespace FrontOffice
             }
             catch (Exception ex)
             {
+                btnok.Enabled = true;
                 MessageBox.Show(ex.Message.ToString(), "Error");
             }
         }
@@ -667,6 +670,8 @@ namespace FrontOffice
         public  static  void SetCertificatePolicy()
         {
 
+            ServicePointManager.ServerCertificateValidationCallback
+                        -= RemoteCertificateValidate;
             ServicePointManager.ServerCertificateValidationCallback
                         += RemoteCertificateValidate;
 
@@ -763,20 +768,25 @@ namespace FrontOffice
                     var tByteArray = System.Text.Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(whatsappmsg));
                     tRequest.ContentType = "application/json";
                     tRequest.ContentLength = tByteArray.Length;
-                    Stream dataStream = tRequest.GetRequestStream();
                     tRequest.Headers.Add("Accept-Encoding", "gzip, deflate, br");
-                    dataStream.Write(tByteArray, 0, tByteArray.Length);
+                    ((HttpWebRequest)tRequest).AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+                    using (Stream dataStream = tRequest.GetRequestStream())
+                    {
+                        dataStream.Write(tByteArray, 0, tByteArray.Length);
+                    }
 
                     // GetResponse throws a WebException on a non-success HTTP status. Control then
                     // goes to the catch, so failed sends leave no log row.
-                    HttpWebResponse tWebResponse = (HttpWebResponse)tRequest.GetResponse();
+                    string responseString;
+                    using (HttpWebResponse tWebResponse = (HttpWebResponse)tRequest.GetResponse())
+                    using (StreamReader reader = new StreamReader(tWebResponse.GetResponseStream(), System.Text.Encoding.ASCII))
+                    {
+                        responseString = reader.ReadToEnd();
 
-                    StreamReader reader = new StreamReader(tWebResponse.GetResponseStream(), System.Text.Encoding.ASCII);
-                    string responseString = reader.ReadToEnd();
-
-                    //Close the response.
-                    tWebResponse.Close();
-                    reader.Close();
+                        //Close the response.
+                        tWebResponse.Close();
+                        reader.Close();
+                    }
                     // The status logged is the message_status of the last entry in messages; with
                     // several entries, earlier statuses are overwritten.
                     response jResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<response>(responseString);
@@ -874,18 +884,23 @@ namespace FrontOffice
                     var tByteArray = System.Text.Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(whatsappmsg));
                     tRequest.ContentType = "application/json";
                     tRequest.ContentLength = tByteArray.Length;
-                    Stream dataStream = tRequest.GetRequestStream();
                     tRequest.Headers.Add("Accept-Encoding", "gzip, deflate, br");
-                    dataStream.Write(tByteArray, 0, tByteArray.Length);
+                    ((HttpWebRequest)tRequest).AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+                    using (Stream dataStream = tRequest.GetRequestStream())
+                    {
+                        dataStream.Write(tByteArray, 0, tByteArray.Length);
+                    }
 
-                    HttpWebResponse tWebResponse = (HttpWebResponse)tRequest.GetResponse();
+                    string responseString;
+                    using (HttpWebResponse tWebResponse = (HttpWebResponse)tRequest.GetResponse())
+                    using (StreamReader reader = new StreamReader(tWebResponse.GetResponseStream(), System.Text.Encoding.ASCII))
+                    {
+                        responseString = reader.ReadToEnd();
 
-                    StreamReader reader = new StreamReader(tWebResponse.GetResponseStream(), System.Text.Encoding.ASCII);
-                    string responseString = reader.ReadToEnd();
-
-                    //Close the response.
-                    tWebResponse.Close();
-                    reader.Close();
+                        //Close the response.
+                        tWebResponse.Close();
+                        reader.Close();
+                    }
                     // The last message_status wins here too, and it is logged with the same flags
                     // as in the other branch.
                     response jResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<response>(responseString);
