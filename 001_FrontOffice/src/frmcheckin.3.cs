@@ -123,6 +123,7 @@ namespace FrontOffice
                 txtDiscper.Text = dr["Disc"].ToString();
 
                 txtRefNo.Text = dr["Booking_No"].ToString();
+                txtGuestID.Text = dr["GuestID"].ToString();
 
 
                 cboVisitPurpose.Text = dr["Visit_Purpose"].ToString();
@@ -137,7 +138,7 @@ namespace FrontOffice
         private void addpaxdetail()
         {
             global.dtadpaxes.Rows.Clear();
-            DataSet ds = filldataset("select * from FO_Checkin_Pax_Detail where GR_No=@grno", "@grno", txtRefNo.Text);
+            DataSet ds = filldataset("select * from FO_Checkin_Pax_Detail where GR_No=@grno", "@grno", txtRegNo.Text);
 
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
@@ -343,11 +344,15 @@ namespace FrontOffice
 
                 if (File.Exists(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + ".png"))
                 {
+                    if (picPhoto.Image != null)
+                        picPhoto.Image.Dispose();
                     picPhoto.Image = Image.FromFile(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + ".png");
                 }
 
                 if (File.Exists(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + "ID.png"))
                 {
+                    if (picid.Image != null)
+                        picid.Image.Dispose();
                     picid.Image = Image.FromFile(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + "ID.png");
                 }
                 pnlguest.Visible = false;
@@ -380,6 +385,7 @@ namespace FrontOffice
                 {
                     if (grdguest.SelectedRows[0].Cells[0].Value != null)
                     {
+                        txtGuestID.Text = grdguest.SelectedRows[0].Cells[0].Value.ToString();
                         fillguestdetail();
                         txtguestname.Focus();
                         pnlguest.Visible = false;
@@ -630,6 +636,9 @@ namespace FrontOffice
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
+                    lastdate = "";
+                    tariff = "";
+                    mealplan = "";
                     DataSet ds1 = global.GetDataset("Select * from FO_Checkin_Detail where GuestID='" + dr["ID"].ToString() + "'", "tbl");
                     foreach (DataRow dr1 in ds1.Tables[0].Rows)
                     {
@@ -652,6 +661,9 @@ namespace FrontOffice
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
+                    lastdate = "";
+                    tariff = "";
+                    mealplan = "";
                     DataSet ds1 = global.GetDataset("Select * from FO_Checkin_Detail where GuestID='" + dr["ID"].ToString() + "'", "tbl");
                     foreach (DataRow dr1 in ds1.Tables[0].Rows)
                     {
@@ -674,6 +686,9 @@ namespace FrontOffice
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
+                    lastdate = "";
+                    tariff = "";
+                    mealplan = "";
                     DataSet ds1 = global.GetDataset("Select * from FO_Checkin_Detail where GuestID='" + dr["ID"].ToString() + "'", "tbl");
                     foreach (DataRow dr1 in ds1.Tables[0].Rows)
                     {
