@@ -712,7 +712,7 @@ namespace FrontOffice
             if (e.KeyCode == Keys.Return)//Move Focus
             {
                 Control control = this.GetNextControl(this.ActiveControl, true);
-                control.Focus();
+                if (control != null) control.Focus();
             }
             else if (e.KeyCode == Keys.Escape)
             {
