@@ -396,6 +396,11 @@ namespace FrontOffice
                 MessageBox.Show("Guest Name Can't be Blank", "Guest Name");
                 txtguestname.Focus();
             }
+            else if (cbocompany.Text != "" && cbocompany.SelectedValue == null)
+            {
+                MessageBox.Show("Select a valid Company", "Company");
+                cbocompany.Focus();
+            }
             else
             {
                 // Blank party counts are saved as one adult and no children, and the boxes show
@@ -663,7 +668,10 @@ namespace FrontOffice
             if (dresult == DialogResult.OK)
             {
                 string path = fileOpenDialog.FileName;
-                picPhoto.Image = Image.FromFile(path);
+                using (Image photo = Image.FromFile(path))
+                {
+                    picPhoto.Image = new Bitmap(photo);
+                }
             }
         }
 
