@@ -141,7 +141,7 @@ namespace FrontOffice
             {
                 // Clearing first means a new selection replaces the grid instead of adding to it.
                 grd.Rows.Clear();
-                System.Data.DataSet ds = global.GetDataset("select a.GuestID,b.GuestName,a.Meal_Plan,a.GR_No,a.Room_No,c.Name as company,tariff,EXTRA_BED,ADULT,MINOR,TAX_STRU,Disc,Meal_Plan,x.Arrival_Date,x.Exp_Dep from FO_Checkin x left outer join FO_Checkin_Detail a on x.GR_No=a.GR_No and x.Property_ID=a.Property_ID left outer join FO_Company_Master c on  a.CompID=c.id ,POS_Guest b  where a.GuestID=b.ID   and a.GR_No =(select GR_No from Fo_Checkin_Detail where Room_No='" + cboroomNo.Text.Replace("'", "''") + "' and status='I') and b.flag='F' and a.Status='I'", "tbl");
+                System.Data.DataSet ds = global.GetDataset("select a.GuestID,b.GuestName,a.Meal_Plan,a.GR_No,a.Room_No,c.Name as company,tariff,EXTRA_BED,ADULT,MINOR,TAX_STRU,Disc,Meal_Plan,x.Arrival_Date,x.Exp_Dep from FO_Checkin x left outer join FO_Checkin_Detail a on x.GR_No=a.GR_No and x.Property_ID=a.Property_ID left outer join FO_Company_Master c on  a.CompID=c.id ,POS_Guest b  where a.GuestID=b.ID   and a.GR_No =(select GR_No from Fo_Checkin_Detail where Room_No='" + cboroomNo.Text.Replace("'", "''") + "' and status='I' and Property_ID='" + global.objmain.Get_PropertyId().ToString() + "') and b.flag='F' and a.Status='I'", "tbl");
                 if (ds != null)
                 {
                     // The text boxes are rewritten on every row, so after the loop they show the
