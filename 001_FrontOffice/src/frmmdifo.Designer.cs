@@ -517,7 +517,7 @@ namespace FrontOffice
             // toolSplitMerge
             // 
             this.toolSplitMerge.Name = "toolSplitMerge";
-            this.toolSplitMerge.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.M;
+            this.toolSplitMerge.ShortcutKeys = System.Windows.Forms.Keys.None;
             this.toolSplitMerge.Size = new System.Drawing.Size(325, 22);
             this.toolSplitMerge.Text = "Bill Split/Merge";
             this.toolSplitMerge.Visible = false;
