@@ -131,8 +131,10 @@ namespace FrontOffice
                 // changes the setting for every program that user runs, not just this one. If the
                 // key cannot be opened or written, the error is swallowed and the format stays
                 // unchanged.
-                RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\International", true);
-                key.SetValue("sShortDate", "dd/MM/yyyy");
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\International", true))
+                {
+                    key.SetValue("sShortDate", "dd/MM/yyyy");
+                }
             }
             catch { }
         }
@@ -418,10 +420,11 @@ namespace FrontOffice
             frmtransferroom ui = new frmtransferroom();
             ui.ShowDialog();
             // ShowDialog blocks until the transfer form closes, so the in-house list on the start
-            // form is refreshed after the change. The cast expects the start form to still be
-            // open.
+            // form is refreshed after the change. The refresh is skipped if the start form has
+            // been closed.
             frmStart obj = (frmStart)Application.OpenForms["frmStart"];
-            obj.fillcheckinguest();
+            if (obj != null)
+                obj.fillcheckinguest();
         }
 
         private void checkinCheckoutChecklistToolStripMenuItem_Click(object sender, EventArgs e)
@@ -446,7 +449,8 @@ namespace FrontOffice
             frmRoomSplit rs = new frmRoomSplit();
             rs.ShowDialog();
             frmStart obj = (frmStart)Application.OpenForms["frmStart"];
-            obj.fillcheckinguest();
+            if (obj != null)
+                obj.fillcheckinguest();
         }
 
         private void nightAuditReportToolStripMenuItem_Click(object sender, EventArgs e)
@@ -588,7 +592,8 @@ namespace FrontOffice
             frmcancelcheckin c = new frmcancelcheckin();
             c.ShowDialog();
             frmStart obj = (frmStart)Application.OpenForms["frmStart"];
-            obj.fillcheckinguest();
+            if (obj != null)
+                obj.fillcheckinguest();
         }
 
         private void mergeCheckinToolStripMenuItem_Click(object sender, EventArgs e)
@@ -607,7 +612,8 @@ namespace FrontOffice
             frmmergecheckin m = new frmmergecheckin();
             m.ShowDialog();
             frmStart obj = (frmStart)Application.OpenForms["frmStart"];
-            obj.fillcheckinguest();
+            if (obj != null)
+                obj.fillcheckinguest();
         }
 
         private void checkoutSingleRoomFromGroupCheckinToolStripMenuItem_Click(object sender, EventArgs e)
@@ -626,7 +632,8 @@ namespace FrontOffice
             frmcheckoutsingleroom ss = new frmcheckoutsingleroom();
             ss.ShowDialog();
             frmStart obj = (frmStart)Application.OpenForms["frmStart"];
-            obj.fillcheckinguest();
+            if (obj != null)
+                obj.fillcheckinguest();
         }
 
         private void undoCheckoutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -645,7 +652,8 @@ namespace FrontOffice
             frmundocheckout uc = new frmundocheckout();
             uc.ShowDialog();
             frmStart obj = (frmStart)Application.OpenForms["frmStart"];
-            obj.fillcheckinguest();
+            if (obj != null)
+                obj.fillcheckinguest();
         }
         private string findcompany(string compid)
         {
@@ -878,7 +886,8 @@ namespace FrontOffice
             frmcheckinguestUpdate ui = new frmcheckinguestUpdate();
             ui.ShowDialog();
             frmStart obj = (frmStart)Application.OpenForms["frmStart"];
-            obj.fillcheckinguest();
+            if (obj != null)
+                obj.fillcheckinguest();
         }
 
         private void statusStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
