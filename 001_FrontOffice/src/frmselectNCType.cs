@@ -53,6 +53,8 @@ namespace FrontOffice
         /// </summary>
         private void ColorButton()
         {
+            Image oldb = cmdup.BackgroundImage;
+            Image oldb1 = btnclose.BackgroundImage;
             Bitmap b = new Bitmap(150, 150);
             using (Graphics g = Graphics.FromImage(b))
             {
@@ -72,6 +74,7 @@ namespace FrontOffice
             }
             cmdup.BackgroundImage = b;
             btndown.BackgroundImage = b;
+            if (oldb != null && oldb != b) oldb.Dispose();
             // The close button's bitmap is sized from the button's current size, read after
             // ResizeAll has run in Load. It is 50 px taller than the button, so only the top part
             // of the red-to-dark-red gradient shows.
@@ -85,6 +88,7 @@ namespace FrontOffice
                 }
             }
             btnclose.BackgroundImage = b1;
+            if (oldb1 != null && oldb1 != b1) oldb1.Dispose();
 
             btnclose.ForeColor = Color.White;
 
@@ -299,7 +303,7 @@ namespace FrontOffice
             {
                 // Old buttons are disposed, not only removed, so their handles and fonts are
                 // released before the grid is rebuilt.
-                foreach (Control rmv in panel1.Controls.OfType<Button>())
+                foreach (Control rmv in panel1.Controls.OfType<Button>().ToList())
                 { rmv.Dispose(); }
                 
                 // Clear also drops any control in the panel that is not a button.
@@ -468,6 +472,7 @@ namespace FrontOffice
         {
             frmkeyboardNC frm = new frmkeyboardNC();
             frm.ShowDialog();
+            frm.Dispose();
             createGroup();
             ColorButton();
         }
