@@ -296,6 +296,8 @@ namespace FrontOffice
 			foreach (DataRow dr3 in ds3.Tables[0].Rows)
 			{
 				DataSet ds = new DataSet();
+				ds.Tables.Add();
+				txttotariff.Text="";
 				// With no adult count the rate lookup is skipped and only the meal plan, discount,
 				// tariff fallback and tax are carried over below.
 				if(txtadult.Text!="")
