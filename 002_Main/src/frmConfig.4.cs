@@ -34,7 +34,6 @@ namespace Main
                     c.Connection = globalclass.conn;
                     c.ExecuteNonQuery();
                 }
-                string r = "";                
                 string c1 = "";
                 // Round_By codes: "Top" saves H, "Bottom" saves L, and any other non-blank text
                 // saves B. A blank box saves an empty string.
@@ -56,7 +55,7 @@ namespace Main
                    "',Guest_Receipt=@GuestReceipt,Report_Date='"+chkReportDateLock.Checked.ToString()+"',Round_Dbl=@RoundDbl,Round_By='"+c1+"',ACT_KDS='"+chkactkds.Checked.ToString()+"',Add_Rate='"+chkrateonitem.Checked.ToString()+"',DC_POB='"+chkDateChangeP.Checked.ToString()+"',act_combo='"+chkactcombo.Checked.ToString()+ "',DISCOUNT_REASON='"+chkDiscountReason.Checked.ToString()+"',Card_New_Format=@CardNewFormat,Card_Rec_Format=@CardRecFormat,Card_Ref_Format=@CardRefFormat,Card_Rec_RefNo=@CardRecRefNo,Card_Pay_RefNo=@CardPayRefNo"+
                    ",sys_Date='"+dtpRAppDate.Value.ToString("yyyy/MM/dd")+"',tax1=@Tax1,tax2=@Tax2,tax3=@Tax3,tax4=@Tax4"+
                    ",Bill_Settlement='"+chkRBillSettlement.Checked.ToString()+"',REC_RefNo=@RecRefNo,Update_Bill='"+chkRBillUpdate.Checked.ToString()+"',STW_MAN='"+chkstewardMandatory.Checked.ToString()+"',CVR_MAN='"+chkCoverMandatory.Checked.ToString()+"'"+
-                   ",Default_Settlement='"+r+"',Loyality_Active='"+chkactivateloyality.Checked.ToString()+"',Skip_UserID='"+chkskipuserid.Checked.ToString()+"'";
+                   ",Loyality_Active='"+chkactivateloyality.Checked.ToString()+"',Skip_UserID='"+chkskipuserid.Checked.ToString()+"'";
                 // The @Image parameter from the logo update is still on this command, but the text
                 // above does not reference it.
                 c.Parameters.AddWithValue("@NoShift", cboshift.Text);
@@ -127,6 +126,8 @@ namespace Main
             n.CommandText = "select * from POS_config";
             n.Connection = globalclass.conn;
             SqlDataReader reader = n.ExecuteReader();
+            try
+            {
             if (reader.Read())
             {
                 // SqlDataReader falls back to a case-insensitive column match, so
@@ -233,9 +234,13 @@ namespace Main
                 // DBNull throws, so this column must hold a date for the tab to load.
                 dtpRAppDate.Value = Convert.ToDateTime(reader["sys_Date"]);                
             }
+            }
+            finally
+            {
             // The reader has to be closed before another command runs on globalclass.conn, because
             // a connection without MARS allows only one open reader.
             reader.Dispose();
+            }
             n.Dispose();        
         }
 
