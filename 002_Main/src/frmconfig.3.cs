@@ -50,8 +50,8 @@ namespace Main
             // the gradient.
             if (e.RowIndex != -1 && e.ColumnIndex != -1)
             {
-                Brush gridcolor = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, objmain.grdbackcolor, objmain.grdforecolor, System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
-                e.Graphics.FillRectangle(gridcolor, e.CellBounds);
+                using (Brush gridcolor = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, objmain.grdbackcolor, objmain.grdforecolor, System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal))
+                    e.Graphics.FillRectangle(gridcolor, e.CellBounds);
                 // Background and selection background are not repainted, so the gradient also
                 // shows under selected cells. Setting Handled stops the grid from drawing its own
                 // background over it.
