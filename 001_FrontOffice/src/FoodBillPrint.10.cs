@@ -297,7 +297,7 @@ namespace FrontOffice
                         Rcpt = Rcpt + "\n";
                     if (!ShowFlag) Rcpt = Rcpt + ((char)27).ToString() + "i";
 
-                    BW.Write(Rcpt);
+                    BW.Write(Rcpt.ToCharArray());
 
                     BW.Flush();
                 }//using(BinaryWriter)
@@ -561,7 +561,7 @@ namespace FrontOffice
                         Rcpt = Rcpt + "\n";
                     if (!ShowFlag) Rcpt = Rcpt + ((char)27).ToString() + "i";
 
-                    BW.Write(Rcpt);
+                    BW.Write(Rcpt.ToCharArray());
 
                     BW.Flush();
                 }//using(BinaryWriter)

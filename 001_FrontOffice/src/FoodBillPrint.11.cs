@@ -342,7 +342,7 @@ namespace FrontOffice
                     // or cut command.
                     strreturn = str;
 
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
 
 
                     string merchant = "";
@@ -406,7 +406,7 @@ namespace FrontOffice
                     if (ShowFlag == false)
                         str = str + Convert.ToChar(27).ToString() + "i";   //cuttter
 
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
                     writer.Flush();
 
                 }
@@ -696,7 +696,7 @@ namespace FrontOffice
 
                     strreturn = str;
 
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
 
 
                     string merchant = "";
@@ -750,7 +750,7 @@ namespace FrontOffice
                     if (ShowFlag == false)
                         str = str + Convert.ToChar(27).ToString() + "i";   //cuttter
 
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
                     writer.Flush();
 
                 }

@@ -211,7 +211,7 @@ namespace FrontOffice
                     printbill = msg;
                     // printbill keeps this text. The preview gets it without QR codes or the
                     // trailing feed.
-                    bw.Write(msg);
+                    bw.Write(msg.ToCharArray());
                     string merchant_name = "", upi_id = "";
                     if (ShowFlag == false)
                     {
@@ -257,7 +257,7 @@ namespace FrontOffice
                     // ESC i cuts the paper. It is sent only to a real printer.
                     if (ShowFlag == false)
                         msg = msg + Convert.ToChar(27) + "i";
-                    bw.Write(msg);
+                    bw.Write(msg.ToCharArray());
                     bw.Flush();
                 }
                 if (ShowFlag == false)
@@ -472,7 +472,7 @@ namespace FrontOffice
                     if (ShowFlag == true) msg = msg + Footer + "\n";
                     else msg = msg + Convert.ToChar(27) + "!" + Convert.ToChar(8) + Footer + "\n";
                     printbill = msg;
-                    bw.Write(msg);
+                    bw.Write(msg.ToCharArray());
                     string merchant_name = "", upi_id = "";
                     if (ShowFlag == false)
                     {
@@ -510,7 +510,7 @@ namespace FrontOffice
                     for (int i = 0; i <= billAfter; i++) msg = msg + "\n";
                     if (ShowFlag == false)
                         msg = msg + Convert.ToChar(27) + "i";
-                    bw.Write(msg);
+                    bw.Write(msg.ToCharArray());
                     bw.Flush();
                 }
                 if (ShowFlag == false)

@@ -311,7 +311,7 @@ namespace FrontOffice
                     // The preview text is taken here, before the QR codes and the trailing feed
                     // and cut are added, so preview output never contains them.
                     TestPrintData = PrintData;
-                    bw.Write(PrintData);
+                    bw.Write(PrintData.ToCharArray());
                     string UPI_ID = "";
                     string MerchantVPA = "";
 
@@ -364,7 +364,7 @@ namespace FrontOffice
                     if (!ShowFlag)
                         PrintData = PrintData + Convert.ToChar(27) + "i";
 
-                    bw.Write(PrintData);
+                    bw.Write(PrintData.ToCharArray());
 
                     bw.Flush();
 

@@ -138,7 +138,7 @@ namespace FrontOffice
                     // ESC i cuts the paper after the feed lines.
                     Header = Header + Convert.ToChar(27).ToString() + "i";
 
-                    bw.Write(Header);
+                    bw.Write(Header.ToCharArray());
                     bw.Write((byte)66);
                     bw.Write((byte)3);
                     bw.Flush();
@@ -368,7 +368,7 @@ namespace FrontOffice
                         strprint = strprint + Convert.ToChar(27).ToString() + "!" + Convert.ToChar(8).ToString() + Footer + "\n";
 
                     // The bill text is written first so the footer image follows it.
-                    bw.Write(strprint);
+                    bw.Write(strprint.ToCharArray());
                     RenderLogoFooter(bw);
 
                     for (int p = 0; p <= billAfter; p++)
@@ -379,7 +379,7 @@ namespace FrontOffice
                         strtemp = strtemp + Convert.ToChar(27).ToString() + "i";
 
                     strprint = strprint + strtemp;
-                    bw.Write(strtemp);
+                    bw.Write(strtemp.ToCharArray());
                     bw.Write((byte)66);
                     bw.Write((byte)3);
                     bw.Flush();
@@ -628,7 +628,7 @@ namespace FrontOffice
                         // strtemp keeps the bill text without QR codes or trailing feeds, and it
                         // is what preview returns.
                         strtemp = strprint;
-                        bw.Write(strprint);
+                        bw.Write(strprint.ToCharArray());
                         string Merchant_Name = "", UPI_ID = "";
                         if (!ShowFlag)
                         {
@@ -678,7 +678,7 @@ namespace FrontOffice
                         if(!ShowFlag)
                             strprint = strprint + Convert.ToChar(27).ToString() + "i";
 
-                        bw.Write(strprint);
+                        bw.Write(strprint.ToCharArray());
                         bw.Flush();
 
                 }

@@ -275,7 +275,7 @@ namespace FrontOffice
                     }
                     if (ShowFlag == false)
                         InvoiceText = InvoiceText + Convert.ToChar(27).ToString() + Convert.ToChar(105).ToString();
-                    writer.Write(InvoiceText);
+                    writer.Write(InvoiceText.ToCharArray());
 
                     writer.Flush();
                 }
@@ -528,7 +528,7 @@ namespace FrontOffice
 
                     x = InvoiceText;
 
-                    writer.Write(InvoiceText);
+                    writer.Write(InvoiceText.ToCharArray());
 
                     string gstno = "";
                     string upiId = "";
@@ -577,7 +577,7 @@ namespace FrontOffice
                     }
                     if (ShowFlag == false)
                         InvoiceText = InvoiceText + Convert.ToChar(27).ToString() + Convert.ToChar(105).ToString();
-                    writer.Write(InvoiceText);
+                    writer.Write(InvoiceText.ToCharArray());
 
                     writer.Flush();
                 }

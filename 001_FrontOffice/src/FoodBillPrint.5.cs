@@ -311,7 +311,7 @@ namespace FrontOffice
 						// The preview is taken here, before the QR codes and the trailing feed, so
 						// the preview never holds them.
 						text = text2;
-						binaryWriter.Write(text2);
+						binaryWriter.Write(text2.ToCharArray());
 						string mobileno = "";
 						string upiid = "";
 						if (!ShowFlag)
@@ -367,7 +367,7 @@ namespace FrontOffice
 						{
 							text2 = text2 + Convert.ToChar(27).ToString() + "i";
 						}
-						binaryWriter.Write(text2);
+						binaryWriter.Write(text2.ToCharArray());
 						binaryWriter.Flush();
 					}
 				}
@@ -651,7 +651,7 @@ namespace FrontOffice
 							text2 = text2 + Convert.ToChar(27).ToString() + "!" + Convert.ToChar(8) + Footer + "\n";
 						}
 						text = text2;
-						binaryWriter.Write(text2);
+						binaryWriter.Write(text2.ToCharArray());
 						string mobileno = "";
 						string upiid = "";
 						if (!ShowFlag)
@@ -704,7 +704,7 @@ namespace FrontOffice
 						{
 							text2 = text2 + Convert.ToChar(27).ToString() + "i";
 						}
-						binaryWriter.Write(text2);
+						binaryWriter.Write(text2.ToCharArray());
 						binaryWriter.Flush();
 					}
 				}

@@ -242,7 +242,7 @@ namespace FrontOffice
 
 
                 retVal = printData;
-                output.Write(printData);
+                output.Write(printData.ToCharArray());
 
                 string merchantName = "";
                 string upiId = "";
@@ -295,7 +295,7 @@ namespace FrontOffice
                 }
                 if (!ShowFlag)
                     printData = printData + System.Convert.ToChar(27).ToString() + "i";
-                output.Write(printData);
+                output.Write(printData.ToCharArray());
                 output.Flush();
                 }
 

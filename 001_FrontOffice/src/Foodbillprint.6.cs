@@ -295,7 +295,7 @@ namespace FrontOffice
                     if (!ShowFlag)
                         FinalBill += Convert.ToChar(0x1b).ToString() + "i";
 
-                    writer.Write(FinalBill);
+                    writer.Write(FinalBill.ToCharArray());
                     writer.Flush();
                 }
 
@@ -538,7 +538,7 @@ namespace FrontOffice
                     // The preview text is taken here, before the QR codes and the trailing feed
                     // and cut. A preview therefore never contains those parts.
                     strtemp = FinalBill;
-                    writer.Write(FinalBill);
+                    writer.Write(FinalBill.ToCharArray());
                     string merchname = "";
                     string upiid = "";
 
@@ -590,7 +590,7 @@ namespace FrontOffice
                     if (!ShowFlag)
                         FinalBill += Convert.ToChar(0x1b).ToString() + "i";
 
-                    writer.Write(FinalBill);
+                    writer.Write(FinalBill.ToCharArray());
                     writer.Flush();
                 }
 

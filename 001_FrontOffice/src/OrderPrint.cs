@@ -1053,11 +1053,10 @@ namespace FrontOffice
                         }
                         // ESC i closes the ticket with the cut command.
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        // BinaryWriter.Write(string) writes a length prefix before the string's
-                        // UTF-8 bytes, so the printer receives that prefix ahead of the ESC @ that
-                        // opens the text. The bytes 66 and 3 follow the string as raw single
-                        // bytes.
-                        writer.Write(cont);
+                        // The text goes out as its UTF-8 bytes with no length prefix, so the
+                        // printer receives the ESC @ that opens it first. The bytes 66 and 3
+                        // follow as raw single bytes.
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -1208,7 +1207,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -1356,7 +1355,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -1512,7 +1511,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -1666,7 +1665,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -1847,7 +1846,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -2018,7 +2017,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -2082,7 +2081,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -2177,7 +2176,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -2261,7 +2260,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -2332,7 +2331,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                         cont = cont + "\n";
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -2459,7 +2458,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -2620,7 +2619,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -2785,7 +2784,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -2929,7 +2928,7 @@ namespace FrontOffice
                         cont = cont + Convert.ToChar(27).ToString() + "i";
                         // Only the string is written. Disposing the writer at the end of the using
                         // block flushes it into m.
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                     }
                     if (!ShowFlag)
                     {
@@ -3060,7 +3059,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                     }
                     if (!ShowFlag)
                     {
@@ -3190,7 +3189,7 @@ namespace FrontOffice
                             cont = cont + "\n";
                         }
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -3334,7 +3333,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                         cont = cont + "\n";
                         cont = cont + Convert.ToChar(27).ToString() + "i";
-                        writer.Write(cont);
+                        writer.Write(cont.ToCharArray());
                         writer.Write((byte)66);
                         writer.Write((byte)3);
                         writer.Flush();
@@ -3423,7 +3422,7 @@ namespace FrontOffice
                     cont = cont + "\n";
                     cont = cont + "\n";
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -3530,7 +3529,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -3630,7 +3629,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -3730,7 +3729,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -3831,7 +3830,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -3934,7 +3933,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -4030,7 +4029,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -4153,7 +4152,7 @@ namespace FrontOffice
                         cont = cont + "\n";
                     }
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();
@@ -4231,7 +4230,7 @@ namespace FrontOffice
                     cont = cont + "\n";
                     cont = cont + "\n";
                     cont = cont + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(cont);
+                    writer.Write(cont.ToCharArray());
                     writer.Write((byte)66);
                     writer.Write((byte)3);
                     writer.Flush();

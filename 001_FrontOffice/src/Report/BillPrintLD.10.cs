@@ -279,7 +279,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         str = str + ((char)27).ToString() + "i";
                     
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
                     writer.Flush();
                 }
                 // Sending to Printer
@@ -543,7 +543,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         str = str + ((char)27).ToString() + "i";
                     
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
                     writer.Flush();
                 }
                 // Sending to Printer

@@ -333,7 +333,7 @@ namespace FrontOffice.Report
                     // ESC i cuts the paper after the trailing feeds. Preview text leaves it out.
                     if (!ShowFlag)
                         printstring = printstring + (char)27 + "i";
-                    writer.Write(printstring);
+                    writer.Write(printstring.ToCharArray());
                     writer.Flush();
                 }
                 if (!ShowFlag)
@@ -606,7 +606,7 @@ namespace FrontOffice.Report
 
                     if (!ShowFlag)
                         printstring = printstring + (char)27 + "i";
-                    writer.Write(printstring);
+                    writer.Write(printstring.ToCharArray());
                     writer.Flush();
                 }
                 if (!ShowFlag)

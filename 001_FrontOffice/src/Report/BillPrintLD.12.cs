@@ -37,8 +37,6 @@ namespace FrontOffice.Report
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
 
 
-                // BinaryWriter.Write(string) puts a length prefix in front of the UTF-8 bytes of
-                // each text block it writes.
                 using (System.IO.BinaryWriter bw = new System.IO.BinaryWriter(ms))
                 {
 

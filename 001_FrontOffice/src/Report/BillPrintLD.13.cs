@@ -283,7 +283,7 @@ namespace FrontOffice.Report
                     // ESC i is the cut command and is sent only when printing.
                     if (!ShowFlag)
                         printer2 = printer2 + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(printer2);
+                    writer.Write(printer2.ToCharArray());
 
 
 
@@ -577,7 +577,7 @@ namespace FrontOffice.Report
                     }
                     if (!ShowFlag)
                         printer2 = printer2 + Convert.ToChar(27).ToString() + "i";
-                    writer.Write(printer2);
+                    writer.Write(printer2.ToCharArray());
 
 
 

@@ -295,7 +295,7 @@ namespace FrontOffice.Report
                     // The preview text is taken here, before the QR codes and trailing feeds are
                     // added, so the preview never contains them.
                     CashPrint = str;
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
 
                     string merchantName = "", UPI = "";
 
@@ -348,7 +348,7 @@ namespace FrontOffice.Report
                     // support it.
                     if (ShowFlag == false)
                         str = str + Convert.ToChar(27) + "i";
-                    writer.Write(str);
+                    writer.Write(str.ToCharArray());
                     writer.Flush();
                 }
                 // The same bytes go to every POS_Printer row flagged 'B' for this machine. If

@@ -69,7 +69,7 @@ namespace FrontOffice.Report
                     
                         Print1 = Print1 + Convert.ToChar(27).ToString() + "i" ;
 
-                        bw.Write(Print1);
+                        bw.Write(Print1.ToCharArray());
                         bw.Write((byte)0x42);
                         bw.Write((byte)0x03);
                         bw.Flush();
@@ -290,10 +290,9 @@ namespace FrontOffice.Report
 
                         // ESC i cuts the paper. It is left out of the preview text.
                         if (ShowFlag == false) Print1 = Print1 + Convert.ToChar(27).ToString() + "i";
-                // BinaryWriter.Write(string) puts a length prefix ahead of the UTF-8 text, so the
-                // printer receives those prefix bytes before the bill text. The single chars
+                // The text goes out as its UTF-8 bytes with no length prefix. The single chars
                 // written earlier go out as one byte each.
-                bw.Write(Print1);
+                bw.Write(Print1.ToCharArray());
                 bw.Write((byte)0x42);
                 bw.Write((byte)0x03);
 
@@ -546,7 +545,7 @@ namespace FrontOffice.Report
                         // The preview text is captured here, before the QR codes and trailing
                         // feeds, so the returned string never contains them.
                         printtext = Print1;
-                        bw.Write(Print1);
+                        bw.Write(Print1.ToCharArray());
 
                         string merchantname = "";
                         string upiid = "";
@@ -599,7 +598,7 @@ namespace FrontOffice.Report
 
                         if (ShowFlag == false) Print1 = Print1 + Convert.ToChar(27).ToString() + Convert.ToChar(105).ToString();
 
-                        bw.Write(Print1);
+                        bw.Write(Print1.ToCharArray());
 
 
                 bw.Flush();

@@ -253,7 +253,7 @@ namespace FrontOffice.Report
                     // AA keeps the bill text without the logo, QR codes or trailing feed. This is
                     // what preview mode returns.
                     AA = UU;
-                    bw.Write(UU);
+                    bw.Write(UU.ToCharArray());
                     string merchantname = "";
                     string upiid = "";
                     if (!ShowFlag)
@@ -307,7 +307,7 @@ namespace FrontOffice.Report
                     if (!ShowFlag)
                         UU = UU + Convert.ToChar(27) + "i";
 
-                    bw.Write(UU);
+                    bw.Write(UU.ToCharArray());
                     bw.Flush();
                 }
 
@@ -548,7 +548,7 @@ namespace FrontOffice.Report
 
                     // AA holds the preview text, without the logo, QR codes or trailing feed.
                     AA = UU;
-                    bw.Write(UU);
+                    bw.Write(UU.ToCharArray());
                     string merchantname = "";
                     string upiid = "";
                     if (!ShowFlag)
@@ -590,7 +590,7 @@ namespace FrontOffice.Report
                     if (!ShowFlag)
                         UU = UU + Convert.ToChar(27) + "i";
 
-                    bw.Write(UU);
+                    bw.Write(UU.ToCharArray());
                     bw.Flush();
                 }
 

@@ -254,7 +254,7 @@ namespace FrontOffice.Report
                     // The preview text is taken at this point, so it never holds the QR codes or
                     // the trailing feeds.
                     printdata = p1;
-                    writer.Write(p1);
+                    writer.Write(p1.ToCharArray());
 
                     string merchantname = "";
                     string upiid = "";
@@ -305,7 +305,7 @@ namespace FrontOffice.Report
                     }
                     if (!ShowFlag)
                         p1 += Convert.ToChar(27) + "i";
-                    writer.Write(p1);
+                    writer.Write(p1.ToCharArray());
                     writer.Flush();
                 }
                 // The same bytes go to each Flag 'B' printer for this machine. If none is set,
@@ -536,7 +536,7 @@ namespace FrontOffice.Report
                         p1 += Convert.ToChar(27) + "!" + Convert.ToChar(8) + Footer + "\n";
                     // As in layout 12, the preview text ends at the footer, with no QR or feeds.
                     printdata = p1;
-                    writer.Write(p1);
+                    writer.Write(p1.ToCharArray());
 
                     string merchantname = "";
                     string upiid = "";
@@ -582,7 +582,7 @@ namespace FrontOffice.Report
                     if (!ShowFlag)
                         p1 += Convert.ToChar(27) + "i";
 
-                    writer.Write(p1);
+                    writer.Write(p1.ToCharArray());
                     writer.Flush();
                 }
                 // Same bytes go to each Flag 'B' printer for this machine; with none set, nothing

@@ -214,7 +214,7 @@ namespace FrontOffice.Report
                     // trailing feed.
                     returnstr = str;
 
-                    sw.Write(str);
+                    sw.Write(str.ToCharArray());
                   
 
 
@@ -272,7 +272,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false) str = str + System.Convert.ToChar(27) + "i";
 
 
-                    sw.Write(str);
+                    sw.Write(str.ToCharArray());
                     sw.Flush();
                    
 
