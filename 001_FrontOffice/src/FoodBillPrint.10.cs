@@ -267,7 +267,7 @@ namespace FrontOffice
                         if (UPI_ID != "" && Merchant_Name != "")
                         {
                             // The amount is billamt to two decimals, so 1234.5 gives am=1234.50.
-                            String FinalUPI = "upi://pay?pa=" + UPI_ID + "&pn=" + Merchant_Name + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            String FinalUPI = "upi://pay?pa=" + UPI_ID + "&pn=" + Uri.EscapeDataString(Merchant_Name) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(FinalUPI);
                             RenderQR(BW);
                         }

@@ -364,7 +364,7 @@ namespace FrontOffice
                         {
                             // The amount always has two decimals (billamt 1234.5 gives
                             // am=1234.50), and the currency is fixed as INR.
-                            string upiurl = "upi://pay?pa=" + payeee + "&pn=" + merchant + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string upiurl = "upi://pay?pa=" + payeee + "&pn=" + Uri.EscapeDataString(merchant) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
 
                             // printqrpayment gets the URL before RenderQR writes to the stream.
                             // Both QR blocks keep this pair in the same order.
@@ -714,7 +714,7 @@ namespace FrontOffice
 
                         if (payeee != "" && merchant != "")
                         {
-                            string upiurl = "upi://pay?pa=" + payeee + "&pn=" + merchant + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string upiurl = "upi://pay?pa=" + payeee + "&pn=" + Uri.EscapeDataString(merchant) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
 
                             printqrpayment(upiurl);
 

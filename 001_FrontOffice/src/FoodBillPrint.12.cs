@@ -227,7 +227,7 @@ namespace FrontOffice
                         {
                             // The amount is billamt with two decimals, e.g. 380.00. Values are
                             // joined into the link as they are.
-                            string deeplink = "upi://pay?pa=" + upi_id + "&pn=" + merchant_name + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string deeplink = "upi://pay?pa=" + upi_id + "&pn=" + Uri.EscapeDataString(merchant_name) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(deeplink);
                             RenderQR(bw);
                         }
@@ -484,7 +484,7 @@ namespace FrontOffice
                         }
                         if (upi_id != "" && merchant_name != "")
                         {
-                            string deeplink = "upi://pay?pa=" + upi_id + "&pn=" + merchant_name + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string deeplink = "upi://pay?pa=" + upi_id + "&pn=" + Uri.EscapeDataString(merchant_name) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(deeplink);
                             RenderQR(bw);
                         }

@@ -329,7 +329,7 @@ namespace FrontOffice
                         // decimals in INR.
                         if (UPI_ID != "" && MerchantVPA != "")
                         {
-                            string Message = "upi://pay?pa=" + UPI_ID + "&pn=" + MerchantVPA + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string Message = "upi://pay?pa=" + UPI_ID + "&pn=" + Uri.EscapeDataString(MerchantVPA) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(Message);
 
                             RenderQR(bw);

@@ -643,7 +643,7 @@ namespace FrontOffice
                                 // This is built only when both UPI_ID and Merchant_Name are set,
                                 // and the last POS_Config row wins. The amount is billamt with two
                                 // decimals, so 1234.5 becomes am=1234.50.
-                                string qrstr = "upi://pay?pa=" + UPI_ID + "&pn=" + Merchant_Name + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                                string qrstr = "upi://pay?pa=" + UPI_ID + "&pn=" + Uri.EscapeDataString(Merchant_Name) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                                 printqrpayment(qrstr);
                                 RenderQR(bw);
                             }

@@ -329,7 +329,7 @@ namespace FrontOffice
 									"upi://pay?pa=",
 									upiid,
 									"&pn=",
-									mobileno,
+									Uri.EscapeDataString(mobileno),
 									"&am=",
 									billamt.ToString("0.00"),
 									"&cu=INR"
@@ -669,7 +669,7 @@ namespace FrontOffice
 									"upi://pay?pa=",
 									upiid,
 									"&pn=",
-									mobileno,
+									Uri.EscapeDataString(mobileno),
 									"&am=",
 									billamt.ToString("0.00"),
 									"&cu=INR"

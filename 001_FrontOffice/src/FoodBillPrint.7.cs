@@ -307,7 +307,7 @@ namespace FrontOffice
                         {
                             // The amount in the payment URI is billamt with two decimals, the same
                             // figure as Gross Amount.
-                            var paymentURI = "upi://pay?pa=" + upiID + "&pn=" + merchantname + "&am=" +
+                            var paymentURI = "upi://pay?pa=" + upiID + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" +
                                              billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(paymentURI);
                             // RenderQR gets the same writer, so the code follows the footer in the
@@ -628,7 +628,7 @@ namespace FrontOffice
 
                         if (upiID != "" && merchantname != "")
                         {
-                            var paymentURI = "upi://pay?pa=" + upiID + "&pn=" + merchantname + "&am=" +
+                            var paymentURI = "upi://pay?pa=" + upiID + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" +
                                              billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(paymentURI);
                             RenderQR(binWriter);
@@ -941,7 +941,7 @@ namespace FrontOffice
 
                         if (upiID != "" && merchantname != "")
                         {
-                            var paymentURI = "upi://pay?pa=" + upiID + "&pn=" + merchantname + "&am=" +
+                            var paymentURI = "upi://pay?pa=" + upiID + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" +
                                              billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(paymentURI);
                             RenderQR(binWriter);

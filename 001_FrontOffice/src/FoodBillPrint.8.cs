@@ -261,7 +261,7 @@ namespace FrontOffice
                     {
                         // The amount is billamt with two decimals, e.g. 1234.5 becomes
                         // "&am=1234.50".
-                        string upiLink = "upi://pay?pa=" + upiId + "&pn=" + merchantName + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                        string upiLink = "upi://pay?pa=" + upiId + "&pn=" + Uri.EscapeDataString(merchantName) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                         // printqrpayment receives the link before RenderQR writes into the same
                         // output, so these two calls stay in this order.
                         printqrpayment(upiLink);

@@ -491,7 +491,7 @@ namespace FrontOffice
                             // Builds a UPI payment URI with the bill amount in two decimals, e.g.
                             // 432.5 becomes am=432.50. It is only added when both the UPI id and
                             // the merchant name are set.
-                            string strQrDetail = "upi://pay?pa=" + upiid + "&pn=" + strbank + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string strQrDetail = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(strbank) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
 
 
                             // printqrpayment and RenderQR are called as a pair in this order for

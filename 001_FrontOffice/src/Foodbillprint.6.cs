@@ -260,7 +260,7 @@ namespace FrontOffice
                         }
                         if (upiid != "" && merchname !="")
                         {
-                            string data = "upi://pay?pa=" + upiid + "&pn=" + merchname + "&am=" + (billamt).ToString("0.00") + "&cu=INR";
+                            string data = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchname) + "&am=" + (billamt).ToString("0.00") + "&cu=INR";
                             printqrpayment(data);
                             RenderQR(writer);
                         }
@@ -555,7 +555,7 @@ namespace FrontOffice
                         }
                         if (upiid != "" && merchname != "")
                         {
-                            string data = "upi://pay?pa=" + upiid + "&pn=" + merchname + "&am=" + (billamt).ToString("0.00") + "&cu=INR";
+                            string data = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchname) + "&am=" + (billamt).ToString("0.00") + "&cu=INR";
                             printqrpayment(data);
                             RenderQR(writer);
                         }

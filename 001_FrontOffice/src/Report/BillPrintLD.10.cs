@@ -244,7 +244,7 @@ namespace FrontOffice.Report
                         if (upiid != "" && merchant != "")
                         {
                             // Dynamic Format upi://pay?pa=[UPI_ID]&pn=[Merchant_Name]&am=[Amount]&cu=INR
-                            string conpayment = "upi://pay?pa=" + upiid + "&pn=" + merchant + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string conpayment = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchant) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(conpayment);
                             RenderQR(writer);
                         }

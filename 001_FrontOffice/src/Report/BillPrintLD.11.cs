@@ -297,7 +297,7 @@ namespace FrontOffice.Report
                         // decimals, e.g. 432.5 becomes am=432.50, in INR.
                         if (UpiId != "" && qrpath != "")
                         {
-                            string pa = "upi://pay?pa=" + UpiId + "&pn=" + qrpath + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string pa = "upi://pay?pa=" + UpiId + "&pn=" + Uri.EscapeDataString(qrpath) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             // printqrpayment receives the link before RenderQR writes into the
                             // stream. The payment QR follows the footer text and comes before the
                             // feedback QR.
@@ -578,7 +578,7 @@ namespace FrontOffice.Report
                         }
                         if (UpiId != "" && qrpath != "")
                         {
-                            string pa = "upi://pay?pa=" + UpiId + "&pn=" + qrpath + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string pa = "upi://pay?pa=" + UpiId + "&pn=" + Uri.EscapeDataString(qrpath) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(pa);
                             RenderQR(writer);
                         }

@@ -306,7 +306,7 @@ namespace FrontOffice.Report
                         {
                             // The amount uses two decimals, so billamt 1234.5 gives am=1234.50.
                             // The other values are joined into the link as stored.
-                            String UPI = "upi://pay?pa=" + UPI_ID + "&pn=" + Merchant_Name + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            String UPI = "upi://pay?pa=" + UPI_ID + "&pn=" + Uri.EscapeDataString(Merchant_Name) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             // printqrpayment receives the payload before each RenderQR call; the
                             // menu QR below repeats the same pair.
                             printqrpayment(UPI);
@@ -657,7 +657,7 @@ namespace FrontOffice.Report
 
                         if (UPI_ID != "" && Merchant_Name != "")
                         {
-                            String UPI = "upi://pay?pa=" + UPI_ID + "&pn=" + Merchant_Name + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            String UPI = "upi://pay?pa=" + UPI_ID + "&pn=" + Uri.EscapeDataString(Merchant_Name) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(UPI);
                             RenderQR(bw);
                         }

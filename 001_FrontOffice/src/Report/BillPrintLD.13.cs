@@ -238,7 +238,7 @@ namespace FrontOffice.Report
                         if (upiid != "" && merchantname != "")
                         {
                             // The amount has two decimals, e.g. billamt 1234.5 gives am=1234.50.
-                            string p = "upi://pay?pa=" + upiid + "&pn=" + merchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string p = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             // printqrpayment runs before each RenderQR call, and both QR blocks
                             // follow the bill text in the stream.
                             printqrpayment(p);
@@ -540,7 +540,7 @@ namespace FrontOffice.Report
                         }
                         if (upiid != "" && merchantname != "")
                         {
-                            string p = "upi://pay?pa=" + upiid + "&pn=" + merchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string p = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(p);
                             RenderQR(writer);
                         }

@@ -315,7 +315,7 @@ namespace FrontOffice.Report
                         {
                             // The amount is the bill amount with two decimals, for example 1234.5
                             // becomes am=1234.50, in INR.
-                            string str234 = "upi://pay?pa=" + UPI + "&pn=" + merchantName + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string str234 = "upi://pay?pa=" + UPI + "&pn=" + Uri.EscapeDataString(merchantName) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(str234);
                             RenderQR(writer);
                         }

@@ -563,7 +563,7 @@ namespace FrontOffice.Report
                             if (upiid != "" && merchantname != "")
                             {
                                 // The amount is billamt with two decimals and the currency is INR.
-                                string qrstring = "upi://pay?pa=" + upiid + "&pn=" + merchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                                string qrstring = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                                 printqrpayment(qrstring);
                                 RenderQR(bw);
                             }

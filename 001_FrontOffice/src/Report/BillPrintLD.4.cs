@@ -272,7 +272,7 @@ namespace FrontOffice.Report
                         {
                             // Amount is billamt to two decimals, e.g. 1234.5 gives am=1234.50; the
                             // currency is fixed to INR.
-                            string strupistring = "upi://pay?pa=" + struid + "&pn=" + strmerchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string strupistring = "upi://pay?pa=" + struid + "&pn=" + Uri.EscapeDataString(strmerchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
 
                             // printqrpayment is called before RenderQR(bw) each time. Both codes
                             // land after the bill text and before the trailing feeds.
@@ -626,7 +626,7 @@ namespace FrontOffice.Report
 
                         if (struid != "" && strmerchantname != "")
                         {
-                            string strupistring = "upi://pay?pa=" + struid + "&pn=" + strmerchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string strupistring = "upi://pay?pa=" + struid + "&pn=" + Uri.EscapeDataString(strmerchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
 
                             printqrpayment(strupistring);
                             RenderQR(bw);

@@ -271,7 +271,7 @@ namespace FrontOffice.Report
                             // UPI payment link for the bill amount in rupees; billamt 1250.5 gives
                             // am=1250.50. It is built only when both the UPI ID and the merchant
                             // name are set.
-                            string vdata = "upi://pay?pa=" + upiid + "&pn=" + merchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string vdata = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(vdata);
                             RenderQR(bw);
                         }
@@ -561,7 +561,7 @@ namespace FrontOffice.Report
                         }
                         if (upiid != "" && merchantname != "")
                         {
-                            string vdata = "upi://pay?pa=" + upiid + "&pn=" + merchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string vdata = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(vdata);
                             RenderQR(bw);
                         }

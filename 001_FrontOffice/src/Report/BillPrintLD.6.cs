@@ -272,7 +272,7 @@ namespace FrontOffice.Report
                         if (upiid != "" && merchantname != "")
                         {
                             // The amount is billamt with two decimals, e.g. 380 becomes am=380.00.
-                            string upiurl = "upi://pay?pa=" + upiid + "&pn=" + merchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string upiurl = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(upiurl);
                             RenderQR(writer);
 
@@ -551,7 +551,7 @@ namespace FrontOffice.Report
                         }
                         if (upiid != "" && merchantname != "")
                         {
-                            string upiurl = "upi://pay?pa=" + upiid + "&pn=" + merchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string upiurl = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
                             printqrpayment(upiurl);
                             RenderQR(writer);
 

@@ -507,7 +507,7 @@ namespace FrontOffice.Report
                         }
                         if (UPIID != "" && MerchantName != "")
                         {
-                            string merchantpa = "upi://pay?pa=" + UPIID + "&pn=" + MerchantName + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string merchantpa = "upi://pay?pa=" + UPIID + "&pn=" + Uri.EscapeDataString(MerchantName) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
 
                             printqrpayment(merchantpa);
                             RenderQR(writer);
@@ -763,7 +763,7 @@ namespace FrontOffice.Report
                         }
                         if (UPIID != "" && MerchantName != "")
                         {
-                            string merchantpa = "upi://pay?pa=" + UPIID + "&pn=" + MerchantName + "&am=" + billamt.ToString("0.00") + "&cu=INR";
+                            string merchantpa = "upi://pay?pa=" + UPIID + "&pn=" + Uri.EscapeDataString(MerchantName) + "&am=" + billamt.ToString("0.00") + "&cu=INR";
 
                             printqrpayment(merchantpa);
                             RenderQR(writer);

@@ -536,7 +536,7 @@ namespace FrontOffice.Report
                         // am=432.50, in INR.
                         if (upiid != "" && merchantname != "")
                         {
-                            string strupistr = "upi://pay?pa=" + upiid + "&pn=" + merchantname + "&am=" + billamt.ToString("0.00") + "&cu=INR"; ;
+                            string strupistr = "upi://pay?pa=" + upiid + "&pn=" + Uri.EscapeDataString(merchantname) + "&am=" + billamt.ToString("0.00") + "&cu=INR"; ;
                             // Each printqrpayment call is followed by RenderQR on the same writer.
                             // The QR bytes land after the bill text and before the trailing feeds.
                             printqrpayment(strupistr);
