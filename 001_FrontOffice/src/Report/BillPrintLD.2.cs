@@ -612,6 +612,7 @@ namespace FrontOffice.Report
                 bw.Write('\n');
             }
             bw.Write((char)27);
+            bw.Write('2');
         }
         /// <summary>
         /// Writes clientlogo.bmp as 24-dot bands. If the file is missing, nothing is written at
@@ -750,6 +751,7 @@ namespace FrontOffice.Report
                     bw.Write('\n');
                 }
                 bw.Write((char)27);
+                bw.Write('2');
             }
         }
     }
