@@ -344,7 +344,7 @@ namespace FrontOffice
                     // subreport indexes are fixed by that report's design, so each index below
                     // must match the subreport that expects that table's columns: here, 0 takes
                     // the ledger lines and 1 the company header.
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT2();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strq = cryRpt.Subreports[1].Name;
@@ -658,7 +658,7 @@ namespace FrontOffice
                         dth.Rows.Add(dp);
                     }
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT3();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strw = cryRpt.Subreports[1].Name;
@@ -982,7 +982,7 @@ namespace FrontOffice
                         dth.Rows.Add(dp);
                     }
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT4();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strw = cryRpt.Subreports[1].Name;
@@ -1279,7 +1279,7 @@ namespace FrontOffice
                         dth.Rows.Add(dp);
                     }
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT5();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strw = cryRpt.Subreports[1].Name;
@@ -1596,7 +1596,7 @@ namespace FrontOffice
                         dth.Rows.Add(dp);
                     }
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT6();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strw = cryRpt.Subreports[1].Name;
@@ -1904,7 +1904,7 @@ namespace FrontOffice
                         dth.Rows.Add(dp);
                     }
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT7();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strw = cryRpt.Subreports[0].Name;
@@ -2212,7 +2212,7 @@ namespace FrontOffice
                         dth.Rows.Add(dp);
                     }
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT8();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strw = cryRpt.Subreports[0].Name;
@@ -2513,7 +2513,7 @@ namespace FrontOffice
                         dth.Rows.Add(dp);
                     }
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT9();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strw = cryRpt.Subreports[0].Name;
@@ -2811,7 +2811,7 @@ namespace FrontOffice
                         dth.Rows.Add(dp);
                     }
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                     cryRpt = new Report.FO_BILL_PRINT_FORMAT10();
                     cryRpt.SetDataSource(dtbillprintgeneral);
                     string strw = cryRpt.Subreports[3].Name;
@@ -3196,7 +3196,7 @@ namespace FrontOffice
                     dth.Rows.Add(dp);
                 }
 
-                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                 cryRpt = new Report.FO_BILL_PRINT_FORMAT1();
                 cryRpt.SetDataSource(dtbillprintgeneral);
                 string strw = cryRpt.Subreports[2].Name;

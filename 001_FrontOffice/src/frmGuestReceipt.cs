@@ -520,7 +520,7 @@ namespace FrontOffice
                 dt.Rows.Add(dataRow);
             }
 
-              ReportDocument cryRpt = new ReportDocument();
+              ReportDocument cryRpt;
        
            cryRpt =  new FrontOffice.Report.Report.FO_Company_Receipt();
                 // The main report gets the receipt rows, and the first subreport gets the POS_COMP

@@ -468,7 +468,7 @@ namespace FrontOffice
         {
 
 
-            ReportDocument rpt = new ReportDocument();
+            ReportDocument rpt;
 
             rpt = new Report.Report.FO_ROOM_MASTER();
 

@@ -768,7 +768,7 @@ namespace FrontOffice
                     ndt.Rows.Add(nRow);
                 }
             }
-            CrystalDecisions.CrystalReports.Engine.ReportDocument MyReport = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            CrystalDecisions.CrystalReports.Engine.ReportDocument MyReport;
             MyReport = new FrontOffice.Report.Report.FO_DateEnd_Report();
             MyReport.SetDataSource(ndt);
             DataSet ds = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");

@@ -127,7 +127,7 @@ namespace FrontOffice
                     }
 
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument cr = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument cr;
                       // The FO_CHECKIN_FORM report class is what receives dt and the heading
                       // subreport data.
                       cr = new FrontOffice.Report.Report.FO_CHECKIN_FORM();

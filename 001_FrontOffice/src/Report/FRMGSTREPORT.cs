@@ -232,7 +232,7 @@ namespace FrontOffice.Report
 						dt.Rows.Add(dr);
 					}
 
-					ReportDocument gstreport = new ReportDocument();
+					ReportDocument gstreport;
 					// The report built here is a fresh FO_GST_NEW for each print, replacing the
 					// plain ReportDocument just created.
 					gstreport = new FrontOffice.Report.Report.FO_GST_NEW();
@@ -362,7 +362,7 @@ namespace FrontOffice.Report
 						}
 					}
 
-					ReportDocument gstreport = new ReportDocument();
+					ReportDocument gstreport;
 					// Points at the form's shared detail report instance, so the new
 					// ReportDocument above is replaced.
 					gstreport = fO_GST_Report_Detail1;

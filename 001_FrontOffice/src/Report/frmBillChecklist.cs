@@ -617,7 +617,7 @@ namespace FrontOffice.Report
                     }
                 }
             }
-            ReportDocument cryRpt = new ReportDocument();
+            ReportDocument cryRpt;
             cryRpt = new FO_BILL_CHECKLIST();
             // Crystal binds report fields by column name, so renaming a column in dt1 needs the
             // same change in the report.

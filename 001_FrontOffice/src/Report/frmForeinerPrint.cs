@@ -205,7 +205,7 @@ namespace FrontOffice.Report
                     dr1["stayduration"] = dr["Stay_Duration"].ToString();
                     dtmain1.Rows.Add(dr1);
                 }
-                CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument rpt;
                 // A new report instance per click, so no data is kept from an earlier print.
                 rpt = new FO_CForm1();
 

@@ -156,7 +156,7 @@ namespace FrontOffice.Report
                         table.Rows.Add(row2);
                     }
 
-                    ReportDocument Report = new ReportDocument();
+                    ReportDocument Report;
                     // Format2 prints with FO_ROOM_STATUS.
                     Report = new FrontOffice.Report.Report.FO_ROOM_STATUS();
 
@@ -220,7 +220,7 @@ namespace FrontOffice.Report
                         table.Rows.Add(row2);
                     }
 
-                    ReportDocument Report = new ReportDocument();
+                    ReportDocument Report;
                     // Format1 prints with FO_ROOM_STATUSF3.
                     Report = new FrontOffice.Report.Report.FO_ROOM_STATUSF3();
 
@@ -282,7 +282,7 @@ namespace FrontOffice.Report
                         table.Rows.Add(row2);
                     }
 
-                    ReportDocument Report = new ReportDocument();
+                    ReportDocument Report;
                     // Format3 prints with FO_ROOM_STATUSF.
                     Report = new FrontOffice.Report.Report.FO_ROOM_STATUSF();
 

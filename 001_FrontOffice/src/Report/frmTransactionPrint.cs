@@ -206,7 +206,7 @@ namespace FrontOffice.Report
 
             }
 
-            ReportDocument pvcr = new ReportDocument();
+            ReportDocument pvcr;
             // A fresh report instance is created on each print. Subreport 0 takes the company name
             // and address, subreport 1 the tax table, and the main body the transaction lines.
             pvcr = new FO_TRANSACTION_PRINT1();

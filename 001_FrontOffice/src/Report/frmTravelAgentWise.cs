@@ -185,7 +185,7 @@ namespace FrontOffice.Report
                         }
                     } 
                     
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument crystalReport = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument crystalReport;
                     // The report class's fields define the layout; SetDataSource binds the table
                     // built above.
                     crystalReport = new FrontOffice.Report.Report.Fo_Bill_Register_Agent();
@@ -291,7 +291,7 @@ namespace FrontOffice.Report
                         }
                     }                    
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument crystalReport9 = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument crystalReport9;
                     // FO_AGENT_COMM reads the LD and COMM columns from the Agentregister table.
                     crystalReport9 = new FrontOffice.Report.Report.FO_AGENT_COMM();
                     crystalReport9.SetDataSource(dt9);

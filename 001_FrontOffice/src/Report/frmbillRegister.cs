@@ -270,7 +270,7 @@ namespace FrontOffice.Report
                             dt1.Rows.Add(dr);
                         }
                     }
-                    ReportDocument oDoc = new ReportDocument();
+                    ReportDocument oDoc;
                     // The summary uses the report instance the designer created, so each print
                     // sets its data source again.
                     oDoc = fo_Bill_Register_receipt1;
@@ -399,7 +399,7 @@ namespace FrontOffice.Report
                             }
                         }
                     }
-                    ReportDocument oDoc = new ReportDocument();
+                    ReportDocument oDoc;
                     // The detail report is built fresh on every print. Its title formula is named
                     // "hd", not "header".
                     oDoc = new FO_BILL_REGISTER_DETAIL();

@@ -138,7 +138,7 @@ namespace FrontOffice.Report
 
 
 
-                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
 
                 cryRpt = new FrontOffice.Report.Report.FO_DateEnd_Report();
 

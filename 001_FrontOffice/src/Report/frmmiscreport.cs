@@ -318,7 +318,7 @@ namespace FrontOffice.Report
                 // receipts of 300 and 200 gives amt 1000 and rec 500.
                 DataSet sumrec = global.GetDataset("select a.Bill_No,a.dt,a.Amount as amt,isnull(sum(b.Amount),0) rec,a.uid from fo_Bill_mst a left outer join FO_rec_Trn b on a.Bill_No=b.BILL_No and b.Status<>'C' where a.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'  group by a.Bill_No,a.dt,a.Amount,a.uid ", "rec");
                 Cursor.Current = Cursors.WaitCursor;
-                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc;
                 repdoc =fO_Pending_Bill_Report1;
                 repdoc.SetDataSource(sumrec.Tables[0]);
                 DataSet dscomp = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "table");
@@ -334,7 +334,7 @@ namespace FrontOffice.Report
                 // receipt report, with only the header text changed.
                 DataSet sumrec = global.GetDataset("select DT,REF_NO,AMOUNT,REMARK,UID,SETT_DESC from FO_REC_TRN a,POS_SETTLEMENT_MST b where a.PAY_MODE=b.ID and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and a.Status='C'", "rec");
                 Cursor.Current = Cursors.WaitCursor;
-                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc;
                 repdoc = fO_RECEIPT_DETAIL1;
                 repdoc.SetDataSource(sumrec.Tables[0]);
                 DataSet dscomp = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "table");
@@ -349,7 +349,7 @@ namespace FrontOffice.Report
                 // with no such history row do not appear.
                 DataSet sumrec = global.GetDataset("select a.DT,a.REF_NO,a.AMOUNT as newamt,c.amount as oldamount,c.DT as olddate,a.REMARK,a.UID,b.SETT_DESC from FO_REC_TRN a, FO_REC_TRN_HIS c,POS_SETTLEMENT_MST b where a.REF_NO=c.REF_No and c.Edit_No=1 and a.PAY_MODE=b.ID and a.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and a.Status<>'C'", "rec");
                 Cursor.Current = Cursors.WaitCursor;
-                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc;
                 repdoc = new Report.FO_REC_MOD();
                 repdoc.SetDataSource(sumrec.Tables[0]);
                 DataSet dscomp = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "table");
@@ -366,7 +366,7 @@ namespace FrontOffice.Report
                 // Edit_No 1.
                 DataSet sumrec = global.GetDataset("select a.DT,a.TRN_REFNO,a.AMOUNT as newamt,c.amount as oldamount,a.REMARK,a.UID,c.Room_No from FO_BILL_TRN a, FO_BILL_TRN_HIS c where a.TRN_REFNO=c.TRN_REFNO and c.Edit_No=1 and a.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and a.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and a.Status<>'C'", "rec");
                 Cursor.Current = Cursors.WaitCursor;
-                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc;
                 repdoc = new Report.FO_Transaction_Modification();
                 repdoc.SetDataSource(sumrec.Tables[0]);
                 DataSet dscomp = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "table");
@@ -487,7 +487,7 @@ namespace FrontOffice.Report
                 sumrec = global.GetDataset("select DT,Reg_No,From_Room,To_Room,From_Tariff,To_Tariff,uid,remark from FO_Transfer_Room where  DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' ", "transfer");
                     
                 Cursor.Current = Cursors.WaitCursor;
-                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc;
                 repdoc = fO_Transfer_Report1;
                 // The whole DataSet is bound here rather than a single table. Its only table is
                 // named "transfer", as passed to GetDataset.
@@ -509,7 +509,7 @@ namespace FrontOffice.Report
                     sumrec = global.GetDataset("select DT,TRN_REFNO,(AMOUNT-Amount*Disc/100) as amt,CGST,SGST,IGST,UID,Room_No,Name,a.remark from FO_BILL_TRN a,FO_TRANSACTION_HEAD_MST b where a.trn_type=b.Code and a.trn_type='" + SqlText(cbotranshead.SelectedValue.ToString()) + "' and DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and a.Status='C'", "trn");
 
                 Cursor.Current = Cursors.WaitCursor;
-                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc;
                 repdoc = fO_TRANSACTION_CHECKLIST1;
                 repdoc.SetDataSource(sumrec);
                 DataSet dscomp = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "table");
@@ -566,7 +566,7 @@ namespace FrontOffice.Report
                     }
 
 
-                    CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc;
                     repdoc = fO_Tariff_Difference1;
                     repdoc.SetDataSource(dt);
                     DataSet dscomp = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ",

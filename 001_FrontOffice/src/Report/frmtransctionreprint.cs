@@ -170,7 +170,7 @@ namespace FrontOffice.Report
 					}
 					drnew1["discount"] = basdiscount;
 					dtprn.Rows.Add(drnew1);
-					CrystalDecisions.CrystalReports.Engine.ReportDocument Report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+					CrystalDecisions.CrystalReports.Engine.ReportDocument Report;
 					Report = fO_Transaction_Format11;
 					Report.SetDataSource(dtprn);
 					var ds4 = global.GetDataset("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", "tbl");
