@@ -1071,13 +1071,19 @@ namespace FrontOffice
                         myCommand.Connection = global.conn;
                         myCommand.Parameters.AddWithValue("@machine", global.objmain.Get_MachineName());
                         SqlDataReader dr_pos = myCommand.ExecuteReader();
-                        while (dr_pos.Read())
+                        try
                         {
-                            // The same byte array goes to every printer row returned.
-                            Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            while (dr_pos.Read())
+                            {
+                                // The same byte array goes to every printer row returned.
+                                Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            }
                         }
-                        dr_pos.Dispose();
-                        myCommand.Dispose();
+                        finally
+                        {
+                            dr_pos.Dispose();
+                            myCommand.Dispose();
+                        }
                     }
                     else
                     {
@@ -1525,12 +1531,18 @@ namespace FrontOffice
                         myCommand.Connection = global.conn;
                         myCommand.Parameters.AddWithValue("@machine", global.objmain.Get_MachineName());
                         SqlDataReader dr_pos = myCommand.ExecuteReader();
-                        while (dr_pos.Read())
+                        try
                         {
-                            Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            while (dr_pos.Read())
+                            {
+                                Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            }
                         }
-                        dr_pos.Dispose();
-                        myCommand.Dispose();
+                        finally
+                        {
+                            dr_pos.Dispose();
+                            myCommand.Dispose();
+                        }
                     }
                     else
                     {
@@ -1679,12 +1691,18 @@ namespace FrontOffice
                         myCommand.Connection = global.conn;
                         myCommand.Parameters.AddWithValue("@machine", global.objmain.Get_MachineName());
                         SqlDataReader dr_pos = myCommand.ExecuteReader();
-                        while (dr_pos.Read())
+                        try
                         {
-                            Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            while (dr_pos.Read())
+                            {
+                                Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            }
                         }
-                        dr_pos.Dispose();
-                        myCommand.Dispose();
+                        finally
+                        {
+                            dr_pos.Dispose();
+                            myCommand.Dispose();
+                        }
                     }
                     else
                     {
@@ -1860,12 +1878,18 @@ namespace FrontOffice
                         myCommand.Connection = global.conn;
                         myCommand.Parameters.AddWithValue("@machine", global.objmain.Get_MachineName());
                         SqlDataReader dr_pos = myCommand.ExecuteReader();
-                        while (dr_pos.Read())
+                        try
                         {
-                            Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            while (dr_pos.Read())
+                            {
+                                Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            }
                         }
-                        dr_pos.Dispose();
-                        myCommand.Dispose();
+                        finally
+                        {
+                            dr_pos.Dispose();
+                            myCommand.Dispose();
+                        }
                     }
                     else
                     {
@@ -2031,12 +2055,18 @@ namespace FrontOffice
                         myCommand.Connection = global.conn;
                         myCommand.Parameters.AddWithValue("@machine", global.objmain.Get_MachineName());
                         SqlDataReader dr_pos = myCommand.ExecuteReader();
-                        while (dr_pos.Read())
+                        try
                         {
-                            Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            while (dr_pos.Read())
+                            {
+                                Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            }
                         }
-                        dr_pos.Dispose();
-                        myCommand.Dispose();
+                        finally
+                        {
+                            dr_pos.Dispose();
+                            myCommand.Dispose();
+                        }
                     }
                     else
                     {
@@ -2796,12 +2826,18 @@ namespace FrontOffice
                         myCommand.Connection = global.conn;
                         myCommand.Parameters.AddWithValue("@machine", global.objmain.Get_MachineName());
                         SqlDataReader dr_pos = myCommand.ExecuteReader();
-                        while (dr_pos.Read())
+                        try
                         {
-                            Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            while (dr_pos.Read())
+                            {
+                                Print(dr_pos["Printer"].ToString(), m.ToArray());
+                            }
                         }
-                        dr_pos.Dispose();
-                        myCommand.Dispose();
+                        finally
+                        {
+                            dr_pos.Dispose();
+                            myCommand.Dispose();
+                        }
                     }
                     else
                     {
