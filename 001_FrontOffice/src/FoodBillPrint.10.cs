@@ -57,14 +57,16 @@ namespace FrontOffice
                     // billAfter loop below works the same way.
                     for (int i = 0; i <= billBefore; i++)
                         Rcpt = Rcpt + "\n";
-                    // ESC a 1 centres the text. It is added in preview mode too.
-                    Rcpt = Rcpt + ((char)27).ToString() + ((char)97).ToString() + ((char)1).ToString();
+                    // ESC a 1 centres the text. It is added only when printing.
+                    if (!ShowFlag) Rcpt = Rcpt + ((char)27).ToString() + ((char)97).ToString() + ((char)1).ToString();
 
 
 
-                    // The logo goes into the stream now. Rcpt is only written at the first
-                    // BW.Write below, so in the output the logo bytes come before the reset, the
-                    // leading feeds and the header text.
+                    // The reset, leading feeds and centring code in Rcpt are written before the
+                    // logo, so the logo follows them.
+                    BW.Write(Rcpt.ToCharArray());
+                    sReceipt = Rcpt;
+                    Rcpt = "";
                     RenderLogo(BW);
 
 
@@ -246,7 +248,7 @@ namespace FrontOffice
                     if (ShowFlag) Rcpt = Rcpt + Footer + "\n"; else Rcpt = Rcpt + ((char)27).ToString() + "!" + ((char)8).ToString() + Footer + "\n";
                     // The preview text is captured here, before the QR codes, trailing feeds and
                     // cut are added.
-                    sReceipt = Rcpt;
+                    sReceipt = sReceipt + Rcpt;
                     BW.Write(Rcpt.ToCharArray());
 
                     string Merchant_Name = "";
@@ -312,12 +314,18 @@ namespace FrontOffice
 
                     SqlDataReader objDataRead;
                     objDataRead = objComm.ExecuteReader();
-                    while (objDataRead.Read())
+                    try
                     {
-                        Print(objDataRead["Printer"].ToString(), st.ToArray());
+                        while (objDataRead.Read())
+                        {
+                            Print(objDataRead["Printer"].ToString(), st.ToArray());
+                        }
                     }
-                    objDataRead.Dispose();
-                    objComm.Dispose();
+                    finally
+                    {
+                        objDataRead.Dispose();
+                        objComm.Dispose();
+                    }
                 }
                 else
                 {
@@ -368,7 +376,10 @@ namespace FrontOffice
                     }
                     for (int i = 0; i <= billBefore; i++)
                         Rcpt = Rcpt + "\n";
-                    Rcpt = Rcpt + ((char)27).ToString() + ((char)97).ToString() + ((char)1).ToString();
+                    if (!ShowFlag) Rcpt = Rcpt + ((char)27).ToString() + ((char)97).ToString() + ((char)1).ToString();
+                    BW.Write(Rcpt.ToCharArray());
+                    sReceipt = Rcpt;
+                    Rcpt = "";
 
 
 
@@ -535,7 +546,7 @@ namespace FrontOffice
 
                     if (ShowFlag) Rcpt = Rcpt + Footer + "\n"; else Rcpt = Rcpt + ((char)27).ToString() + "!" + ((char)8).ToString() + Footer + "\n";
                     // The preview text is captured before the QR code, trailing feeds and cut.
-                    sReceipt = Rcpt;
+                    sReceipt = sReceipt + Rcpt;
                     BW.Write(Rcpt.ToCharArray());
 
                     string paymenturl = "";
@@ -576,12 +587,18 @@ namespace FrontOffice
 
                     SqlDataReader objDataRead;
                     objDataRead = objComm.ExecuteReader();
-                    while (objDataRead.Read())
+                    try
                     {
-                        Print(objDataRead["Printer"].ToString(), st.ToArray());
+                        while (objDataRead.Read())
+                        {
+                            Print(objDataRead["Printer"].ToString(), st.ToArray());
+                        }
                     }
-                    objDataRead.Dispose();
-                    objComm.Dispose();
+                    finally
+                    {
+                        objDataRead.Dispose();
+                        objComm.Dispose();
+                    }
                 }
                 else
                 {

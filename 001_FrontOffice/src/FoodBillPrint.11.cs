@@ -65,14 +65,18 @@ namespace FrontOffice
                         str = str + "\n";
                     }
 
-                    // ESC a 1 centres everything after it. Unlike the reset, it is added in
-                    // preview mode too.
-                    str = str + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    // ESC a 1 centres everything after it. Like the reset, it is added only when
+                    // printing.
+                    if (ShowFlag == false)
+                        str = str + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
 
 
                     #region Logo
-                    // The logo goes to the writer before any of str, so whatever RenderLogo writes
-                    // comes ahead of the reset and leading feeds held in str.
+                    // The reset and leading feeds in str are written first, so the logo follows
+                    // them.
+                    writer.Write(str.ToCharArray());
+                    strreturn = str;
+                    str = "";
                     RenderLogo(writer);
                     #endregion
 
@@ -340,7 +344,7 @@ namespace FrontOffice
 
                     // The preview text is captured here, so it holds no QR codes, trailing feeds
                     // or cut command.
-                    strreturn = str;
+                    strreturn += str;
 
                     writer.Write(str.ToCharArray());
 
@@ -421,16 +425,21 @@ namespace FrontOffice
                     cmd.Connection = global.conn;
                     SqlDataReader reader = cmd.ExecuteReader();
 
-                    while ((reader.Read()))
+                    try
                     {
-                        // One full copy goes to every POS_Printer row flagged 'B' for this
-                        // machine. With no such row nothing prints, yet true is still returned.
-                        // ToArray still works even though the using block has closed ms.
-                        Print(reader["Printer"].ToString(), ms.ToArray());
+                        while ((reader.Read()))
+                        {
+                            // One full copy goes to every POS_Printer row flagged 'B' for this
+                            // machine. With no such row nothing prints, yet true is still returned.
+                            // ToArray still works even though the using block has closed ms.
+                            Print(reader["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-
-                    reader.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        reader.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {
@@ -491,9 +500,13 @@ namespace FrontOffice
                         str = str + "\n";
                     }
 
-                    str = str + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    if (ShowFlag == false)
+                        str = str + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
 
                     #region Logo
+                    writer.Write(str.ToCharArray());
+                    strreturn = str;
+                    str = "";
                     RenderLogo(writer);
                     #endregion
 
@@ -694,7 +707,7 @@ namespace FrontOffice
                         str = str + Convert.ToChar(27).ToString() + "!" + Convert.ToChar(8).ToString() + Footer + "\n";
 
 
-                    strreturn = str;
+                    strreturn += str;
 
                     writer.Write(str.ToCharArray());
 
@@ -804,13 +817,18 @@ namespace FrontOffice
                     cmd.Connection = global.conn;
                     SqlDataReader reader = cmd.ExecuteReader();
 
-                    while ((reader.Read()))
+                    try
                     {
-                        Print(reader["Printer"].ToString(), ms.ToArray());
+                        while ((reader.Read()))
+                        {
+                            Print(reader["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-
-                    reader.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        reader.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {

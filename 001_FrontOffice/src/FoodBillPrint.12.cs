@@ -40,10 +40,13 @@ namespace FrontOffice
                     // lines.
                     for (int i = 0; i <= billBefore; i++) msg = msg + "\n";
                     // ESC a 1 centres the lines that follow.
-                    msg = msg + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
-                    // The logo goes into the stream ahead of everything collected in msg. msg is
-                    // written to the stream only after the footer, so the reset and centring bytes
-                    // above follow the logo.
+                    if (ShowFlag == false)
+                        msg = msg + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    // The reset, lead lines and centring code in msg go into the stream first, so
+                    // the logo follows them.
+                    bw.Write(msg.ToCharArray());
+                    printbill = msg;
+                    msg = "";
                     RenderLogo(bw);
                     // "Q" prints an NC banner here plus a signature block near the end. "C" prints
                     // a cancelled banner. Both statuses add the Comp. Guest line.
@@ -208,7 +211,7 @@ namespace FrontOffice
                     msg = msg + "KOT No:" + KOT + "\n";
                     if (ShowFlag == true) msg = msg + Footer + "\n";
                     else msg = msg + Convert.ToChar(27) + "!" + Convert.ToChar(8) + Footer + "\n";
-                    printbill = msg;
+                    printbill += msg;
                     // printbill keeps this text. The preview gets it without QR codes or the
                     // trailing feed.
                     bw.Write(msg.ToCharArray());
@@ -325,7 +328,11 @@ namespace FrontOffice
                     }
                     // billBefore + 1 blank lines, as in BillPrintFormat17.
                     for (int i = 0; i <= billBefore; i++) msg = msg + "\n";
-                    msg = msg + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    if (ShowFlag == false)
+                        msg = msg + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    bw.Write(msg.ToCharArray());
+                    printbill = msg;
+                    msg = "";
                     RenderLogo(bw);
                     if (billstatus == "Q")
                     {
@@ -471,7 +478,7 @@ namespace FrontOffice
                     // directly.
                     if (ShowFlag == true) msg = msg + Footer + "\n";
                     else msg = msg + Convert.ToChar(27) + "!" + Convert.ToChar(8) + Footer + "\n";
-                    printbill = msg;
+                    printbill += msg;
                     bw.Write(msg.ToCharArray());
                     string merchant_name = "", upi_id = "";
                     if (ShowFlag == false)
@@ -521,12 +528,18 @@ namespace FrontOffice
                     cmd1.Parameters.AddWithValue("@MachineName", @global.objmain.Get_MachineName());
                     cmd1.Connection = @global.conn;
                     SqlDataReader reader = cmd1.ExecuteReader();
-                    while (reader.Read())
+                    try
                     {
-                        Print(reader["Printer"].ToString(), stream.ToArray());
+                        while (reader.Read())
+                        {
+                            Print(reader["Printer"].ToString(), stream.ToArray());
+                        }
                     }
-                    reader.Dispose();
-                    cmd1.Dispose();
+                    finally
+                    {
+                        reader.Dispose();
+                        cmd1.Dispose();
+                    }
 
                 }
                 else

@@ -57,14 +57,16 @@ namespace FrontOffice
                         PrintData = PrintData + "\n";
                     }
 
-                    // ESC a 1 selects centred justification. Unlike the reset, it is added in
-                    // preview mode too, so the returned preview text carries these three
-                    // characters.
-                    PrintData = PrintData + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    // ESC a 1 selects centred justification. Like the reset, it is added only for
+                    // real printing.
+                    if (!ShowFlag)
+                        PrintData = PrintData + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
 
-                    // RenderLogo writes into bw at once, while PrintData is only written after the
-                    // footer. In the byte stream the logo therefore comes before the ESC @ reset,
-                    // the leading blank lines and the centring code.
+                    // The reset, the leading blank lines and the centring code are written to bw
+                    // first, so the logo follows them.
+                    bw.Write(PrintData.ToCharArray());
+                    TestPrintData = PrintData;
+                    PrintData = "";
                     RenderLogo(bw);
                     if (billstatus == "Q")
                     {
@@ -310,7 +312,7 @@ namespace FrontOffice
 
                     // The preview text is taken here, before the QR codes and the trailing feed
                     // and cut are added, so preview output never contains them.
-                    TestPrintData = PrintData;
+                    TestPrintData += PrintData;
                     bw.Write(PrintData.ToCharArray());
                     string UPI_ID = "";
                     string MerchantVPA = "";
@@ -382,12 +384,18 @@ namespace FrontOffice
                     // The reader runs on the shared global.conn and must be disposed before that
                     // connection runs another command.
                     SqlDataReader rdr = cmd.ExecuteReader();
-                    while (rdr.Read())
+                    try
                     {
-                        Print(rdr["Printer"].ToString(), ms.ToArray());
+                        while (rdr.Read())
+                        {
+                            Print(rdr["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    rdr.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        rdr.Dispose();
+                        cmd.Dispose();
+                    }
 
                 }
                 else

@@ -151,13 +151,19 @@ namespace FrontOffice
                 cmdp.Parameters.AddWithValue("@MachineName", (object)@global.objmain.Get_MachineName() ?? "");
                 cmdp.Connection = @global.conn;
                 System.Data.SqlClient.SqlDataReader drp = cmdp.ExecuteReader();
-                while (drp.Read())
+                try
                 {
-                    // ToArray still returns the bytes after the writer has closed the stream.
-                    Print(drp["Printer"].ToString(), ms.ToArray());
+                    while (drp.Read())
+                    {
+                        // ToArray still returns the bytes after the writer has closed the stream.
+                        Print(drp["Printer"].ToString(), ms.ToArray());
+                    }
                 }
-                drp.Dispose();
-                cmdp.Dispose();
+                finally
+                {
+                    drp.Dispose();
+                    cmdp.Dispose();
+                }
 
                 return true;
             }
@@ -392,12 +398,18 @@ namespace FrontOffice
                     cmdp.Parameters.AddWithValue("@MachineName", (object)@global.objmain.Get_MachineName() ?? "");
                     cmdp.Connection = @global.conn;
                     System.Data.SqlClient.SqlDataReader drp = cmdp.ExecuteReader();
-                    while (drp.Read())
+                    try
                     {
-                        Print(drp["Printer"].ToString(), ms.ToArray());
+                        while (drp.Read())
+                        {
+                            Print(drp["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    drp.Dispose();
-                    cmdp.Dispose();
+                    finally
+                    {
+                        drp.Dispose();
+                        cmdp.Dispose();
+                    }
                 }
                 else
                 {
@@ -463,8 +475,14 @@ namespace FrontOffice
                         strprintcn = strprintcn + "\n";
                     }
 
-                    strprintcn = strprintcn + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    if (!ShowFlag)
+                        strprintcn = strprintcn + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
 
+                    // The reset, leading feeds and centring code are written before the logo, so
+                    // the logo follows them.
+                    bw.Write(strprintcn.ToCharArray());
+                    strtemp = strprintcn;
+                    strprintcn = "";
                     RenderLogo(bw);
 
                     if (billstatus == "Q")
@@ -627,7 +645,7 @@ namespace FrontOffice
 
                         // strtemp keeps the bill text without QR codes or trailing feeds, and it
                         // is what preview returns.
-                        strtemp = strprint;
+                        strtemp = strtemp + strprint;
                         bw.Write(strprint.ToCharArray());
                         string Merchant_Name = "", UPI_ID = "";
                         if (!ShowFlag)
@@ -691,12 +709,18 @@ namespace FrontOffice
                     cmdp.Parameters.AddWithValue("@MachineName", (object)@global.objmain.Get_MachineName() ?? "");
                     cmdp.Connection = @global.conn;
                     System.Data.SqlClient.SqlDataReader drp = cmdp.ExecuteReader();
-                    while (drp.Read())
+                    try
                     {
-                        Print(drp["Printer"].ToString(), ms.ToArray());
+                        while (drp.Read())
+                        {
+                            Print(drp["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    drp.Dispose();
-                    cmdp.Dispose();
+                    finally
+                    {
+                        drp.Dispose();
+                        cmdp.Dispose();
+                    }
                 }
                 else
                 {

@@ -41,7 +41,8 @@ namespace FrontOffice
                         InvoiceText = InvoiceText + "\n";
                     }
                     // ESC a 1 centres everything after it. No later code switches alignment back.
-                    InvoiceText = InvoiceText + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    if (ShowFlag == false)
+                        InvoiceText = InvoiceText + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
 
                     if (billstatus == "Q")
                     {
@@ -342,11 +343,14 @@ namespace FrontOffice
                     {
                         InvoiceText = InvoiceText + "\n";
                     }
-                    // The logo bytes go into the stream before InvoiceText is written. The logo
-                    // therefore comes before the reset and the leading blank lines that are still
-                    // held in the string.
+                    // The reset and the leading blank lines in InvoiceText are written before the
+                    // logo, so the logo follows them.
+                    writer.Write(InvoiceText.ToCharArray());
+                    x = InvoiceText;
+                    InvoiceText = "";
                     RenderLogo(writer);
-                    InvoiceText = InvoiceText + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    if (ShowFlag == false)
+                        InvoiceText = InvoiceText + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
                     if (billstatus=="Q")
                     {
                         InvoiceText = InvoiceText + "***** NC Bill *****" + "\n";
@@ -526,7 +530,7 @@ namespace FrontOffice
                     else
                         InvoiceText = InvoiceText + Convert.ToChar(27).ToString() + Convert.ToChar(33).ToString() + Convert.ToChar(8).ToString() + Footer + "\n";
 
-                    x = InvoiceText;
+                    x = x + InvoiceText;
 
                     writer.Write(InvoiceText.ToCharArray());
 

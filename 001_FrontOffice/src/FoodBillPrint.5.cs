@@ -37,13 +37,18 @@ namespace FrontOffice
 					{
 						text2 += "\n";
 					}
-					// RenderLogo writes straight to the stream, but text2 is not written until the
-					// footer is added. So the logo bytes come before the reset, the blank lines
-					// and the centring.
+					// The reset and the blank lines in text2 are written before the logo, so the
+					// logo follows them.
+					binaryWriter.Write(text2.ToCharArray());
+					text = text2;
+					text2 = "";
 					RenderLogo(binaryWriter);
 					// ESC a 1 centres the text. Nothing later in this method changes the
 					// alignment.
-					text2 = text2 + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+					if (!ShowFlag)
+					{
+						text2 = text2 + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+					}
 					if (billstatus == "Q")
 					{
 						text2 += "***** NC Bill *****\n";
@@ -310,7 +315,7 @@ namespace FrontOffice
 						}
 						// The preview is taken here, before the QR codes and the trailing feed, so
 						// the preview never holds them.
-						text = text2;
+						text += text2;
 						binaryWriter.Write(text2.ToCharArray());
 						string mobileno = "";
 						string upiid = "";
@@ -381,12 +386,18 @@ namespace FrontOffice
 					sqlCommand.Parameters.AddWithValue("@MachineName", @global.objmain.Get_MachineName());
 					sqlCommand.Connection = @global.conn;
 					SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
-					while (sqlDataReader.Read())
+					try
 					{
-						Print(sqlDataReader["Printer"].ToString(), memoryStream.ToArray());
+						while (sqlDataReader.Read())
+						{
+							Print(sqlDataReader["Printer"].ToString(), memoryStream.ToArray());
+						}
 					}
-					sqlDataReader.Dispose();
-					sqlCommand.Dispose();
+					finally
+					{
+						sqlDataReader.Dispose();
+						sqlCommand.Dispose();
+					}
 				}
 				else
 				{
@@ -429,9 +440,15 @@ namespace FrontOffice
 							text2 += "\n";
 							num2++;
 						}
-						text2 = text2 + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
-						// As in BillPrintFormat23, the logo reaches the stream before any of
-						// text2.
+						if (!ShowFlag)
+						{
+							text2 = text2 + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+						}
+						// The reset, blank lines and centring in text2 are written before the
+						// logo, so the logo follows them.
+						binaryWriter.Write(text2.ToCharArray());
+						text = text2;
+						text2 = "";
 						RenderLogo(binaryWriter);
 						if (billstatus == "Q")
 						{
@@ -650,7 +667,7 @@ namespace FrontOffice
 						{
 							text2 = text2 + Convert.ToChar(27).ToString() + "!" + Convert.ToChar(8) + Footer + "\n";
 						}
-						text = text2;
+						text += text2;
 						binaryWriter.Write(text2.ToCharArray());
 						string mobileno = "";
 						string upiid = "";
@@ -715,12 +732,18 @@ namespace FrontOffice
 					sqlCommand.Parameters.AddWithValue("@MachineName", @global.objmain.Get_MachineName());
 					sqlCommand.Connection = @global.conn;
 					SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
-					while (sqlDataReader.Read())
+					try
 					{
-						Print(sqlDataReader["Printer"].ToString(), memoryStream.ToArray());
+						while (sqlDataReader.Read())
+						{
+							Print(sqlDataReader["Printer"].ToString(), memoryStream.ToArray());
+						}
 					}
-					sqlDataReader.Dispose();
-					sqlCommand.Dispose();
+					finally
+					{
+						sqlDataReader.Dispose();
+						sqlCommand.Dispose();
+					}
 				}
 				else
 				{

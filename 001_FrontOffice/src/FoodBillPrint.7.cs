@@ -58,10 +58,11 @@ namespace FrontOffice
                     for (var i = 0; i <= billBefore; i++)
                         s2 = s2 + "\n"; // Sets Billbefore Blank lines
 
-                    // ESC a sets justification. It is added on both paths, so the dot-matrix text
-                    // also carries these three bytes.
-                    s2 = s2 + Convert.ToChar(27) + Convert.ToChar(97) +
-                         Convert.ToChar(1); // Left Align
+                    // ESC a sets justification. It is added only on the printer path, so the
+                    // dot-matrix text carries no control bytes.
+                    if (!ShowFlag)
+                        s2 = s2 + Convert.ToChar(27) + Convert.ToChar(97) +
+                             Convert.ToChar(1); // Left Align
 
                     // Only "Q" and "C" put a banner above the company name; any other status
                     // prints none.
@@ -433,8 +434,9 @@ namespace FrontOffice
                     for (var i = 0; i <= billBefore; i++)
                         s2 = s2 + "\n"; // Sets Billbefore Blank lines
 
-                    s2 = s2 + Convert.ToChar(27) + Convert.ToChar(97) +
-                         Convert.ToChar(1); // Left Align
+                    if (!ShowFlag)
+                        s2 = s2 + Convert.ToChar(27) + Convert.ToChar(97) +
+                             Convert.ToChar(1); // Left Align
 
                     if (billstatus == "Q")
                         s2 = s2 + "***** NC Bill *****\n";
@@ -745,8 +747,9 @@ namespace FrontOffice
                     for (var i = 0; i <= billBefore; i++)
                         s2 = s2 + "\n"; // Sets Billbefore Blank lines
 
-                    s2 = s2 + Convert.ToChar(27) + Convert.ToChar(97) +
-                         Convert.ToChar(1); // Left Align
+                    if (!ShowFlag)
+                        s2 = s2 + Convert.ToChar(27) + Convert.ToChar(97) +
+                             Convert.ToChar(1); // Left Align
 
                     if (billstatus == "Q")
                         s2 = s2 + "***** NC Bill *****\n";

@@ -64,7 +64,8 @@ namespace FrontOffice
                         printData = printData + "\n";
                     }
 
-                    printData = printData + System.Convert.ToChar(27).ToString() + System.Convert.ToChar(0x61).ToString() + System.Convert.ToChar(1).ToString();
+                    if (!ShowFlag)
+                        printData = printData + System.Convert.ToChar(27).ToString() + System.Convert.ToChar(0x61).ToString() + System.Convert.ToChar(1).ToString();
                     if (billstatus == "Q")
                     {
                         printData = printData + "***** NC Bill *****" + "\n";

@@ -209,12 +209,18 @@ namespace FrontOffice
                     cmd.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName());
                     cmd.Connection = global.conn;
                     SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    try
                     {
-                        Print(dr["Printer"].ToString(), ms.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), ms.ToArray());
 
+                        }
                     }
-                    dr.Dispose(); cmd.Dispose();
+                    finally
+                    {
+                        dr.Dispose(); cmd.Dispose();
+                    }
                 }
                 else
                 {
@@ -265,9 +271,11 @@ namespace FrontOffice
                     }
                     // The centring code is added here only when printing.
                     if (!ShowFlag) printfileqr +=  Convert.ToChar(0x1B).ToString() + Convert.ToChar(0x61).ToString() + Convert.ToChar(1);
-                    // RenderLogo writes to the stream at once, while the text in printfileqr
-                    // reaches the stream only at the Write after the footer, so the logo bytes
-                    // come before the init and centring codes.
+                    // The init and centring codes in printfileqr are written before the logo, so
+                    // the logo follows them.
+                    writer.Write(printfileqr.ToCharArray());
+                    printfile = printfileqr;
+                    printfileqr = "";
                     RenderLogo(writer);
 
                     #endregion
@@ -471,7 +479,7 @@ namespace FrontOffice
 
                     // This keeps the bill text for preview before the QR codes and the end-of-bill
                     // feed are added, so the returned text has neither.
-                    printfile = printfileqr;
+                    printfile += printfileqr;
                     writer.Write(printfileqr.ToCharArray());
 
                     string strbank = "", upiid = "";
@@ -542,11 +550,17 @@ namespace FrontOffice
                     cmd.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName());
                     cmd.Connection = global.conn;
                     SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    try
                     {
-                        Print(dr["Printer"].ToString(), ms.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    dr.Dispose(); cmd.Dispose();
+                    finally
+                    {
+                        dr.Dispose(); cmd.Dispose();
+                    }
                 }
                 else
                 {

@@ -38,10 +38,13 @@ namespace FrontOffice
                     }
                     // ESC a 1 centres all the lines that follow, since nothing here switches
                     // alignment back.
-                    FinalBill += Convert.ToChar(0x1b).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
-                    // The logo goes into the stream at once. The text built up in FinalBill is
-                    // written later, so the logo bytes come before all of that text, including the
-                    // ESC @ added above.
+                    if (!ShowFlag)
+                        FinalBill += Convert.ToChar(0x1b).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    // The text so far, including the ESC @ added above, is written first, so the
+                    // logo bytes follow it.
+                    writer.Write(FinalBill.ToCharArray());
+                    strtemp = FinalBill;
+                    FinalBill = "";
                     RenderLogo(writer);
 
                     if (billstatus == "Q")
@@ -242,7 +245,7 @@ namespace FrontOffice
 
                     // The preview text is taken here, before the QR codes and the trailing feed
                     // and cut. A preview therefore never contains those parts.
-                    strtemp = FinalBill;
+                    strtemp += FinalBill;
                     writer.Write(FinalBill.ToCharArray());
                     string merchname = "";
                     string upiid = "";
@@ -366,10 +369,13 @@ namespace FrontOffice
                     }
                     // ESC a 1 centres all the lines that follow, since nothing here switches
                     // alignment back.
-                    FinalBill += Convert.ToChar(0x1b).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
-                    // The logo goes into the stream at once. The text built up in FinalBill is
-                    // written later, so the logo bytes come before all of that text, including the
-                    // ESC @ added above.
+                    if (!ShowFlag)
+                        FinalBill += Convert.ToChar(0x1b).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    // The text so far, including the ESC @ added above, is written first, so the
+                    // logo bytes follow it.
+                    writer.Write(FinalBill.ToCharArray());
+                    strtemp = FinalBill;
+                    FinalBill = "";
                     RenderLogo(writer);
 
                     if (billstatus == "Q")
@@ -537,7 +543,7 @@ namespace FrontOffice
 
                     // The preview text is taken here, before the QR codes and the trailing feed
                     // and cut. A preview therefore never contains those parts.
-                    strtemp = FinalBill;
+                    strtemp += FinalBill;
                     writer.Write(FinalBill.ToCharArray());
                     string merchname = "";
                     string upiid = "";

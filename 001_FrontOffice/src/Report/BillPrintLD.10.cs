@@ -40,7 +40,11 @@ namespace FrontOffice.Report
                         str = str + "\n";
                     }
                     // Setting Alignment
-                    str = str + ((char)27).ToString() + ((char)97).ToString() + ((char)1).ToString();
+                    if (ShowFlag == false)
+                        str = str + ((char)27).ToString() + ((char)97).ToString() + ((char)1).ToString();
+                    writer.Write(str.ToCharArray());
+                    tmp = str;
+                    str = "";
                     {
                         RenderLogo(writer);
                     }
@@ -225,7 +229,7 @@ namespace FrontOffice.Report
                     
                     // tmp is taken here, so the preview text has no QR codes and no trailing feed
                     // or cut.
-                    tmp = str;
+                    tmp = tmp + str;
                     writer.Write(str.ToCharArray());
                     
                     // Check Dynamic or Static QR
@@ -292,12 +296,18 @@ namespace FrontOffice.Report
                     cmdprint.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName() ?? "");
                     cmdprint.Connection = global.conn;
                     System.Data.SqlClient.SqlDataReader dtrprint = cmdprint.ExecuteReader();
-                    while (dtrprint.Read())
+                    try
                     {
-                        Print(dtrprint["Printer"].ToString(), mstream.ToArray());
+                        while (dtrprint.Read())
+                        {
+                            Print(dtrprint["Printer"].ToString(), mstream.ToArray());
+                        }
                     }
-                    dtrprint.Dispose();
-                    cmdprint.Dispose();
+                    finally
+                    {
+                        dtrprint.Dispose();
+                        cmdprint.Dispose();
+                    }
                 }
                 else
                 {
@@ -341,7 +351,11 @@ namespace FrontOffice.Report
                         str = str + "\n";
                     }
                     // Setting Alignment
-                    str = str + ((char)27).ToString() + ((char)97).ToString() + ((char)1).ToString();
+                    if (ShowFlag == false)
+                        str = str + ((char)27).ToString() + ((char)97).ToString() + ((char)1).ToString();
+                    writer.Write(str.ToCharArray());
+                    tmp = str;
+                    str = "";
                     {
                         RenderLogo(writer);
                     }
@@ -509,7 +523,7 @@ namespace FrontOffice.Report
                     else
                         str = str + ((char)27).ToString() + "!" + ((char)0x08).ToString() + Footer + "\n";
                     
-                    tmp = str;
+                    tmp = tmp + str;
                     writer.Write(str.ToCharArray());
                     
                     // Check Dynamic or Static QR
@@ -554,12 +568,18 @@ namespace FrontOffice.Report
                     cmdprint.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName() ?? "");
                     cmdprint.Connection = global.conn;
                     System.Data.SqlClient.SqlDataReader dtrprint = cmdprint.ExecuteReader();
-                    while (dtrprint.Read())
+                    try
                     {
-                        Print(dtrprint["Printer"].ToString(), mstream.ToArray());
+                        while (dtrprint.Read())
+                        {
+                            Print(dtrprint["Printer"].ToString(), mstream.ToArray());
+                        }
                     }
-                    dtrprint.Dispose();
-                    cmdprint.Dispose();
+                    finally
+                    {
+                        dtrprint.Dispose();
+                        cmdprint.Dispose();
+                    }
                 }
                 else
                 {

@@ -44,12 +44,14 @@ namespace FrontOffice.Report
                     {
                         printstring = printstring + "\n";
                     }
-                    // ESC a 1 centres what follows. It is added even in preview, so the returned
-                    // text carries these three characters after the leading newlines.
-                    printstring = printstring + (char)27 + (char)97 + (char)1;
-                    // The logo goes into the stream before any text, because printstring is only
-                    // written further down. On paper the logo therefore comes ahead of the ESC @
-                    // reset and the leading blank lines.
+                    // ESC a 1 centres what follows. Like ESC @, it is left out of preview text.
+                    if (!ShowFlag)
+                        printstring = printstring + (char)27 + (char)97 + (char)1;
+                    // The ESC @ reset, the leading blank lines and the centring are written
+                    // before the logo, so on paper the logo follows them.
+                    writer.Write(printstring.ToCharArray());
+                    jac = printstring;
+                    printstring = "";
                     RenderLogo(writer);
 
                     // "Q" marks an NC bill and "C" a cancelled one. Both also print the reason
@@ -279,7 +281,7 @@ namespace FrontOffice.Report
                     // The preview text is captured here, so it holds the bill text only. The QR
                     // codes, trailing feed lines and cut command added below never reach
                     // Set_ReturnValue.
-                    jac = printstring;
+                    jac = jac + printstring;
                     writer.Write(printstring.ToCharArray());
 
                     string qrpath = "";
@@ -343,17 +345,23 @@ namespace FrontOffice.Report
                     cmd.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName() ?? "");
                     cmd.Connection = global.conn;
                     SqlDataReader rd = cmd.ExecuteReader();
-                    while (rd.Read())
+                    try
                     {
-                        // The using block has already disposed the writer and with it the
-                        // MemoryStream, but MemoryStream.ToArray still returns the buffered bytes
-                        // after the stream is closed. The same bytes go once to every POS_Printer
-                        // row with Flag 'B' for this machine. With no such row nothing is printed
-                        // and the method still returns true.
-                        Print(rd["Printer"].ToString(), mem.ToArray());
+                        while (rd.Read())
+                        {
+                            // The using block has already disposed the writer and with it the
+                            // MemoryStream, but MemoryStream.ToArray still returns the buffered bytes
+                            // after the stream is closed. The same bytes go once to every POS_Printer
+                            // row with Flag 'B' for this machine. With no such row nothing is printed
+                            // and the method still returns true.
+                            Print(rd["Printer"].ToString(), mem.ToArray());
+                        }
                     }
-                    rd.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        rd.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {
@@ -401,7 +409,11 @@ namespace FrontOffice.Report
                     {
                         printstring = printstring + "\n";
                     }
-                    printstring = printstring + (char)27 + (char)97 + (char)1;
+                    if (!ShowFlag)
+                        printstring = printstring + (char)27 + (char)97 + (char)1;
+                    writer.Write(printstring.ToCharArray());
+                    jac = printstring;
+                    printstring = "";
                     RenderLogo(writer);
                     if (billstatus == "Q")
                     {
@@ -563,7 +575,7 @@ namespace FrontOffice.Report
 
                     // The preview text is taken before the QR codes, trailing feeds and cut
                     // command, so the preview returns only the bill text.
-                    jac = printstring;
+                    jac = jac + printstring;
                     writer.Write(printstring.ToCharArray());
 
                     string qrpath = "";
@@ -643,12 +655,18 @@ namespace FrontOffice.Report
                     cmd.CommandText = "select * from POS_Printer where Flag='B' and MachineName=@MachineName";
                     cmd.Connection = global.conn;
                     SqlDataReader rs = cmd.ExecuteReader();
-                    while (rs.Read())
+                    try
                     {
-                        Print(rs["Printer"].ToString(), mem.ToArray());
+                        while (rs.Read())
+                        {
+                            Print(rs["Printer"].ToString(), mem.ToArray());
+                        }
                     }
-                    rs.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        rs.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {

@@ -57,7 +57,8 @@ namespace FrontOffice.Report
 
                     // The text so far, including the initial reset and the leading blank lines, is
                     // written to bw before RenderLogo, so the logo follows it.
-                    result += (System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString());
+                    if (ShowFlag == false)
+                        result += (System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString());
                     bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
                     ss = result;
                     result = "";
@@ -369,19 +370,25 @@ namespace FrontOffice.Report
                     cmd3.Connection = global.conn;
 
                     SqlDataReader rs3 = cmd3.ExecuteReader();
-                    while (rs3.Read())
+                    try
                     {
-                        // ms was closed when the using block disposed bw; MemoryStream.ToArray
-                        // still returns its contents after closing.
-                        Print(rs3["Printer"].ToString(), ms.ToArray());
+                        while (rs3.Read())
+                        {
+                            // ms was closed when the using block disposed bw; MemoryStream.ToArray
+                            // still returns its contents after closing.
+                            Print(rs3["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    rs3.Dispose();
-                    cmd3.Dispose();
+                    finally
+                    {
+                        rs3.Dispose();
+                        cmd3.Dispose();
+                    }
                 }
                 else
                 {
-                    // The preview text still carries the escape sequence added before the logo,
-                    // because that one is not gated on ShowFlag.
+                    // The preview text carries no escape sequences; the centring code before the
+                    // logo is gated on ShowFlag like the others.
                     global.objmain.Set_ReturnValue(ss);
                 }
                 return true;
@@ -437,7 +444,8 @@ namespace FrontOffice.Report
                         result += "\n";
                     }
 
-                    result += (System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString());
+                    if (ShowFlag == false)
+                        result += (System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString());
                     bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
                     ss = result;
                     result = "";
@@ -709,12 +717,18 @@ namespace FrontOffice.Report
                     cmd3.Connection = global.conn;
 
                     SqlDataReader rs3 = cmd3.ExecuteReader();
-                    while (rs3.Read())
+                    try
                     {
-                        Print(rs3["Printer"].ToString(), ms.ToArray());
+                        while (rs3.Read())
+                        {
+                            Print(rs3["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    rs3.Dispose();
-                    cmd3.Dispose();
+                    finally
+                    {
+                        rs3.Dispose();
+                        cmd3.Dispose();
+                    }
                 }
                 else
                 {

@@ -48,9 +48,13 @@ namespace FrontOffice.Report
                     }
                     // ESC a 1 selects centered alignment. Nothing later switches it back, so it
                     // holds for the rest of the bill.
-                    printer2 = printer2 + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
-                    // printer2 is only written after the footer, so whatever RenderLogo writes
-                    // reaches the stream ahead of the reset and the feeds built above.
+                    if (ShowFlag == false)
+                        printer2 = printer2 + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    // The reset, the feeds and the centring built above are written before the
+                    // logo, so whatever RenderLogo writes follows them.
+                    writer.Write(printer2.ToCharArray());
+                    printString = printer2;
+                    printer2 = "";
                     RenderLogo(writer);
                     if (billstatus == "Q")
                     {
@@ -216,7 +220,7 @@ namespace FrontOffice.Report
                         printer2 = printer2 + Convert.ToChar(27).ToString() + "!" + Convert.ToChar(8).ToString() + Footer + "\n";
                     // The preview text ends here, so it has no QR codes and no trailing feeds or
                     // cut.
-                    printString = printer2;
+                    printString = printString + printer2;
                     // BinaryWriter.Write(char[]) writes the UTF-8 bytes with no length prefix in
                     // front of them.
                     writer.Write(printer2.ToCharArray());
@@ -302,12 +306,18 @@ namespace FrontOffice.Report
                     cmd.Connection = @global.conn;
 
                     SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    try
                     {
-                        Print(dr["Printer"].ToString(), m.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), m.ToArray());
+                        }
                     }
-                    dr.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        dr.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {
@@ -352,7 +362,11 @@ namespace FrontOffice.Report
                     {
                         printer2 = printer2 + "\n";
                     }
-                    printer2 = printer2 + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    if (ShowFlag == false)
+                        printer2 = printer2 + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    writer.Write(printer2.ToCharArray());
+                    printString = printer2;
+                    printer2 = "";
 
                     RenderLogo(writer);
                     if (billstatus == "Q")
@@ -524,7 +538,7 @@ namespace FrontOffice.Report
                         printer2 = printer2 + Footer + "\n";
                     else
                         printer2 = printer2 + Convert.ToChar(27).ToString() + "!" + Convert.ToChar(8).ToString() + Footer + "\n";
-                    printString = printer2;
+                    printString = printString + printer2;
                     writer.Write(printer2.ToCharArray());
 
 
@@ -591,12 +605,18 @@ namespace FrontOffice.Report
                     cmd.Connection = @global.conn;
 
                     SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    try
                     {
-                        Print(dr["Printer"].ToString(), m.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), m.ToArray());
+                        }
                     }
-                    dr.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        dr.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {

@@ -47,7 +47,11 @@ namespace FrontOffice.Report
                     }
                     // ESC a 1 selects centered alignment. Nothing in this text resets it, so the
                     // whole receipt prints centered.
-                    str = str + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    if (ShowFlag == false)
+                        str = str + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    writer.Write(str.ToCharArray());
+                    CashPrint = str;
+                    str = "";
                     RenderLogo(writer);
                     if (billstatus == "Q")
                     {
@@ -294,7 +298,7 @@ namespace FrontOffice.Report
 
                     // The preview text is taken here, before the QR codes and trailing feeds are
                     // added, so the preview never contains them.
-                    CashPrint = str;
+                    CashPrint = CashPrint + str;
                     writer.Write(str.ToCharArray());
 
                     string merchantName = "", UPI = "";
@@ -362,12 +366,18 @@ namespace FrontOffice.Report
                     // ExecuteReader needs global.conn to be open already; it does not open the
                     // connection itself.
                     SqlDataReader drm = cmdm.ExecuteReader();
-                    while (drm.Read())
+                    try
                     {
-                        Print(drm["Printer"].ToString(), stream.ToArray());
+                        while (drm.Read())
+                        {
+                            Print(drm["Printer"].ToString(), stream.ToArray());
+                        }
                     }
-                    drm.Dispose();
-                    cmdm.Dispose();
+                    finally
+                    {
+                        drm.Dispose();
+                        cmdm.Dispose();
+                    }
                 }
                 else
                 {

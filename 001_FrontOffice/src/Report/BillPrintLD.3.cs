@@ -390,7 +390,10 @@ namespace FrontOffice.Report
                         Print1 = Print1 + "\n";
                     }
 
-                    Print1 = Print1 + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    if (ShowFlag == false) Print1 = Print1 + Convert.ToChar(27).ToString() + Convert.ToChar(97).ToString() + Convert.ToChar(1).ToString();
+                    bw.Write(Print1.ToCharArray());
+                    printtext = Print1;
+                    Print1 = "";
         
                         RenderLogo(bw);
                 
@@ -544,7 +547,7 @@ namespace FrontOffice.Report
 
                         // The preview text is captured here, before the QR codes and trailing
                         // feeds, so the returned string never contains them.
-                        printtext = Print1;
+                        printtext = printtext + Print1;
                         bw.Write(Print1.ToCharArray());
 
                         string merchantname = "";

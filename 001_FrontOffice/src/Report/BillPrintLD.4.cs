@@ -45,10 +45,10 @@ namespace FrontOffice.Report
                         stt1 = stt1 + "\n";
                     }
 
-                    // ESC a 1 centres everything that follows. Unlike the print-mode codes it is
-                    // added in preview too, so the returned text holds these three characters
-                    // after the blank lines.
-                    stt1 = stt1 + System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString();
+                    // ESC a 1 centres everything that follows. Like the print-mode codes it is
+                    // left out of the preview text.
+                    if (ShowFlag == false)
+                        stt1 = stt1 + System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString();
 
                     if (billstatus == "Q")
                     {
@@ -333,12 +333,18 @@ namespace FrontOffice.Report
                     cnMySQL1.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName() ?? "");
                     cnMySQL1.Connection = global.conn;
                     SqlDataReader dr1 = cnMySQL1.ExecuteReader();
-                    while (dr1.Read())
+                    try
                     {
-                        Print(dr1["Printer"].ToString(), ms.ToArray());
+                        while (dr1.Read())
+                        {
+                            Print(dr1["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    dr1.Dispose();
-                    cnMySQL1.Dispose();
+                    finally
+                    {
+                        dr1.Dispose();
+                        cnMySQL1.Dispose();
+                    }
 
                 }
                 else
@@ -391,12 +397,15 @@ namespace FrontOffice.Report
                         stt1 = stt1 + "\n";
                     }
 
-                    // RenderLogo writes to bw straight away, while stt1 is written later, so the
-                    // logo bytes come before the reset and top feed built above. It runs in
-                    // preview as well.
+                    // The reset and top feed built above are written to bw before RenderLogo, so
+                    // the logo follows them. It runs in preview as well.
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
+                    stt = stt1;
+                    stt1 = "";
                     RenderLogo(bw);
 
-                    stt1 = stt1 + System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString();
+                    if (ShowFlag == false)
+                        stt1 = stt1 + System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString();
 
                     if (billstatus == "Q")
                     {
@@ -606,7 +615,7 @@ namespace FrontOffice.Report
                     else
                         stt1 = stt1 + System.Convert.ToChar(27).ToString() + "!" + System.Convert.ToChar(8).ToString() + Footer + "\n";
 
-                    stt = stt1;
+                    stt = stt + stt1;
 
                     bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
 
@@ -706,13 +715,19 @@ namespace FrontOffice.Report
                     cnMySQL1.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName() ?? "");
                     cnMySQL1.Connection = global.conn;
                     SqlDataReader dr1 = cnMySQL1.ExecuteReader();
-                    while (dr1.Read())
+                    try
                     {
-                        // As in format 9, each bill printer for this machine gets the same bytes.
-                        Print(dr1["Printer"].ToString(), ms.ToArray());
+                        while (dr1.Read())
+                        {
+                            // As in format 9, each bill printer for this machine gets the same bytes.
+                            Print(dr1["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    dr1.Dispose();
-                    cnMySQL1.Dispose();
+                    finally
+                    {
+                        dr1.Dispose();
+                        cnMySQL1.Dispose();
+                    }
 
 
 

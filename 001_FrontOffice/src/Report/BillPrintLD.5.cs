@@ -46,13 +46,15 @@ namespace FrontOffice.Report
                     }
 
 
-                    // RenderLogo writes straight to bw, but every text line so far only sits in
-                    // UU, which is written to bw after the footer. The logo bytes therefore come
-                    // first in the stream, ahead of the reset, feed and centring commands already
-                    // held in UU.
+                    // The reset and feed held in UU are written to bw before RenderLogo, so the
+                    // logo follows them in the stream.
+                    bw.Write(UU.ToCharArray());
+                    AA = UU;
+                    UU = "";
                     RenderLogo(bw);
                     // ESC a 1 centres the text that follows.
-                    UU = UU + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    if (!ShowFlag)
+                        UU = UU + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
                     if (billstatus == "Q")
                     {
                         UU += "***** NC Bill *****" + "\n";
@@ -252,7 +254,7 @@ namespace FrontOffice.Report
 
                     // AA keeps the bill text without the logo, QR codes or trailing feed. This is
                     // what preview mode returns.
-                    AA = UU;
+                    AA += UU;
                     bw.Write(UU.ToCharArray());
                     string merchantname = "";
                     string upiid = "";
@@ -382,9 +384,13 @@ namespace FrontOffice.Report
                         UU += "\n";
                     }
 
-                    UU = UU + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
-                    // Order against the centring command does not matter. UU reaches bw only after
-                    // the footer, so the logo bytes still come first.
+                    if (!ShowFlag)
+                        UU = UU + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    // UU is written to bw before RenderLogo, so the logo follows the reset, feed
+                    // and centring commands.
+                    bw.Write(UU.ToCharArray());
+                    AA = UU;
+                    UU = "";
                     RenderLogo(bw);
                     if (billstatus == "Q")
                     {
@@ -547,7 +553,7 @@ namespace FrontOffice.Report
 
 
                     // AA holds the preview text, without the logo, QR codes or trailing feed.
-                    AA = UU;
+                    AA += UU;
                     bw.Write(UU.ToCharArray());
                     string merchantname = "";
                     string upiid = "";

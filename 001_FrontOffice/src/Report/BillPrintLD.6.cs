@@ -45,11 +45,14 @@ namespace FrontOffice.Report
                     {
                         p1 += "\n";
                     }
-                    p1 += Convert.ToChar(27).ToString() + Convert.ToChar(97) + Convert.ToChar(1); //Center
+                    if (!ShowFlag)
+                        p1 += Convert.ToChar(27).ToString() + Convert.ToChar(97) + Convert.ToChar(1); //Center
 
-                    // The logo is written to the stream at once, while p1 is written only after
-                    // the footer. So the logo bytes come before the reset and centring codes built
-                    // above.
+                    // p1 is written to the stream before the logo, so the logo follows the reset
+                    // and centring codes built above.
+                    writer.Write(p1.ToCharArray());
+                    printdata = p1;
+                    p1 = "";
                     RenderLogo(writer);
                     if (billstatus == "Q")
                     {
@@ -253,7 +256,7 @@ namespace FrontOffice.Report
                         p1 += Convert.ToChar(27) + "!" + Convert.ToChar(8) + Footer + "\n";
                     // The preview text is taken at this point, so it never holds the QR codes or
                     // the trailing feeds.
-                    printdata = p1;
+                    printdata += p1;
                     writer.Write(p1.ToCharArray());
 
                     string merchantname = "";
@@ -376,7 +379,11 @@ namespace FrontOffice.Report
                     {
                         p1 += "\n";
                     }
-                    p1 += Convert.ToChar(27).ToString() + Convert.ToChar(97) + Convert.ToChar(1); //Center
+                    if (!ShowFlag)
+                        p1 += Convert.ToChar(27).ToString() + Convert.ToChar(97) + Convert.ToChar(1); //Center
+                    writer.Write(p1.ToCharArray());
+                    printdata = p1;
+                    p1 = "";
 
                     RenderLogo(writer);
                     if (billstatus == "Q")
@@ -535,7 +542,7 @@ namespace FrontOffice.Report
                     else
                         p1 += Convert.ToChar(27) + "!" + Convert.ToChar(8) + Footer + "\n";
                     // As in layout 12, the preview text ends at the footer, with no QR or feeds.
-                    printdata = p1;
+                    printdata += p1;
                     writer.Write(p1.ToCharArray());
 
                     string merchantname = "";

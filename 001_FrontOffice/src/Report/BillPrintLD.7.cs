@@ -294,18 +294,22 @@ namespace FrontOffice.Report
                     cmd.Connection = global.conn;
                     SqlDataReader dr1 = cmd.ExecuteReader();
 
-                    while (dr1.Read())
+                    try
                     {
-                        // Every matching printer row gets the same byte buffer. Disposing the
-                        // writer has already closed m, but MemoryStream.ToArray still returns the
-                        // contents of a closed stream.
-                        Print(dr1["Printer"].ToString(),
-                              m.ToArray());
+                        while (dr1.Read())
+                        {
+                            // Every matching printer row gets the same byte buffer. Disposing the
+                            // writer has already closed m, but MemoryStream.ToArray still returns the
+                            // contents of a closed stream.
+                            Print(dr1["Printer"].ToString(),
+                                  m.ToArray());
+                        }
                     }
-
-                    dr1.Dispose();
-
-                    cmd.Dispose();
+                    finally
+                    {
+                        dr1.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {
@@ -350,7 +354,7 @@ namespace FrontOffice.Report
                         s = s + "\n";
                     }
 
-                    s = s + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    if (ShowFlag == false) s = s + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
 
                     if (billstatus == "Q")
                     {
@@ -551,17 +555,21 @@ namespace FrontOffice.Report
                     cmd.Connection = global.conn;
                     SqlDataReader dr1 = cmd.ExecuteReader();
 
-                    while (dr1.Read())
+                    try
                     {
-                        // The closed MemoryStream still yields its bytes through ToArray. Each
-                        // bill printer gets the same buffer.
-                        Print(dr1["Printer"].ToString(),
-                              m.ToArray());
+                        while (dr1.Read())
+                        {
+                            // The closed MemoryStream still yields its bytes through ToArray. Each
+                            // bill printer gets the same buffer.
+                            Print(dr1["Printer"].ToString(),
+                                  m.ToArray());
+                        }
                     }
-
-                    dr1.Dispose();
-
-                    cmd.Dispose();
+                    finally
+                    {
+                        dr1.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {
@@ -606,7 +614,7 @@ namespace FrontOffice.Report
                         s = s + "\n";
                     }
 
-                    s = s + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
+                    if (ShowFlag == false) s = s + Convert.ToChar(27) + Convert.ToChar(97) + Convert.ToChar(1);
 
                     if (billstatus == "Q")
                     {
@@ -808,15 +816,19 @@ namespace FrontOffice.Report
                     cmd.Connection = global.conn;
                     SqlDataReader dr1 = cmd.ExecuteReader();
 
-                    while (dr1.Read())
+                    try
                     {
-                        Print(dr1["Printer"].ToString(),
-                              m.ToArray());
+                        while (dr1.Read())
+                        {
+                            Print(dr1["Printer"].ToString(),
+                                  m.ToArray());
+                        }
                     }
-
-                    dr1.Dispose();
-
-                    cmd.Dispose();
+                    finally
+                    {
+                        dr1.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {

@@ -291,12 +291,18 @@ namespace FrontOffice.Report
                     cmdOpen.Parameters.AddWithValue("@MachineName", (object)global.objmain.Get_MachineName() ?? "");
                     cmdOpen.Connection = global.conn;
                     SqlDataReader drOpen = cmdOpen.ExecuteReader();
-                    while (drOpen.Read())
+                    try
                     {
-                        Print(drOpen["Printer"].ToString(), memory.ToArray());
+                        while (drOpen.Read())
+                        {
+                            Print(drOpen["Printer"].ToString(), memory.ToArray());
+                        }
                     }
-                    drOpen.Dispose();
-                    cmdOpen.Dispose();
+                    finally
+                    {
+                        drOpen.Dispose();
+                        cmdOpen.Dispose();
+                    }
                 }
 
                 // Preview mode only passes the text back and never touches the database or a

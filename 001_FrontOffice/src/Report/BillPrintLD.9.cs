@@ -223,12 +223,18 @@ namespace FrontOffice.Report
                     cmd.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName() ?? "");
                     cmd.Connection = global.conn;
                     SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    try
                     {
-                        Print(dr["Printer"].ToString(), m.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), m.ToArray());
+                        }
                     }
-                    dr.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        dr.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {
@@ -285,13 +291,16 @@ namespace FrontOffice.Report
                     {
                         msg = msg + "\n";
                     }
-                    // Unlike the other control codes, this centring code is added whatever
-                    // ShowFlag is, so the preview text carries it too.
-                    msg = msg + (Convert.ToChar(27)).ToString() + (Convert.ToChar(97)).ToString() + (Convert.ToChar(1)).ToString();
+                    // Like the other control codes, this centring code is added only when
+                    // printing, so the preview text does not carry it.
+                    if (!ShowFlag)
+                        msg = msg + (Convert.ToChar(27)).ToString() + (Convert.ToChar(97)).ToString() + (Convert.ToChar(1)).ToString();
 
-                    // The logo goes into the stream now, but msg is only written at the end of the
-                    // text section. The logo bytes therefore come before the reset code and the
-                    // leading feeds.
+                    // The reset code, the leading feeds and the centring code are written before
+                    // the logo, so the logo follows them.
+                    writer.Write(msg.ToCharArray());
+                    lmsg = msg;
+                    msg = "";
                     RenderLogo(writer);
 
                     if (billstatus == "Q") { msg = msg + "***** NC Bill *****" + "\n"; }
@@ -517,7 +526,7 @@ namespace FrontOffice.Report
                         msg = msg + (Convert.ToChar(27)).ToString() + "!" + (Convert.ToChar(8)).ToString() + Footer + "\n";
 
                     // The preview text stops here and excludes the QR codes and trailing feeds.
-                    lmsg = msg;
+                    lmsg = lmsg + msg;
 
                     writer.Write(msg.ToCharArray());
 
@@ -580,12 +589,18 @@ namespace FrontOffice.Report
                     cmd.Parameters.AddWithValue("@MachineName", global.objmain.Get_MachineName() ?? "");
                     cmd.Connection = global.conn;
                     SqlDataReader dr = cmd.ExecuteReader();
-                    while (dr.Read())
+                    try
                     {
-                        Print(dr["Printer"].ToString(), m.ToArray());
+                        while (dr.Read())
+                        {
+                            Print(dr["Printer"].ToString(), m.ToArray());
+                        }
                     }
-                    dr.Dispose();
-                    cmd.Dispose();
+                    finally
+                    {
+                        dr.Dispose();
+                        cmd.Dispose();
+                    }
                 }
                 else
                 {
