@@ -77,6 +77,8 @@ namespace FrontOffice.Tests
             WithConfig("FO_Config", "FKit_Format", "1", () =>
                 Assert.Empty(Ui.Answer(() => new OrderPrint().PrintOrder(global.AppDate, "", "PR1", false, "N"))));
             string ticket = Spool("PRKOT", t0);
+            // The last job's bytes (after the stand-in's header) open with ESC @, no length prefix before it.
+            Assert.StartsWith("\u001b@", ticket.Substring(ticket.IndexOf("\n\n", ticket.LastIndexOf("spool stand-in")) + 2));
             Assert.Contains("Table/Room : PT1", ticket);
             Assert.Contains("Pr Paneer Tikka".PadRight(36) + "    2", ticket);
             Assert.Contains("Pr Masala Tea".PadRight(36) + "    3", ticket);
@@ -90,6 +92,7 @@ namespace FrontOffice.Tests
             WithConfig("FO_Config", "FBill_Format", "1", () =>
                 Assert.Empty(Ui.Answer(() => Assert.True(new FoodBillPrint().PrintBill(global.AppDate, "", "PRB1", false, 378)))));
             string bill = Spool("PRBILL", t0);
+            Assert.StartsWith("\u001b@\n", bill.Substring(bill.IndexOf("\n\n", bill.LastIndexOf("spool stand-in")) + 2));
             Assert.Contains("Pr Paneer Tikka          2 150.00   300.00", bill);
             Assert.Contains("PrCGST".PadRight(20) + "360.00".PadLeft(10) + "9.00".PadLeft(12), bill);
             Assert.Contains("Gross Amount   378.00", bill);
