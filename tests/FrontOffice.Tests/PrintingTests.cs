@@ -160,13 +160,11 @@ namespace FrontOffice.Tests
                 Assert.Equal(2, seen.Count);
                 Assert.Equal(": Error", seen[0]);
                 Assert.StartsWith("Print Error: ", seen[1]);
+                // The failed print closed its printer reader, so the program's connection takes the next command.
+                Assert.Equal("89", global.ExecuteScalar("select POS_CODE from POS_Printer where MachineName='TESTPC' and Printer=''"));
             }
             finally
             {
-                // The failed print leaves its printer reader open on global.conn (as it would on
-                // Windows) until the reader is collected.
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
                 Exec("delete from POS_Printer where MachineName='TESTPC' and POS_CODE=89");
             }
         }
