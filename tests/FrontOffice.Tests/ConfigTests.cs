@@ -369,6 +369,17 @@ namespace FrontOffice.Tests
                 Assert.Contains("<PARTYLEDGERNAME>Cash</PARTYLEDGERNAME>", xml);
                 Assert.Contains("Room Rent", xml);
                 Assert.Contains("Output GST", xml);
+
+                // Per-bill posting over two days: the bill is posted once, on its own day, in one well-formed file.
+                DatabaseFixture.Exec("update FO_Tally_Link set Voucher_Posting='B'");
+                using (var f = Open(new frmTallyDataPosting()))
+                {
+                    Ui.Field<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2026, 11, 7);
+                    Ui.Field<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2026, 11, 8);
+                    Assert.Equal(new[] { ": Voucher File Exported, Path is " + dir }, Ok(f));
+                }
+                var vouchers = System.Xml.Linq.XDocument.Load(Path.Combine(dir, "Voucher.xml")).Descendants("VOUCHERNUMBER").Select(v => v.Value);
+                Assert.Equal(new[] { "20261107" + mode + "CF923" }, vouchers);
             }
             finally
             {
