@@ -105,10 +105,9 @@ namespace FrontOffice
                     arrrr.Add(count.ToString());
                     int blocked = 0;
                     blocked = 0;
-                    // Counts FO_Block_Room rows whose From_Date to To_Date span contains this day.
-                    // The query has no room-type condition, so the same figure appears under every
-                    // type.
-                    DataSet dsBlock = global.GetDataset("select count(*) from FO_Block_Room where From_Date<='" + date.ToString("yyyy/MM/dd") + "' and To_Date>='" + date.ToString("yyyy/MM/dd") + "'", "tbl");
+                    // Counts FO_Block_Room rows of this type's rooms whose From_Date to To_Date
+                    // span contains this day.
+                    DataSet dsBlock = global.GetDataset("select count(*) from FO_Block_Room where Room_No in(select RoomNo from FO_Room_Mst where Room_Type='" + dr["ID"] + "') and From_Date<='" + date.ToString("yyyy/MM/dd") + "' and To_Date>='" + date.ToString("yyyy/MM/dd") + "'", "tbl");
                     foreach (DataRow dr1 in dsBlock.Tables[0].Rows)
                     {
                         if(dr1[0].ToString()!="")
@@ -117,10 +116,10 @@ namespace FrontOffice
                     arrrrr.Add(blocked.ToString());
                     int occ = 0;
                     occ = 0;
-                    // Counts check-in detail rows with Status 'I' and no Dep_Date whose arrival is
-                    // on or before this day and whose EXP_DEP is strictly after it, so a guest due
-                    // out on this day is not counted for it.
-                    DataSet dstest = global.GetDataset("select count(*) from FO_Checkin a,FO_Checkin_Detail b where a.GR_No=b.GR_No and a.Arrival_Date<='" + date.ToString("yyyy/MM/dd") + "' and EXP_DEP>'" + date.ToString("yyyy/MM/dd") + "' and a.Status='I' and a.Dep_Date is null", "tbl");
+                    // Counts this type's check-in detail rows with Status 'I' and no Dep_Date whose
+                    // arrival is on or before this day and whose EXP_DEP is strictly after it, so a
+                    // guest due out on this day is not counted for it.
+                    DataSet dstest = global.GetDataset("select count(*) from FO_Checkin a,FO_Checkin_Detail b where a.GR_No=b.GR_No and b.Room_No in(select RoomNo from FO_Room_Mst where Room_Type='" + dr["ID"] + "') and a.Arrival_Date<='" + date.ToString("yyyy/MM/dd") + "' and EXP_DEP>'" + date.ToString("yyyy/MM/dd") + "' and a.Status='I' and a.Dep_Date is null", "tbl");
                     foreach (DataRow dr1 in dstest.Tables[0].Rows)
                     {
                         if (dr1[0].ToString() != "")
