@@ -430,9 +430,22 @@ namespace FrontOffice.Tests
             var r = Print(new frmReservationExplorer(), "btnprint_Click", f => { Ui.Field<DateTimePicker>(f, "dtparrdate").Value = day; Ui.Field<DateTimePicker>(f, "dtpdepdate").Value = day.AddDays(5); });
             var row = Rows(r, "ResNo", resD).Single();
             Assert.Equal(new object[] { "Rpt Guest D", "Confirmed", 250.0 }, new[] { row["GuestName"], row["Sts"], row["Advance"] });
-            r = Print(new frmReservationExplorerOccupancy(), "btnprint_Click", f => { Ui.Field<DateTimePicker>(f, "dtparrdate").Value = day; Ui.Field<DateTimePicker>(f, "dtpdepdate").Value = day.AddDays(3); Ui.Call(f, "btnshow_Click", f, EventArgs.Empty); });
+            // A stay in a room of another type (no FO_Room_Mst row for R399) is in house too.
+            Exec("insert into FO_Checkin(GR_No,DT,Property_ID,C_Type,Arrival_Date,Arrival_Time,EXP_DEP,Exp_Time,Status,UID) values('RPT399','" + D(day) + "'," + pid + ",'D','" + D(day) + "','" + D(day) + " 12:00','" + D(day.AddDays(2)) + "','" + D(day) + " 12:00','I','SYSADMIN')");
+            Exec("insert into FO_Checkin_Detail(GR_No,DT,Property_ID,SN,Room_No,Status) values('RPT399','" + D(day) + "'," + pid + ",1,'R399','I')");
+            try
+            {
+                r = Print(new frmReservationExplorerOccupancy(), "btnprint_Click", f => { Ui.Field<DateTimePicker>(f, "dtparrdate").Value = day; Ui.Field<DateTimePicker>(f, "dtpdepdate").Value = day.AddDays(3); Ui.Call(f, "btnshow_Click", f, EventArgs.Empty); });
+            }
+            finally
+            {
+                Exec("delete from FO_Checkin_Detail where GR_No='RPT399'");
+                Exec("delete from FO_Checkin where GR_No='RPT399'");
+            }
             var suite = r.DataSources[0].Rows.Cast<DataRow>().Where(x => (string)x["RoomType"] == "Rpt Suite" && (int)x["date"] == day.Day).Select(x => x["Status"] + " " + x["value"]);
             Assert.Contains("Total Rooms 3", suite);
+            // Only the suite's own in-house rooms (301 and 302) count as occupied.
+            Assert.Contains("Occupied Rooms 2", suite);
             Assert.Equal("Occupancy Chart From " + day.ToString("dd/MM/yyyy") + " To " + day.AddDays(3).ToString("dd/MM/yyyy"), Heading(r).Trim());
         }
 
