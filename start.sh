@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
-bin=$root/001_FrontOffice/bin/Release/net48
+bin=$root/FrontOffice/bin/Release/net48
 server=$root/stubs/SqlServer/bin/Release/net10.0/SqlServer.dll
 data=${FO_DATA:-$root/data}
 setting() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" "$bin/FrontOffice.exe.config"; }
@@ -12,7 +12,7 @@ port=$(setting SqlPort)
 db=$(setting CompanyCode)
 mkdir -p "$data"
 if [ ! -f "$data/$db.db" ]; then
-  dotnet "$server" --data "$data" --database "$db" --script "$root/001_FrontOffice/Database/FrontOffice.sql"
+  dotnet "$server" --data "$data" --database "$db" --script "$root/FrontOffice/Database/FrontOffice.sql"
 fi
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   # Run from the server path, SQL Server's default backup folder here: the day-end backup lands in its Backup/.
