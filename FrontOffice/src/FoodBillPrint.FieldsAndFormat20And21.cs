@@ -1,6 +1,6 @@
 /*
  * The fields PrintBill fills for the layouts, and layouts 20 and 21: the ESC/POS receipts the
- * laundry bill class prints (Report/BillPrintLD.13.cs), printed through it for the food bill.
+ * laundry bill class prints (Report/BillPrintLD.Format20And21.cs), printed through it for the food bill.
  */
 using System;
 using System.Collections;
