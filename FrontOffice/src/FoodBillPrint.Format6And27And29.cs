@@ -26,11 +26,11 @@ namespace FrontOffice
         {
             try
             {
-                string order_no = "";
-                string hex = "";
-                string family = "";
-                string par = "";
-                string shade = "";
+                string poNo = "";
+                string transpmode = "";
+                string vehicleno = "";
+                string eWayBillNo = "";
+                string gstRefNo = "";
 
                 CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 DataRow drow;
@@ -59,11 +59,11 @@ namespace FrontOffice
                 // blank.
                 foreach (DataRow item in ds.Tables[0].Rows)
                 {
-                    order_no = item["extra3"].ToString();
-                    hex = item["extra1"].ToString();
-                    family = item["extra2"].ToString();
-                    par = item["extra4"].ToString();
-                    shade = item["extra5"].ToString();
+                    poNo = item["extra3"].ToString();
+                    transpmode = item["extra1"].ToString();
+                    vehicleno = item["extra2"].ToString();
+                    eWayBillNo = item["extra4"].ToString();
+                    gstRefNo = item["extra5"].ToString();
                 }
 
 
@@ -186,10 +186,10 @@ namespace FrontOffice
                 rpt.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "' ";
                 rpt.DataDefinition.FormulaFields["state"].Text = "'" + statename + "' ";
                 rpt.DataDefinition.FormulaFields["statecode"].Text = "'" + state + "' ";
-                rpt.DataDefinition.FormulaFields["pono"].Text = "'" + order_no + "' ";
-                rpt.DataDefinition.FormulaFields["transportmode"].Text = "'" + hex + "' ";
-                rpt.DataDefinition.FormulaFields["vehicleno"].Text = "'" + family + "' ";
-                rpt.DataDefinition.FormulaFields["refno"].Text = "'" + shade + "' ";
+                rpt.DataDefinition.FormulaFields["pono"].Text = "'" + poNo + "' ";
+                rpt.DataDefinition.FormulaFields["transportmode"].Text = "'" + transpmode + "' ";
+                rpt.DataDefinition.FormulaFields["vehicleno"].Text = "'" + vehicleno + "' ";
+                rpt.DataDefinition.FormulaFields["refno"].Text = "'" + gstRefNo + "' ";
                 rpt.DataDefinition.FormulaFields["remark"].Text = "'" + EscapeFormulaQuote(billremark) + "' ";
 
 

@@ -78,15 +78,15 @@ namespace FrontOffice
                 DateTime date = dtparrdate.Value;
                 // These are five parallel lists with one entry per day, in the same order as the
                 // date columns: totals, reserved, blocked, occupied and available.
-                ArrayList arrr = new ArrayList();
-                ArrayList arrrr = new ArrayList();
-                ArrayList arrrrr = new ArrayList();
-                ArrayList arrrrrr = new ArrayList();
-                ArrayList arrrrrrr = new ArrayList();
+                ArrayList totalList = new ArrayList();
+                ArrayList reservedList = new ArrayList();
+                ArrayList blockedList = new ArrayList();
+                ArrayList occupiedList = new ArrayList();
+                ArrayList availableList = new ArrayList();
 
                 for (date = dtparrdate.Value; date <= dtpdepdate.Value; date = date.AddDays(1))
                 {
-                    arrr.Add(TotalRooms.ToString());
+                    totalList.Add(TotalRooms.ToString());
                     // Must be reset each day, because the null check below leaves count unchanged
                     // when SUM finds nothing, and the previous day's figure would otherwise
                     // repeat.
@@ -102,9 +102,8 @@ namespace FrontOffice
                         if(dr1[0].ToString()!="")
                             count = Convert.ToInt32(dr1[0]);
                     }
-                    arrrr.Add(count.ToString());
+                    reservedList.Add(count.ToString());
                     int blocked = 0;
-                    blocked = 0;
                     // Counts FO_Block_Room rows of this type's rooms whose From_Date to To_Date
                     // span contains this day.
                     DataSet dsBlock = global.GetDataset("select count(*) from FO_Block_Room where Room_No in(select RoomNo from FO_Room_Mst where Room_Type='" + dr["ID"] + "') and From_Date<='" + date.ToString("yyyy/MM/dd") + "' and To_Date>='" + date.ToString("yyyy/MM/dd") + "'", "tbl");
@@ -113,9 +112,8 @@ namespace FrontOffice
                         if(dr1[0].ToString()!="")
                             blocked = Convert.ToInt32(dr1[0].ToString());
                     }
-                    arrrrr.Add(blocked.ToString());
+                    blockedList.Add(blocked.ToString());
                     int occ = 0;
-                    occ = 0;
                     // Counts this type's check-in detail rows with Status 'I' and no Dep_Date whose
                     // arrival is on or before this day and whose EXP_DEP is strictly after it, so a
                     // guest due out on this day is not counted for it.
@@ -125,54 +123,54 @@ namespace FrontOffice
                         if (dr1[0].ToString() != "")
                             occ = Convert.ToInt32(dr1[0]);
                     }
-                    arrrrrr.Add(occ.ToString());
+                    occupiedList.Add(occ.ToString());
                     // Available equals total minus reserved, blocked and occupied; for example, 20
                     // − 3 − 1 − 10 = 6. Nothing clamps the result, so it can go below zero.
-                    arrrrrrr.Add((TotalRooms - count - blocked - occ).ToString());
+                    availableList.Add((TotalRooms - count - blocked - occ).ToString());
                 }
-                ArrayList arrs = new ArrayList();
+                ArrayList totalRow = new ArrayList();
                 // Each grid row holds the room type name, a status label and then the per-day
                 // values. A type's five rows are added together in this fixed order, which is what
                 // lets the merging treat them as one run.
-                arrs.Add(dr["Room_Type"].ToString());
-                arrs.Add("Total Rooms");
-                foreach (string s in arrr)
+                totalRow.Add(dr["Room_Type"].ToString());
+                totalRow.Add("Total Rooms");
+                foreach (string s in totalList)
                 {
-                    arrs.Add(s.ToString());
+                    totalRow.Add(s.ToString());
                 }
-                grds.Rows.Add(arrs.ToArray());
-                ArrayList arrss = new ArrayList();
-                arrss.Add(dr["Room_Type"].ToString());
-                arrss.Add("Reserved Rooms");
-                foreach (string s in arrrr)
+                grds.Rows.Add(totalRow.ToArray());
+                ArrayList reservedRow = new ArrayList();
+                reservedRow.Add(dr["Room_Type"].ToString());
+                reservedRow.Add("Reserved Rooms");
+                foreach (string s in reservedList)
                 {
-                    arrss.Add(s.ToString());
+                    reservedRow.Add(s.ToString());
                 }
-                grds.Rows.Add(arrss.ToArray());
-                ArrayList arrsss = new ArrayList();
-                arrsss.Add(dr["Room_Type"].ToString());
-                arrsss.Add("Blocked Rooms");
-                foreach (string s in arrrrr)
+                grds.Rows.Add(reservedRow.ToArray());
+                ArrayList blockedRow = new ArrayList();
+                blockedRow.Add(dr["Room_Type"].ToString());
+                blockedRow.Add("Blocked Rooms");
+                foreach (string s in blockedList)
                 {
-                    arrsss.Add(s.ToString());
+                    blockedRow.Add(s.ToString());
                 }
-                grds.Rows.Add(arrsss.ToArray());
-                ArrayList arrrss = new ArrayList();
-                arrrss.Add(dr["Room_Type"].ToString());
-                arrrss.Add("Occupied Rooms");
-                foreach (string s in arrrrrr)
+                grds.Rows.Add(blockedRow.ToArray());
+                ArrayList occupiedRow = new ArrayList();
+                occupiedRow.Add(dr["Room_Type"].ToString());
+                occupiedRow.Add("Occupied Rooms");
+                foreach (string s in occupiedList)
                 {
-                    arrrss.Add(s.ToString());
+                    occupiedRow.Add(s.ToString());
                 }
-                grds.Rows.Add(arrrss.ToArray());
-                ArrayList arrsssss = new ArrayList();
-                arrsssss.Add(dr["Room_Type"].ToString());
-                arrsssss.Add("Available Rooms");
-                foreach (string s in arrrrrrr)
+                grds.Rows.Add(occupiedRow.ToArray());
+                ArrayList availableRow = new ArrayList();
+                availableRow.Add(dr["Room_Type"].ToString());
+                availableRow.Add("Available Rooms");
+                foreach (string s in availableList)
                 {
-                    arrsssss.Add(s.ToString());
+                    availableRow.Add(s.ToString());
                 }
-                grds.Rows.Add(arrsssss.ToArray());
+                grds.Rows.Add(availableRow.ToArray());
             }
             // Runs only after every row exists, and merges only column 0, the room type.
             MergeGridviewCells(grds, new int[] { 0 });
