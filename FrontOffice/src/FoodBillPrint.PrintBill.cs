@@ -498,7 +498,7 @@ namespace FrontOffice
         //Code For Sending the Bill To Printer
         public static void Print(string printerName, byte[] document)
         {
-            NativeMethodss.DOC_INFO_1 DocInfo = new NativeMethodss.DOC_INFO_1();
+            NativeMethods.DOC_INFO_1 DocInfo = new NativeMethods.DOC_INFO_1();
 
             // The RAW data type passes the bytes to the printer without driver rendering, so
             // ESC/POS commands in the document reach the printer as written.
@@ -509,9 +509,9 @@ namespace FrontOffice
             IntPtr hPrinter = new IntPtr(0);
             // A failure to open the printer or start the document shows a message and throws
             // Win32Exception, which carries the last Win32 error.
-            if (NativeMethodss.OpenPrinter(printerName.Normalize(), out hPrinter, IntPtr.Zero))
+            if (NativeMethods.OpenPrinter(printerName.Normalize(), out hPrinter, IntPtr.Zero))
             {
-                if (NativeMethodss.StartDocPrinter(hPrinter, 1, DocInfo))
+                if (NativeMethods.StartDocPrinter(hPrinter, 1, DocInfo))
                 {
                     Int32 dwBytesWritten;
 
@@ -519,31 +519,31 @@ namespace FrontOffice
                     // into CoTaskMem first and released with FreeCoTaskMem after the page.
                     IntPtr unmanagedBytes = Marshal.AllocCoTaskMem(document.Length);
                     Marshal.Copy(document, 0, unmanagedBytes, document.Length);
-                    if (NativeMethodss.StartPagePrinter(hPrinter))
+                    if (NativeMethods.StartPagePrinter(hPrinter))
                     {
-                        NativeMethodss.WritePrinter(hPrinter, unmanagedBytes, document.Length, out dwBytesWritten);
-                        NativeMethodss.EndPagePrinter(hPrinter);
+                        NativeMethods.WritePrinter(hPrinter, unmanagedBytes, document.Length, out dwBytesWritten);
+                        NativeMethods.EndPagePrinter(hPrinter);
                     }
                     else   //we did not print this document
                     {
                         Win32Exception pageError = new Win32Exception();
                         Marshal.FreeCoTaskMem(unmanagedBytes);
-                        NativeMethodss.EndDocPrinter(hPrinter);
-                        NativeMethodss.ClosePrinter(hPrinter);
+                        NativeMethods.EndDocPrinter(hPrinter);
+                        NativeMethods.ClosePrinter(hPrinter);
                         throw pageError;
                     }
                     Marshal.FreeCoTaskMem(unmanagedBytes);
-                    NativeMethodss.EndDocPrinter(hPrinter);
+                    NativeMethods.EndDocPrinter(hPrinter);
                 }
                 else
                 {
                     MessageBox.Show("Print Error");
                     Win32Exception docError = new Win32Exception();
-                    NativeMethodss.ClosePrinter(hPrinter);
+                    NativeMethods.ClosePrinter(hPrinter);
                     throw docError; //we did not print this document
                 }
                 // The handle is closed only after the document has been ended.
-                NativeMethodss.ClosePrinter(hPrinter);
+                NativeMethods.ClosePrinter(hPrinter);
             }
             else
             {

@@ -851,17 +851,17 @@ namespace FrontOffice
         private static void Print(string printerName, byte[] document)
         {
 
-            NativeMethodss.DOC_INFO_1 DocInfo = new NativeMethodss.DOC_INFO_1();
+            NativeMethods.DOC_INFO_1 DocInfo = new NativeMethods.DOC_INFO_1();
             // RAW tells the spooler not to run the data through the driver's rendering.
             DocInfo.pDataType = "RAW";
             DocInfo.pDocName = "POS PRINT";
             IntPtr hPrinter = new IntPtr(0);
 
             // Open the printer.
-            if (NativeMethodss.OpenPrinter(printerName.Normalize(), out hPrinter, IntPtr.Zero))
+            if (NativeMethods.OpenPrinter(printerName.Normalize(), out hPrinter, IntPtr.Zero))
             {
                 // Start a document.
-                if (NativeMethodss.StartDocPrinter(hPrinter, 1, DocInfo))
+                if (NativeMethods.StartDocPrinter(hPrinter, 1, DocInfo))
                 {
                     int dwBytesWritten;
                     byte[] req = document;
@@ -876,13 +876,13 @@ namespace FrontOffice
                     // Copy the managed byte array into the unmanaged array.
                     System.Runtime.InteropServices.Marshal.Copy(req, 0, pUnmanagedBytes, nLength);
                     // Start a page.
-                    if (NativeMethodss.StartPagePrinter(hPrinter))
+                    if (NativeMethods.StartPagePrinter(hPrinter))
                     {
                         // Write your bytes
-                        NativeMethodss.WritePrinter(hPrinter, pUnmanagedBytes, nLength, out dwBytesWritten);
+                        NativeMethods.WritePrinter(hPrinter, pUnmanagedBytes, nLength, out dwBytesWritten);
                         // The page is closed before the document, and the document before the
                         // printer, matching the order in which they were opened.
-                        NativeMethodss.EndPagePrinter(hPrinter);
+                        NativeMethods.EndPagePrinter(hPrinter);
                     }
                     else
                     {
@@ -893,14 +893,14 @@ namespace FrontOffice
                     System.Runtime.InteropServices.Marshal.FreeCoTaskMem(pUnmanagedBytes);
 
                     // EndDocPrinter closes the print job that StartDocPrinter opened.
-                    NativeMethodss.EndDocPrinter(hPrinter);
+                    NativeMethods.EndDocPrinter(hPrinter);
                 }
                 else
                 {
                     throw new Win32Exception();
                 }
                 // ClosePrinter releases the handle that OpenPrinter returned.
-                NativeMethodss.ClosePrinter(hPrinter);
+                NativeMethods.ClosePrinter(hPrinter);
             }
             else
             {

@@ -493,17 +493,17 @@ namespace FrontOffice.Report
         /// </summary>
         public static void Print(string printerName, byte[] document)
         {
-            NativeMethodss.DOC_INFO_1 documentInfo = new NativeMethodss.DOC_INFO_1();
+            NativeMethods.DOC_INFO_1 documentInfo = new NativeMethods.DOC_INFO_1();
             // With the RAW data type the spooler passes the bytes to the printer unchanged, so
             // printer command codes in the document reach the device as written.
             documentInfo.pDataType = "RAW";
             documentInfo.pDocName = "POS PRINT";
             IntPtr printer;
             // Normalize converts the name to Unicode form C before the printer is opened.
-            if (NativeMethodss.OpenPrinter(printerName.Normalize(), out printer, IntPtr.Zero))
+            if (NativeMethods.OpenPrinter(printerName.Normalize(), out printer, IntPtr.Zero))
             {
                 // Level 1 matches the DOC_INFO_1 structure passed with it.
-                if (NativeMethodss.StartDocPrinter(printer, 1, documentInfo))
+                if (NativeMethods.StartDocPrinter(printer, 1, documentInfo))
                 {
                     Int32 bytesWritten;
                     byte[] managedData = document;
@@ -511,12 +511,12 @@ namespace FrontOffice.Report
                     // task memory. That memory has to be released with FreeCoTaskMem.
                     IntPtr unmanagedData = Marshal.AllocCoTaskMem(managedData.Length);
                     Marshal.Copy(managedData, 0, unmanagedData, managedData.Length);
-                    if (NativeMethodss.StartPagePrinter(printer))
+                    if (NativeMethods.StartPagePrinter(printer))
                     {
-                        NativeMethodss.WritePrinter(printer, unmanagedData, managedData.Length, out bytesWritten);
+                        NativeMethods.WritePrinter(printer, unmanagedData, managedData.Length, out bytesWritten);
                         // The spooler calls nest: the page ends before the document, and the
                         // document ends before the printer is closed.
-                        NativeMethodss.EndPagePrinter(printer);
+                        NativeMethods.EndPagePrinter(printer);
                     }
                     else
                     {
@@ -525,14 +525,14 @@ namespace FrontOffice.Report
                         throw new Win32Exception();
                     }
                     Marshal.FreeCoTaskMem(unmanagedData);
-                    NativeMethodss.EndDocPrinter(printer);
+                    NativeMethods.EndDocPrinter(printer);
                 }
                 else
                 {
                     MessageBox.Show("Print Error");
                     throw new Win32Exception();
                 }
-                NativeMethodss.ClosePrinter(printer);
+                NativeMethods.ClosePrinter(printer);
             }
             else
             {

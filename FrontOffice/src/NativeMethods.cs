@@ -1,6 +1,6 @@
 /*
  * The Windows print spooler calls (winspool.drv) that the bill, receipt and kitchen ticket printers
- * use to send raw ESC/POS bytes: NativeMethodss for the RAW jobs of FoodBillPrint, BillPrintLD and
+ * use to send raw ESC/POS bytes: NativeMethods for the RAW jobs of FoodBillPrint, BillPrintLD and
  * OrderPrint, and the nested myPrinters of FoodBillPrint and BillPrintLD that switch the default
  * printer around a PrintDocument print. Under Mono the dllmap in FrontOffice.exe.config loads the
  * spooler stand-in (stubs/winspool, libwinspool.so) in place of winspool.drv.
@@ -15,7 +15,7 @@ namespace FrontOffice
     /// WritePrinter, EndPagePrinter, EndDocPrinter, ClosePrinter. Each returns false on failure
     /// and leaves the Win32 error for Marshal.GetLastWin32Error (a new Win32Exception reads it).
     /// </summary>
-    internal static class NativeMethodss
+    internal static class NativeMethods
     {
         /// <summary>
         /// DOC_INFO_1: document name, output file (null = the printer) and data type. "RAW" hands
