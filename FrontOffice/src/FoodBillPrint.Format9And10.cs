@@ -219,7 +219,7 @@ namespace FrontOffice
                     x = InvoiceText;
                     // The QR bytes are appended to this same stream after the bill text, so the
                     // codes print below the footer.
-                    writer.Write(System.Text.Encoding.UTF8.GetBytes(InvoiceText));
+                    writer.Write(InvoiceText.ToCharArray());
 
                     string gstno = "";
                     string upiId = "";

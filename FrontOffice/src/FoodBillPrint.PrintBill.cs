@@ -78,8 +78,8 @@ namespace FrontOffice
                 StrBillNo = BillNo;
                 SqlCommand cmd1 = new SqlCommand();
                 SqlCommand cmd2 = new SqlCommand();
-                // Counts the active tax codes. The inner j loops below run once if any is active, so
-                // with zero active codes no CGST, SGST or IGST entry is recorded for any item.
+                // Counts the active tax codes. With none active, no CGST, SGST or IGST entry is
+                // recorded below for any item.
                 cmd2.CommandText = "Select count(*) from POS_TAXCODE where status='A'";
                 cmd2.Connection = global.conn;
                 SqlDataReader dr1 = cmd2.ExecuteReader();
@@ -294,7 +294,7 @@ namespace FrontOffice
                                 for (int i = 0; i <= taxElements.Length - 1; i++)
                                 {
                                     var taxElefinal = taxElements[i].Split(Convert.ToChar(1));
-                                    for (int j = 0; j <= Math.Min(TAXCODECNT, 1) - 1; j++)
+                                    if (TAXCODECNT > 0)
                                     {
                                         if (taxElefinal[0].ToString() is object)
                                         {
@@ -344,7 +344,7 @@ namespace FrontOffice
                                 for (int i = 0; i <= taxElements.Length - 1; i++)
                                 {
                                     var taxElefinal = taxElements[i].Split(Convert.ToChar(1));
-                                    for (int j = 0; j <= Math.Min(TAXCODECNT, 1) - 1; j++)
+                                    if (TAXCODECNT > 0)
                                     {
                                         if (taxElefinal[0].ToString() is object)
                                         {

@@ -59,7 +59,7 @@ namespace FrontOffice.Report
                     // written to bw before RenderLogo, so the logo follows it.
                     if (ShowFlag == false)
                         result += (System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString());
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
+                    bw.Write(result.ToCharArray());
                     ss = result;
                     result = "";
                     RenderLogo(bw);
@@ -287,7 +287,7 @@ namespace FrontOffice.Report
                     // This is the text returned for preview; it is captured before the QR codes
                     // and the trailing feed are added.
                     ss += result;
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
+                    bw.Write(result.ToCharArray());
 
                     string Merchant_Name = "";
                     string UPI_ID = "";
@@ -349,7 +349,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         result += (System.Convert.ToChar(27).ToString() + "i");
 
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
+                    bw.Write(result.ToCharArray());
                     bw.Flush();
                 }
 
@@ -446,7 +446,7 @@ namespace FrontOffice.Report
 
                     if (ShowFlag == false)
                         result += (System.Convert.ToChar(27).ToString() + System.Convert.ToChar(97).ToString() + System.Convert.ToChar(1).ToString());
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
+                    bw.Write(result.ToCharArray());
                     ss = result;
                     result = "";
                     RenderLogo(bw);
@@ -650,7 +650,7 @@ namespace FrontOffice.Report
                     }
                     // The preview text stops here, before the QR codes and the trailing feed.
                     ss += result;
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
+                    bw.Write(result.ToCharArray());
 
                     string Merchant_Name = "";
                     string UPI_ID = "";
@@ -699,7 +699,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         result += (System.Convert.ToChar(27).ToString() + "i");
 
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(result));
+                    bw.Write(result.ToCharArray());
                     bw.Flush();
                 }
 

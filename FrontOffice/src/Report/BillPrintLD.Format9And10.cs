@@ -250,7 +250,7 @@ namespace FrontOffice.Report
                     stt = stt1;
 
                     // The text goes to the printer as plain UTF-8 bytes, with no length prefix.
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
+                    bw.Write(stt1.ToCharArray());
 
                     String strmerchantname = "";
                     String struid = "";
@@ -315,7 +315,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         stt1 = stt1 + System.Convert.ToChar(27).ToString() + "i";
 
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
+                    bw.Write(stt1.ToCharArray());
 
                     bw.Flush();
                 }
@@ -399,7 +399,7 @@ namespace FrontOffice.Report
 
                     // The reset and top feed built above are written to bw before RenderLogo, so
                     // the logo follows them. It runs in preview as well.
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
+                    bw.Write(stt1.ToCharArray());
                     stt = stt1;
                     stt1 = "";
                     RenderLogo(bw);
@@ -617,7 +617,7 @@ namespace FrontOffice.Report
 
                     stt = stt + stt1;
 
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
+                    bw.Write(stt1.ToCharArray());
 
                     String strmerchantname = "";
                     String struid = "";
@@ -672,7 +672,7 @@ namespace FrontOffice.Report
                     if (ShowFlag == false)
                         stt1 = stt1 + System.Convert.ToChar(27).ToString() + "i";
 
-                    bw.Write(System.Text.Encoding.UTF8.GetBytes(stt1));
+                    bw.Write(stt1.ToCharArray());
 
                     bw.Flush();
                 }
