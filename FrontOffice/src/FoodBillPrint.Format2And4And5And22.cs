@@ -573,7 +573,7 @@ namespace FrontOffice
         {
             try
             {
-                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                 DataRow dr;
 
 
@@ -671,7 +671,7 @@ namespace FrontOffice
                 Footer = "";
                 foreach (string footer in arrFooter)
                 {
-                    Footer = Footer + footer + "'+ chr(010) +'";
+                    Footer = Footer + EscapeFormulaQuote(footer) + "'+ chr(010) +'";
                 }
 
                 string[] arrHeader = Header.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
@@ -679,7 +679,7 @@ namespace FrontOffice
                 Header = "";
                 foreach (string header in arrHeader)
                 {
-                    Header = Header + header + "'+ chr(010) +'";
+                    Header = Header + EscapeFormulaQuote(header) + "'+ chr(010) +'";
                 }
                 // Each value is passed as a quoted string literal in Crystal formula syntax. The
                 // amount uses 0.00 and the date dd/MM/yyyy.
@@ -688,10 +688,10 @@ namespace FrontOffice
                 cryRpt.DataDefinition.FormulaFields["billno"].Text = "'" + BillNo + "'";
                 cryRpt.DataDefinition.FormulaFields["billamount"].Text = "'" + BillAmt.ToString("0.00") + "'";
                 cryRpt.DataDefinition.FormulaFields["billdate"].Text = "'" + dt.ToString("dd/MM/yyyy") + "' ";
-                cryRpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + GuestName + "' ";
+                cryRpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + EscapeFormulaQuote(GuestName) + "' ";
                 // The two address lines are joined with one space, so two empty lines give " ".
                 string address = GuestAddress1 + " " + GuestAddress2;
-                cryRpt.DataDefinition.FormulaFields["address"].Text = "'" + address + "' ";
+                cryRpt.DataDefinition.FormulaFields["address"].Text = "'" + EscapeFormulaQuote(address) + "' ";
                 cryRpt.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "' ";
                 cryRpt.DataDefinition.FormulaFields["state"].Text = "'" + statename + "' ";
                 cryRpt.DataDefinition.FormulaFields["statecode"].Text = "'" + state + "' ";
@@ -704,6 +704,8 @@ namespace FrontOffice
                 {
                     // One copy, collated. Start and end page 0 means every page is printed.
                     cryRpt.PrintToPrinter(1, true, 0, 0);
+                    cryRpt.Close();
+                    cryRpt.Dispose();
                 }
 
                 return true;
@@ -731,7 +733,7 @@ namespace FrontOffice
         {
             try
             {
-                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                 DataRow dr;
 
 
@@ -822,7 +824,7 @@ namespace FrontOffice
                 Footer = "";
                 foreach (string footer in arrFooter)
                 {
-                    Footer = Footer + footer + "'+ chr(010) +'";
+                    Footer = Footer + EscapeFormulaQuote(footer) + "'+ chr(010) +'";
                 }
 
                 string[] arrHeader = Header.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
@@ -830,16 +832,16 @@ namespace FrontOffice
                 Header = "";
                 foreach (string header in arrHeader)
                 {
-                    Header = Header + header + "'+ chr(010) +'";
+                    Header = Header + EscapeFormulaQuote(header) + "'+ chr(010) +'";
                 }
                 cryRpt.DataDefinition.FormulaFields["header"].Text = "'" + Header + "'";
                 cryRpt.DataDefinition.FormulaFields["footer"].Text = "'" + Footer + "'";
                 cryRpt.DataDefinition.FormulaFields["billno"].Text = "'" + BillNo + "'";
                 cryRpt.DataDefinition.FormulaFields["billamount"].Text = "'" + BillAmt.ToString("0.00") + "'";
                 cryRpt.DataDefinition.FormulaFields["billdate"].Text = "'" + dt.ToString("dd/MM/yyyy") + "' ";
-                cryRpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + GuestName + "' ";
+                cryRpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + EscapeFormulaQuote(GuestName) + "' ";
                 string address = GuestAddress1 + " " + GuestAddress2;
-                cryRpt.DataDefinition.FormulaFields["address"].Text = "'" + address + "' ";
+                cryRpt.DataDefinition.FormulaFields["address"].Text = "'" + EscapeFormulaQuote(address) + "' ";
                 cryRpt.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "' ";
                 cryRpt.DataDefinition.FormulaFields["state"].Text = "'" + statename + "' ";
                 cryRpt.DataDefinition.FormulaFields["statecode"].Text = "'" + state + "' ";
@@ -851,6 +853,8 @@ namespace FrontOffice
                 else
                 {
                     cryRpt.PrintToPrinter(1, true, 0, 0);
+                    cryRpt.Close();
+                    cryRpt.Dispose();
                 }
 
                 return true;

@@ -338,8 +338,9 @@ namespace FrontOffice
                                 variants.Add(Gst);
                                 itemcombo.Add("");
                                 UOM.Add("");
-                                // Same record layout as above. On a new item, one rate and one
-                                // amount entry are appended per matching record.
+                                // Same record layout as above. A new item gets one rate and one
+                                // amount slot in each tax list, filled by its matching records.
+                                dblTaxRate.Add(""); dblCGST.Add("0"); dblSGST.Add("0"); dblIGST.Add("0");
                                 var taxElements = taxdetail.Split(Convert.ToChar(2));
                                 for (int i = 0; i <= taxElements.Length - 1; i++)
                                 {
@@ -351,24 +352,24 @@ namespace FrontOffice
                                             if (taxElefinal[0].ToString() == "0")
                                             {
 
-                                                dblTaxRate.Add(taxElefinal[1]);
-                                                dblCGST.Add(taxElefinal[2]);
+                                                dblTaxRate[itemname.Count - 1] = taxElefinal[1];
+                                                dblCGST[itemname.Count - 1] = taxElefinal[2];
                                             }
 
                                             if (taxElefinal[0].ToString() == "1")
                                             {
 
 
-                                                dblTaxRate.Add(taxElefinal[1]);
-                                                dblSGST.Add(taxElefinal[2]);
+                                                dblTaxRate[itemname.Count - 1] = taxElefinal[1];
+                                                dblSGST[itemname.Count - 1] = taxElefinal[2];
                                             }
 
 
                                             if (taxElefinal[0].ToString() == "2")
                                             {
 
-                                                dblTaxRate.Add(taxElefinal[1]);
-                                                dblIGST.Add(taxElefinal[2]);
+                                                dblTaxRate[itemname.Count - 1] = taxElefinal[1];
+                                                dblIGST[itemname.Count - 1] = taxElefinal[2];
                                             }
                                         }
 

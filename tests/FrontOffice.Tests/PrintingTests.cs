@@ -46,6 +46,17 @@ namespace FrontOffice.Tests
             // Laundry bill 88001 for room 881: 4 shirts at 30 = 120, 5% GST = 6.
             Exec("insert into FO_L_BILL_TRN(dt,Bill_No,Guest,Room,UID,Time,Total,RoundOff,Remark,STS,Property_ID) values('" + Dt + "','88001','','881','SYSADMIN','" + Dt + " 10:00:00',126,0,'','B',1)");
             Exec("insert into FO_L_Item_trn(dt,Bill_No,S_No,ItemID,Item_Name,Item_Qty,Item_Rate,Item_DISC,Taxid,Item_Tax1,Item_Tax2,Item_Tax3,Item_Tax4,Item_Remark) values('" + Dt + "','88001',1,8811,'Pr Shirt Wash',4,30,0," + stru + ",3,3,0,0,'')");
+            // Food bill PRB2 (KOT PR2) and laundry bill 88002: an item without tax, then a taxed
+            // item on two lines that the print merges.
+            Exec("insert into FO_D_Order_Trn(Property_ID,dt,Order_No,Tbl,Stw,Pax,Guest,Remark,NC_Guest,UID,Time,STS,Bill_No) values(1,'" + Dt + "','PR2','PT2','PRSTW',2,'','','','SYSADMIN','" + Dt + " 14:05:00','B','PRB2')");
+            Exec("insert into FO_D_Bill_Trn(Property_ID,DT,Bill_No,Tbl,Stw,Pax,Guest,UID,Time,Total,RoundOff,Remark,STS) values(1,'" + Dt + "','PRB2','PT2','PRSTW',2,'','SYSADMIN','" + Dt + " 14:40:00',335,0,'','P')");
+            Exec("insert into FO_L_BILL_TRN(dt,Bill_No,Guest,Room,UID,Time,Total,RoundOff,Remark,STS,Property_ID) values('" + Dt + "','88002','','881','SYSADMIN','" + Dt + " 11:00:00',73,0,'','B',1)");
+            object[][] lines = { new object[] { 1, 8803, "Pr Water", 0, 0.0, "Pr Fold" }, new object[] { 2, 8801, "Pr Paneer Tikka", stru, 3.75, "Pr Shirt Wash" }, new object[] { 3, 8801, "Pr Paneer Tikka", stru, 3.75, "Pr Shirt Wash" } };
+            foreach (var l in lines)
+            {
+                Exec("insert into FO_D_Item_trn(Property_ID,dt,Order_No,S_No,ItemID,Item_Name,Item_Qty,Item_Rate,Item_DISC,Taxid,Item_Tax1,Item_Tax2,Item_Tax3,Item_Tax4,Item_Remark) values(1,'" + Dt + "','PR2'," + l[0] + "," + l[1] + ",'" + l[2] + "',1," + ((double)l[4] == 0 ? 35 : 150) + ",0," + l[3] + "," + l[4] + "," + l[4] + ",0,0,'')");
+                Exec("insert into FO_L_Item_trn(dt,Bill_No,S_No,ItemID,Item_Name,Item_Qty,Item_Rate,Item_DISC,Taxid,Item_Tax1,Item_Tax2,Item_Tax3,Item_Tax4,Item_Remark) values('" + Dt + "','88002'," + l[0] + "," + l[1] + ",'" + l[5] + "',1," + ((double)l[4] == 0 ? 5 : 30) + ",0," + l[3] + "," + l[4] + "," + l[4] + ",0,0,'')");
+            }
         }
 
         static void Exec(string sql) { DatabaseFixture.Exec(sql); }
@@ -104,6 +115,27 @@ namespace FrontOffice.Tests
             Assert.Contains("Pr Masala Tea", report);
             Assert.Contains("PrSGST | 360 | 9", report);
             Assert.Contains("billamount=378.00", report);
+
+            // A header with an apostrophe stays one quoted formula string.
+            WithConfig("FO_Config", "Header", "Sai''s Kitchen", () => WithConfig("FO_Config", "FBill_Format", "2", () =>
+                Assert.Empty(Ui.Answer(() => Assert.True(new FoodBillPrint().PrintBill(global.AppDate, "", "PRB1", false, 378))))));
+            report = File.ReadAllText(new DirectoryInfo(crystal).GetFiles("*BRAROLIO_Bill_Print_Format2*").OrderBy(f => f.LastWriteTime).Last().FullName);
+            Assert.Contains("header=Sai's Kitchen", report);
+        }
+
+        // J63, J65: a bill whose item without tax comes before a taxed item on two lines prints,
+        // with the two lines merged.
+        [Fact]
+        public void J63_J65_TaxFreeItemThenRepeatedItemPrint()
+        {
+            DateTime t0 = DateTime.Now.AddSeconds(-1);
+            WithConfig("FO_Config", "FBill_Format", "1", () =>
+                Assert.Empty(Ui.Answer(() => Assert.True(new FoodBillPrint().PrintBill(global.AppDate, "", "PRB2", false, 335)))));
+            Assert.Contains("Pr Paneer Tikka          2 150.00   300.00", Spool("PRBILL", t0));
+            t0 = DateTime.Now.AddSeconds(-1);
+            WithConfig("FO_Config", "LBill_Format", "1", () =>
+                Assert.Empty(Ui.Answer(() => Assert.True(new BillPrintLD().PrintBill(global.AppDate, "", "88002", false, 73)))));
+            Assert.Contains("Pr Shirt Wash", Spool("PRBILL", t0));
         }
 
         // J65: a laundry bill prints in format 1 with its items, taxes and total.

@@ -517,7 +517,7 @@ namespace FrontOffice.Report
         {
             try
             {
-                CrystalDecisions.CrystalReports.Engine.ReportDocument report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument report;
                 DataRow dr;
 
                 DataTable dtt = new DataTable("Tax");
@@ -609,23 +609,23 @@ namespace FrontOffice.Report
                 Footer = "";
                 foreach (String s2 in arr2)
                 {
-                    Footer = Footer + s2 + "'+ chr(010) +'";
+                    Footer = Footer + EscapeFormulaText(s2) + "'+ chr(010) +'";
                 }
 
                 arr2 = Header.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                 Header = "";
                 foreach (String s1 in arr2)
                 {
-                    Header = Header + s1 + "'+ chr(010) +'";
+                    Header = Header + EscapeFormulaText(s1) + "'+ chr(010) +'";
                 }
                 report.DataDefinition.FormulaFields["header"].Text = "'" + Header + "'";
                 report.DataDefinition.FormulaFields["footer"].Text = "'" + Footer + "'";
                 report.DataDefinition.FormulaFields["billno"].Text = "'" + BillNo + "'";
                 report.DataDefinition.FormulaFields["billamount"].Text = "'" + BillAmt.ToString("0.00") + "'";
                 report.DataDefinition.FormulaFields["billdate"].Text = "'" + dt.ToString("dd/MM/yyyy") + "' ";
-                report.DataDefinition.FormulaFields["buyersname"].Text = "'" + GuestName + "' ";
+                report.DataDefinition.FormulaFields["buyersname"].Text = "'" + EscapeFormulaText(GuestName) + "' ";
                 String address = GuestAddress1 + " " + GuestAddress2; ;
-                report.DataDefinition.FormulaFields["address"].Text = "'" + address + "' ";
+                report.DataDefinition.FormulaFields["address"].Text = "'" + EscapeFormulaText(address) + "' ";
                 report.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "' ";
                 report.DataDefinition.FormulaFields["state"].Text = "'" + statename + "' ";
                 report.DataDefinition.FormulaFields["statecode"].Text = "'" + state + "' ";
@@ -638,6 +638,8 @@ namespace FrontOffice.Report
 
                     // This prints one collated copy; start and end page 0 mean all pages.
                     report.PrintToPrinter(1, true, 0, 0);
+                    report.Close();
+                    report.Dispose();
                 }
                 return true;
             }
@@ -656,7 +658,7 @@ namespace FrontOffice.Report
         {
             try
             {
-                CrystalDecisions.CrystalReports.Engine.ReportDocument report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                CrystalDecisions.CrystalReports.Engine.ReportDocument report;
                 DataRow dr;
 
                 DataTable dtt = new DataTable("Tax");
@@ -738,23 +740,23 @@ namespace FrontOffice.Report
                 Footer = "";
                 foreach (String s2 in arr2)
                 {
-                    Footer = Footer + s2 + "'+ chr(010) +'";
+                    Footer = Footer + EscapeFormulaText(s2) + "'+ chr(010) +'";
                 }
 
                 arr2 = Header.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                 Header = "";
                 foreach (String s1 in arr2)
                 {
-                    Header = Header + s1 + "'+ chr(010) +'";
+                    Header = Header + EscapeFormulaText(s1) + "'+ chr(010) +'";
                 }
                 report.DataDefinition.FormulaFields["header"].Text = "'" + Header + "'";
                 report.DataDefinition.FormulaFields["footer"].Text = "'" + Footer + "'";
                 report.DataDefinition.FormulaFields["billno"].Text = "'" + BillNo + "'";
                 report.DataDefinition.FormulaFields["billamount"].Text = "'" + BillAmt.ToString("0.00") + "'";
                 report.DataDefinition.FormulaFields["billdate"].Text = "'" + dt.ToString("dd/MM/yyyy") + "' ";
-                report.DataDefinition.FormulaFields["buyersname"].Text = "'" + GuestName + "' ";
+                report.DataDefinition.FormulaFields["buyersname"].Text = "'" + EscapeFormulaText(GuestName) + "' ";
                 String address = GuestAddress1 + " " + GuestAddress2; ;
-                report.DataDefinition.FormulaFields["address"].Text = "'" + address + "' ";
+                report.DataDefinition.FormulaFields["address"].Text = "'" + EscapeFormulaText(address) + "' ";
                 report.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "' ";
                 report.DataDefinition.FormulaFields["state"].Text = "'" + statename + "' ";
                 report.DataDefinition.FormulaFields["statecode"].Text = "'" + state + "' ";
@@ -765,6 +767,8 @@ namespace FrontOffice.Report
                 else
                 {
                     report.PrintToPrinter(1, true, 0, 0);
+                    report.Close();
+                    report.Dispose();
                 }
                 return true;
             }

@@ -236,17 +236,17 @@ namespace FrontOffice.Report
                                     if (results1[0].ToString() == "0")
                                     {
                                         dblTaxRate[itemname.IndexOf(itemname1)] = results1[1].ToString();
-                                        dblCGST[itemname.IndexOf(itemname1)] = (Convert.ToDouble(dblCGST[itemcode.IndexOf(drp["ItemID"].ToString())]) + Convert.ToDouble(results1[2].ToString())).ToString();
+                                        dblCGST[itemname.IndexOf(itemname1)] = (Convert.ToDouble(dblCGST[itemname.IndexOf(itemname1)]) + Convert.ToDouble(results1[2].ToString())).ToString();
                                     }
                                     if (results1[0].ToString() == "1")
                                     {
                                         dblTaxRate[itemname.IndexOf(itemname1)] = results1[1].ToString();
-                                        dblSGST[itemname.IndexOf(itemname1)] = (Convert.ToDouble(dblSGST[itemcode.IndexOf(drp["ItemID"].ToString())]) + Convert.ToDouble(results1[2].ToString())).ToString();
+                                        dblSGST[itemname.IndexOf(itemname1)] = (Convert.ToDouble(dblSGST[itemname.IndexOf(itemname1)]) + Convert.ToDouble(results1[2].ToString())).ToString();
                                     }
                                     if (results1[0].ToString() == "2")
                                     {
                                         dblTaxRate[itemname.IndexOf(itemname1)] = results1[1].ToString();
-                                        dblIGST[itemname.IndexOf(itemname1)] = (Convert.ToDouble(dblIGST[itemcode.IndexOf(drp["ItemID"].ToString())]) + Convert.ToDouble(results1[2].ToString())).ToString();
+                                        dblIGST[itemname.IndexOf(itemname1)] = (Convert.ToDouble(dblIGST[itemname.IndexOf(itemname1)]) + Convert.ToDouble(results1[2].ToString())).ToString();
                                     }
 
 
@@ -290,6 +290,9 @@ namespace FrontOffice.Report
                             UOM.Add("");
                             // Laundry lines have no variants; the formats index one per item.
                             variants.Add("");
+                            // One rate and one amount slot per entry in each tax list, filled
+                            // by the item's tax parts.
+                            dblTaxRate.Add(""); dblCGST.Add("0"); dblSGST.Add("0"); dblIGST.Add("0");
 
                             string[] results = resulttax.Split(Convert.ToChar(2));
                             for (int j = 0; j <= results.Length - 1; j++)
@@ -305,18 +308,18 @@ namespace FrontOffice.Report
                                         {
                                             if (results1[0].ToString() == "0")
                                             {
-                                                dblTaxRate.Add(results1[1].ToString());
-                                                dblCGST.Add(results1[2].ToString());
+                                                dblTaxRate[itemname.Count - 1] = results1[1].ToString();
+                                                dblCGST[itemname.Count - 1] = results1[2].ToString();
                                             }
                                             if (results1[0].ToString() == "1")
                                             {
-                                                dblTaxRate.Add(results1[1].ToString());
-                                                dblSGST.Add(results1[2].ToString());
+                                                dblTaxRate[itemname.Count - 1] = results1[1].ToString();
+                                                dblSGST[itemname.Count - 1] = results1[2].ToString();
                                             }
                                             if (results1[0].ToString() == "2")
                                             {
-                                                dblTaxRate.Add(results1[1].ToString());
-                                                dblIGST.Add(results1[2].ToString());
+                                                dblTaxRate[itemname.Count - 1] = results1[1].ToString();
+                                                dblIGST[itemname.Count - 1] = results1[2].ToString();
                                             }
 
                                             if (strtaxdesc.Contains(results1[1].ToString()))
