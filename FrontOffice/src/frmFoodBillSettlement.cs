@@ -144,7 +144,7 @@ namespace FrontOffice
 
         /// <summary>
         /// This handler fires both when the room help sets the room and when mode 'S' copies the
-        /// table. If no checked-in room matches, lblRoomGuest keeps its previous text.
+        /// table. If no checked-in room matches, lblRoomGuest is left empty.
         /// </summary>
         private void txtroomNo_TextChanged(object sender, EventArgs e)
         {
@@ -152,6 +152,7 @@ namespace FrontOffice
             da.SelectCommand.Parameters.AddWithValue("@room", txtroomNo.Text);
             DataSet ds = new DataSet();
             da.Fill(ds, "tvl");
+            lblRoomGuest.Text = "";
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 lblRoomGuest.Text = dr["GuestName"].ToString();

@@ -362,10 +362,11 @@ namespace FrontOffice
 
         private void txtQty_TextChanged(object sender, EventArgs e)
         {
-            // The amount preview is rate times quantity at 2 places: 12.50 and 3 give 37.50.
+            // The amount preview is rate times quantity at 2 places: 12.50 and 3 give 37.50. A lone
+            // decimal point, as typed before its digits, is not yet a number.
             if (txtRate.Text != "" && txtQty.Text != "")
             {
-                if (txtQty.Text != "")
+                if (txtQty.Text != "." && txtRate.Text != ".")
                     txtAmount.Text = (Convert.ToDouble(txtRate.Text) * Convert.ToDouble(txtQty.Text)).ToString("0.00");
             }
         }
@@ -374,7 +375,7 @@ namespace FrontOffice
         {
             if (txtRate.Text != "" && txtQty.Text != "")
             {
-                if (txtQty.Text != "")
+                if (txtQty.Text != "." && txtRate.Text != ".")
                     txtAmount.Text = (Convert.ToDouble(txtRate.Text) * Convert.ToDouble(txtQty.Text)).ToString("0.00");
             }
         }
@@ -551,6 +552,11 @@ namespace FrontOffice
                 MessageBox.Show("Enter Item Qty", "Item Qty");  
                 txtQty.Focus();
             }
+            else if (txtnamehd.SelectedValue == null || txtRate.Text == "")
+            {
+                MessageBox.Show("Select Item from the List", "Item Name");
+                txtnamehd.Focus();
+            }
             else
             {
                 if (txtDisc.Text == "")
@@ -619,8 +625,8 @@ namespace FrontOffice
             cmd.Parameters.Add("@tbl", SqlDbType.NVarChar).Value = cboTable.Text;
             cmd.Parameters.Add("@ROOM", SqlDbType.NVarChar).Value = "";
             // The Pax text is converted to Int when the command runs, so it must hold a whole
-            // number.
-            cmd.Parameters.Add("@PAX", SqlDbType.Int).Value = txtPax.Text;
+            // number; an empty Pax goes as 0, as in the NC KOT.
+            cmd.Parameters.Add("@PAX", SqlDbType.Int).Value = txtPax.Text == "" ? "0" : txtPax.Text;
             cmd.Parameters.Add("@GUEST", SqlDbType.NVarChar).Value = txtGuestID.Text;
             // An empty comp guest marks a normal order. btnNCKot sends the chosen NC type here
             // instead.
@@ -916,7 +922,7 @@ namespace FrontOffice
         /// </summary>
         private void txtPax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && !(e.KeyChar == '.'))
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }

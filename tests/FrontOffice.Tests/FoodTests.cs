@@ -57,7 +57,7 @@ namespace FrontOffice.Tests
             Exec("insert into FO_ITEM_MST(Name,Head,TAXID,Rate,IsOpen,Status) values('Fd Lassi','FDFB'," + stru + ",50,0,1)");
             dosa = Convert.ToInt32(Scalar("select ID from FO_ITEM_MST where Name='Fd Dosa'"));
             lassi = Convert.ToInt32(Scalar("select ID from FO_ITEM_MST where Name='Fd Lassi'"));
-            for (int i = 1; i <= 20; i++)
+            for (int i = 1; i <= 22; i++)
                 Exec("insert into POS_Online_Mst(Code,Description,Flag,status) values('FT" + i + "','FT" + i + "','TB','A')");
             Exec("insert into POS_Online_Mst(Code,Description,Flag,status) values('FDNC','Fd Staff Meal','CM','A')");
             Exec("insert into POS_SETTLEMENT_MST(SETT_DESC,SETT_TYP,Status) values('Fd Card','C','A')");
@@ -215,6 +215,41 @@ namespace FrontOffice.Tests
             Assert.Equal(before, Scalar("select KOT_No from FO_Config"));
         }
 
+        // J27: an item typed outside the list is refused, a lone decimal point typed into the
+        // quantity is waited on, and Pax takes no decimal point and goes as 0 when emptied.
+        [Fact]
+        public void J27_KotOddEntries()
+        {
+            var f = new frmKOTGenerate("FT22");
+            string ord = Scalar("select KOT_No from FO_Config");
+            var seen = Ui.Answer(() =>
+            {
+                f.Show();
+                Ui.Call(f, "cboTable_Leave", f, EventArgs.Empty);
+                F<ComboBox>(f, "cboSteward").Text = "FDSTW";
+                var item = F<ComboBox>(f, "txtnamehd");
+                item.SelectedIndex = -1;
+                item.Text = "Fd Pizza";
+                Ui.Call(f, "txtnamehd_Leave", f, EventArgs.Empty);
+                F<TextBox>(f, "txtQty").Text = "1";
+                Click(f, "btnAdd_Click");
+                item.SelectedIndex = item.FindStringExact("Fd Dosa");
+                Ui.Call(f, "txtnamehd_Leave", f, EventArgs.Empty);
+                F<TextBox>(f, "txtQty").Text = ".";
+                F<TextBox>(f, "txtQty").Text = ".5";
+                Click(f, "btnAdd_Click");
+                var key = new KeyPressEventArgs('.');
+                Ui.Call(f, "txtPax_KeyPress", f, key);
+                Assert.True(key.Handled);
+                F<TextBox>(f, "txtPax").Text = "";
+                Click(f, "btnsave_Click");
+            });
+            f.Close();
+            Assert.Equal(new[] { "Item Name: Select Item from the List" }, seen);
+            Assert.Equal("0", Scalar("select Pax from FO_D_Order_Trn where Order_No='" + ord + "' and dt='2026/12/18'"));
+            Assert.Equal("Fd Dosa 0.5", Scalar("select Item_Name+' '+cast(Item_Qty as nvarchar) from FO_D_Item_trn where Order_No='" + ord + "' and dt='2026/12/18'"));
+        }
+
         // J28: an NC KOT carries the NC guest picked in frmselectNCType.
         [Fact]
         public void J28_NcKotCarriesNcGuest()
@@ -277,6 +312,32 @@ namespace FrontOffice.Tests
             f.Close();
             Assert.Equal("B", Scalar("select STS from FO_D_Bill_Trn where Bill_No='" + bill + "'"));
             Assert.Equal("0", Scalar("select count(*) from FO_D_Rec_Trn where Bill_No='" + bill + "'"));
+        }
+
+        // J29: room posting needs the guest of the room: when the mode puts the table back in the
+        // room box, the guest of the room picked before is no longer shown and OK refuses.
+        [Fact]
+        public void J29_RoomPostingNeedsGuestOfTheRoom()
+        {
+            Kot("FT21", "Fd Lassi", 1);
+            string bill = Bill("FT21");
+            var f = new frmFoodBillSettlement("FT21");
+            var seen = Ui.Answer(() =>
+            {
+                f.Show();
+                Ui.Call(f, "cbosettBillNo_Enter", f, EventArgs.Empty);
+                Pick(F<ComboBox>(f, "cbosettBillNo"), bill);
+                var mode = F<ComboBox>(f, "cbobillPaymentMode");
+                mode.SelectedValue = roompost;
+                F<TextBox>(f, "txtroomNo").Text = "851";
+                Assert.Equal("Ravi Food", F<Label>(f, "lblRoomGuest").Text);
+                mode.SelectedValue = card;
+                mode.SelectedValue = roompost;
+                Click(f, "btnOK_Click");
+            });
+            f.Close();
+            Assert.Equal(new[] { "Guest Name: Guest Name Can't be Blank" }, seen);
+            Assert.Equal("B", Scalar("select STS from FO_D_Bill_Trn where Bill_No='" + bill + "'"));
         }
 
         // J30: a bill is cancelled with its reason and the undo tab lists and restores it.
