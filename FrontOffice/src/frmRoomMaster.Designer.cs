@@ -334,18 +334,26 @@ namespace FrontOffice
 
         private void fillroomdetails()
         {
-            DataSet ds = global.GetDataset("select RoomNo,b.Room_Type,a.Remark,a.Status from FO_Room_Mst a,FO_ROOM_Type_Mst b where a.Room_Type=b.ID and RoomNo='" + SqlText(cboroomno.Text) + "' and Property_ID='" + global.objmain.Get_PropertyId().ToString() + "'", "tbl");
+            DataSet ds = global.GetDataset("select RoomNo,b.Room_Type,a.Remark,a.Status,a.Floor from FO_Room_Mst a,FO_ROOM_Type_Mst b where a.Room_Type=b.ID and RoomNo='" + SqlText(cboroomno.Text) + "' and Property_ID='" + global.objmain.Get_PropertyId().ToString() + "'", "tbl");
             foreach (DataRow drr in ds.Tables[0].Rows)
             {
                 cboroomno.Text = drr["RoomNo"].ToString();
                 cboroomtype.Text = drr["Room_Type"].ToString();
                 txtRemark.Text = drr["Remark"].ToString();
+                cboFloor.SelectedIndex = -1;
+                if (drr["Floor"].ToString() != "")
+                    cboFloor.SelectedValue = Convert.ToInt32(drr["Floor"]);
 
                 if (drr["Status"].ToString() == "A")
                     cboStatus.Text = "Active";
                 else
                     cboStatus.Text = "Inactive";
 
+                for (int k = 0; k < 4; k++)
+                {
+                    grdrate.Rows[k].Cells[1].Value = "";
+                    grdrate.Rows[k].Cells[2].Value = "";
+                }
                 DataSet ds2 = global.GetDataset("Select * from FO_ROOM_Rate where Room_No='" + SqlText(cboroomno.Text) + "'", "tbl");
                 foreach (DataRow drr2 in ds2.Tables[0].Rows)
                 {

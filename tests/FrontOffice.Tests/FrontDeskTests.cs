@@ -157,6 +157,33 @@ namespace FrontOffice.Tests
             }
         }
 
+        // J21: a room loaded for editing shows its floor and only its own rates, so saving it
+        // keeps the floor and gives a room without rates none.
+        [Fact]
+        public void J21_RoomMasterLoadsFloorAndOwnRates()
+        {
+            DatabaseFixture.Exec("insert into POS_Online_Mst(Code,Description,Flag,status) values('FDF2','FD Second Floor','FL','A')");
+            int floor = Convert.ToInt32(Scalar("select max(ID) from POS_Online_Mst where Code='FDF2'"));
+            Room("118", "FD Deluxe", 1500, 1800);
+            Room("119", "FD Deluxe", 0, 0);
+            DatabaseFixture.Exec("update FO_Room_Mst set Floor=" + floor + " where RoomNo='118'");
+            DatabaseFixture.Exec("delete from FO_Room_Rate where Room_No='119'");
+            using (var f = Open<frmRoomMaster>())
+            {
+                Ui.Field<ComboBox>(f, "cboroomno").Text = "118";
+                Ui.Call(f, "fillroomdetails");
+                Assert.Equal(floor, Ui.Field<ComboBox>(f, "cboFloor").SelectedValue);
+                Ui.Field<TextBox>(f, "txtRemark").Text = "FD renovated";
+                Assert.Empty(Ui.Answer(() => Ui.Call(f, "cmdok_Click", f, EventArgs.Empty)));
+                Ui.Field<ComboBox>(f, "cboroomno").Text = "119";
+                Ui.Call(f, "fillroomdetails");
+                Assert.Equal("", Ui.Field<DataGridView>(f, "grdrate").Rows[0].Cells[1].Value + "");
+                Assert.Empty(Ui.Answer(() => Ui.Call(f, "cmdok_Click", f, EventArgs.Empty)));
+            }
+            Assert.Equal(floor.ToString(), Scalar("select Floor from FO_Room_Mst where RoomNo='118'").ToString());
+            Assert.Equal(0.0, Convert.ToDouble(Scalar("select EP_Single from FO_Room_Rate where Room_No='119'")));
+        }
+
         // J05, J92: check-in through the Checkin procedure takes the rate of the plan, occupies the
         // room, prints the registration card and shows the guest in the main window's in-house list.
         [Fact]
@@ -173,6 +200,30 @@ namespace FrontOffice.Tests
             Assert.Contains("Ravi Menon", viewer.Report.RenderText());
             viewer.Close();
         }
+        // J05: the visa details of the foreigner form go into the C-Form as entered.
+        [Fact]
+        public void J05_CheckInKeepsVisaDates()
+        {
+            EnsureRooms();
+            Room("121", "FD Deluxe", 2000, 2500);
+            using (var f = new frmcheckin())
+            {
+                Assert.Empty(Ui.Answer(f.Show));
+                Ui.Field<TextBox>(f, "txtguestname").Text = "Anna Berg";
+                global.CFORM.visa_type = "Tourist";
+                global.CFORM.v_issue_place = "Stockholm";
+                global.CFORM.v_issue_Date = "02/11/2026";
+                var g = Ui.Field<DataGridView>(f, "grdrooms");
+                int i = g.Rows.Add();
+                g.Rows[i].Cells[0].Value = "121";
+                g.Rows[i].Cells[1].Value = "EP";
+                g.Rows[i].Cells[2].Value = "1";
+                Ui.Answer(() => Ui.Call(f, "btnok_Click", f, EventArgs.Empty), "No");
+            }
+            string reg = Scalar("select max(GR_No) from FO_Checkin_Detail where Room_No='121' and Status='I'").ToString();
+            Assert.Equal("Stockholm 02/11/2026", Scalar("select visa_Issue_Place+' '+visa_Issue_Date from FO_CFORM_Detail where GR_No='" + reg + "'"));
+        }
+
         // J05: a check-in without a guest name is refused by the form's own check.
         [Fact]
         public void J05_CheckInWithoutGuestNameIsRefused()
