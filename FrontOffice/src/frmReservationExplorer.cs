@@ -193,9 +193,9 @@ namespace FrontOffice
                         arrayList2.Add(num1.ToString());
                         num2 = 0;
                         // Reserved counts the Tot_Rooms of non-cancelled reservations of this type
-                        // whose arrival is exactly this day, not those arriving earlier and still
-                        // staying; an empty SUM leaves zero.
-                        var dataset3 = global.GetDataset("Select sum(d.Tot_Rooms) from FO_Reservation a, FO_Reservation_Detail d,FO_Room_Type_Mst b,POS_Guest c where a.Res_No=d.Res_No and  d.Room_Type=b.ID and b.ID='" + row1["ID"] + "' and a.GuestID=c.ID and c.flag='F' and a.Arrival_Date='" + dateTime.ToString("yyyy/MM/dd") + "'  and a.status<>'C'", "tbl");
+                        // staying this night, that is arriving on or before this day and leaving
+                        // after it; an empty SUM leaves zero.
+                        var dataset3 = global.GetDataset("Select sum(d.Tot_Rooms) from FO_Reservation a, FO_Reservation_Detail d,FO_Room_Type_Mst b,POS_Guest c where a.Res_No=d.Res_No and  d.Room_Type=b.ID and b.ID='" + row1["ID"] + "' and a.GuestID=c.ID and c.flag='F' and a.Arrival_Date<='" + dateTime.ToString("yyyy/MM/dd") + "' and a.Departure_Date>'" + dateTime.ToString("yyyy/MM/dd") + "'  and a.status<>'C'", "tbl");
                         foreach (DataRow row2 in dataset3.Tables[0].Rows)
                         {
                             if (row2[0].ToString() != "")

@@ -91,11 +91,12 @@ namespace FrontOffice
                     // when SUM finds nothing, and the previous day's figure would otherwise
                     // repeat.
                     count = 0;
-                    // Sums Tot_Rooms over reservations of this room type that arrive exactly on
-                    // this day, excluding status 'C' and joining only guests with flag 'F'. SUM
-                    // over no rows gives DBNull, whose ToString is empty, so count stays 0.
+                    // Sums Tot_Rooms over reservations of this room type that arrive on or before
+                    // this day and leave after it, excluding status 'C' and joining only guests
+                    // with flag 'F'. SUM over no rows gives DBNull, whose ToString is empty, so
+                    // count stays 0.
                     DataSet dsss = global.GetDataset("Select sum(d.Tot_Rooms) from FO_Reservation a, FO_Reservation_Detail d,FO_Room_Type_Mst b,POS_Guest c " +
-                    "where a.Res_No=d.Res_No and  d.Room_Type=b.ID and b.ID='" + dr["ID"] + "' and a.GuestID=c.ID and c.flag='F' and a.Arrival_Date='" + date.ToString("yyyy/MM/dd") + "' " +
+                    "where a.Res_No=d.Res_No and  d.Room_Type=b.ID and b.ID='" + dr["ID"] + "' and a.GuestID=c.ID and c.flag='F' and a.Arrival_Date<='" + date.ToString("yyyy/MM/dd") + "' and a.Departure_Date>'" + date.ToString("yyyy/MM/dd") + "' " +
                     " and a.status<>'C'", "tbl");
                     foreach (DataRow dr1 in dsss.Tables[0].Rows)
                     {

@@ -303,6 +303,32 @@ namespace FrontOffice.Tests
             Assert.Equal(new object[] { 500.0, "Checkin" }, new[] { a["CASH"], a["Status"] });
         }
 
+        // J40: each room of a registration brings forward its own charges less its own receipts.
+        [Fact]
+        public void J40_NightAuditBalancePerRoom()
+        {
+            string prev = D(day.AddDays(-1)), guest = Scalar("select max(GuestID) from FO_Checkin_Detail where GR_No='" + regA + "'").ToString();
+            Exec("insert into FO_Checkin(GR_No,DT,Property_ID,C_Type,Arrival_Date,Arrival_Time,EXP_DEP,Exp_Time,Dep_Date,Dep_Time,Status,UID,Bill_No) values('RPT398','" + prev + "'," + pid + ",'D','" + prev + "','" + prev + " 12:00','" + D(day) + "','" + D(day) + " 12:00','" + D(day) + "','" + D(day) + " 10:00','O','SYSADMIN','RB398')");
+            foreach (string room in new[] { "R397", "R398" })
+            {
+                Exec("insert into FO_Checkin_Detail(GR_No,DT,Property_ID,SN,Room_No,GuestID,Adult,Arr_Date,Arr_Time,Dep_Date,Status) values('RPT398','" + prev + "'," + pid + "," + room.Substring(3) + ",'" + room + "'," + guest + ",1,'" + prev + "','" + prev + " 12:00','" + D(day) + "','O')");
+                Exec("insert into FO_BILL_TRN (TRN_RefNo,DT,Reg_No,Room_No,TRN_Type,Amount,Disc,CGST,SGST,IGST,Cess,Status) values ('RT" + room + "','" + prev + "','RPT398','" + room + "','" + head + "',1000,0,60,60,0,0,'A')");
+            }
+            Exec("insert into FO_REC_TRN values ('RR397','" + prev + "','RPT398','','R397',NULL,800," + sett + ",'R','Rpt receipt','SYSADMIN','A')");
+            try
+            {
+                var r = Print(new Report.frmNightAuditReport(), "btnprint_Click", f => Ui.Field<DateTimePicker>(f, "dtpdate").Value = day);
+                Assert.Equal(new object[] { 320.0, 1120.0 }, new[] { "R397", "R398" }.Select(n => Rows(r, "RoomNo", n).Single()["Bf"]));
+            }
+            finally
+            {
+                Exec("delete from FO_REC_TRN where Ref_No='RR397'");
+                Exec("delete from FO_BILL_TRN where Reg_No='RPT398'");
+                Exec("delete from FO_Checkin_Detail where GR_No='RPT398'");
+                Exec("delete from FO_Checkin where GR_No='RPT398'");
+            }
+        }
+
         [Fact]
         public void J41_SaleReportLeavesCancelledOut()
         {
@@ -435,7 +461,7 @@ namespace FrontOffice.Tests
             Exec("insert into FO_Checkin_Detail(GR_No,DT,Property_ID,SN,Room_No,Status) values('RPT399','" + D(day) + "'," + pid + ",1,'R399','I')");
             try
             {
-                r = Print(new frmReservationExplorerOccupancy(), "btnprint_Click", f => { Ui.Field<DateTimePicker>(f, "dtparrdate").Value = day; Ui.Field<DateTimePicker>(f, "dtpdepdate").Value = day.AddDays(3); Ui.Call(f, "btnshow_Click", f, EventArgs.Empty); });
+                r = Print(new frmReservationExplorerOccupancy(), "btnprint_Click", f => { Ui.Field<DateTimePicker>(f, "dtparrdate").Value = day; Ui.Field<DateTimePicker>(f, "dtpdepdate").Value = day.AddDays(4); Ui.Call(f, "btnshow_Click", f, EventArgs.Empty); });
             }
             finally
             {
@@ -446,7 +472,9 @@ namespace FrontOffice.Tests
             Assert.Contains("Total Rooms 3", suite);
             // Only the suite's own in-house rooms (301 and 302) count as occupied.
             Assert.Contains("Occupied Rooms 2", suite);
-            Assert.Equal("Occupancy Chart From " + day.ToString("dd/MM/yyyy") + " To " + day.AddDays(3).ToString("dd/MM/yyyy"), Heading(r).Trim());
+            // Reservation RR301 (days 3 to 5) holds its room on the night of day 4 as well.
+            Assert.Contains(r.DataSources[0].Rows.Cast<DataRow>(), x => (string)x["RoomType"] == "Rpt Suite" && (int)x["date"] == day.AddDays(4).Day && x["Status"] + " " + x["value"] == "Reserved Rooms 1");
+            Assert.Equal("Occupancy Chart From " + day.ToString("dd/MM/yyyy") + " To " + day.AddDays(4).ToString("dd/MM/yyyy"), Heading(r).Trim());
         }
 
         [Fact]

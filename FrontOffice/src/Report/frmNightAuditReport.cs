@@ -176,9 +176,9 @@ namespace FrontOffice.Report
                             gst = gst + (dr1["CGST"].ToString() != "" ? Convert.ToDouble(dr1["CGST"]) : 0) + (dr1["SGST"].ToString() != "" ? Convert.ToDouble(dr1["SGST"]) : 0) + (dr1["IGST"].ToString() != "" ? Convert.ToDouble(dr1["IGST"]) : 0);
                         }
                         double cash = 0, credit = 0;
-                        // Receipts are matched on registration number only, not room, so every
-                        // room under one registration shows the same cash and credit.
-                        DataSet ds2 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Status<>'C' and DT='" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
+                        // Receipts are matched on registration number and room, as the charges
+                        // are, so each room of a registration shows its own cash and credit.
+                        DataSet ds2 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Room_No='" + sqltext(dr["Room_No"].ToString()) + "' and a.Status<>'C' and DT='" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
                         foreach (DataRow dr2 in ds2.Tables[0].Rows)
                         {
                             // Only settlement type "C" counts as cash; every other type goes to
@@ -201,7 +201,7 @@ namespace FrontOffice.Report
                                 bf = bf + Convert.ToDouble(dr1["CGST"]) + Convert.ToDouble(dr1["SGST"]) + Convert.ToDouble(dr1["IGST"]);
 
                         }
-                        DataSet ds4 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Status<>'C' and DT<'" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
+                        DataSet ds4 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Room_No='" + sqltext(dr["Room_No"].ToString()) + "' and a.Status<>'C' and DT<'" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
                         foreach (DataRow dr1 in ds4.Tables[0].Rows)
                         {
                             if (dr1["Amount"].ToString() != "") bf = bf - Convert.ToDouble(dr1["Amount"]);
@@ -295,7 +295,7 @@ namespace FrontOffice.Report
                             gst = gst + (dr1["CGST"].ToString() != "" ? Convert.ToDouble(dr1["CGST"]) : 0) + (dr1["SGST"].ToString() != "" ? Convert.ToDouble(dr1["SGST"]) : 0) + (dr1["IGST"].ToString() != "" ? Convert.ToDouble(dr1["IGST"]) : 0);
                         }
                         double cash = 0, credit = 0;
-                        DataSet ds2 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Status<>'C' and DT='" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
+                        DataSet ds2 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Room_No='" + sqltext(dr["Room_No"].ToString()) + "' and a.Status<>'C' and DT='" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
                         foreach (DataRow dr2 in ds2.Tables[0].Rows)
                         {
                             if (dr2["Sett_Typ"].ToString() == "C") cash = cash + Convert.ToDouble(dr2["Amount"]);
@@ -312,7 +312,7 @@ namespace FrontOffice.Report
                                 bf = bf + Convert.ToDouble(dr1["CGST"]) + Convert.ToDouble(dr1["SGST"]) + Convert.ToDouble(dr1["IGST"]);
 
                         }
-                        DataSet ds4 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Status<>'C' and DT<'" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
+                        DataSet ds4 = global.GetDataset("select * from FO_rec_Trn a,POS_settlement_Mst b where a.Pay_Mode=b.ID and GR_No='" + sqltext(dr["GR_NO"].ToString()) + "' and a.Room_No='" + sqltext(dr["Room_No"].ToString()) + "' and a.Status<>'C' and DT<'" + dtpdate.Value.ToString("yyyy/MM/dd") + "' ", "tbl");
                         foreach (DataRow dr1 in ds4.Tables[0].Rows)
                         {
                             if (dr1["Amount"].ToString() != "") bf = bf - Convert.ToDouble(dr1["Amount"]);
