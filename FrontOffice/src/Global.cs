@@ -402,6 +402,7 @@ namespace FrontOffice
             catch (Exception ex)
             {
                 MessageBox.Show(strsql, "Query");
+                throw;
             }
         }
         /// <summary>
