@@ -80,9 +80,9 @@ namespace FrontOffice
             return f;
         }
         /// <summary>
-        /// Any exception anywhere, from a query, the request or the log insert, lands in the empty
-        /// outer catch. The remaining numbers are then not sent, and nothing is logged for the
-        /// failed one.
+        /// Any exception anywhere, from a query, the request or the log insert, lands in the outer
+        /// catch, which shows it. The remaining numbers are then not sent, and nothing is logged
+        /// for the failed one.
         /// </summary>
         private void sendWhatsAppMessage()
         {
@@ -321,8 +321,9 @@ namespace FrontOffice
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "WhatsApp");
             }
 
         }

@@ -207,7 +207,7 @@ namespace FrontOffice
         
         /// <summary>
         /// Builds and sends the day-end summary through a messaging template, to every number
-        /// configured in FO_Config. Any exception is swallowed.
+        /// configured in FO_Config. Any exception is shown and ends the sending.
         /// </summary>
         private void sendWhatsAppMessage()
         {
@@ -434,7 +434,8 @@ namespace FrontOffice
 
                         SqlCommand cmdlog = new SqlCommand();
                         // One log row is written per number after its send. A failed send jumps to
-                        // the empty catch and leaves no row for that number or any later one.
+                        // the catch, which shows the error, and leaves no row for that number or any
+                        // later one.
                         cmdlog.CommandText = "Insert into POS_WHATSAPPSMS_LOG(Flag,MSG,DT,Process,RESPONSE,NUM) values('W',@msg,@dt,'P',@response,@num)";
                         cmdlog.Parameters.Add("@msg", SqlDbType.NVarChar).Value = "Day End FO " + global.AppDate.ToString();
                         cmdlog.Parameters.Add("@dt", SqlDbType.NVarChar).Value = DateTime.Now.ToString("yyyy/MM/dd HH:mm");
@@ -445,9 +446,9 @@ namespace FrontOffice
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message.ToString(), "WhatsApp");
             }
         }
 
@@ -546,8 +547,8 @@ namespace FrontOffice
                     // cannot close another day.
                     btnnext.Enabled = false;
                     // This runs before global.AppDate is reloaded below, so every figure in the
-                    // summary is for the day being closed. It swallows its own errors, so a failed
-                    // send never stops the backup steps.
+                    // summary is for the day being closed. It shows and ends its own errors, so a
+                    // failed send never stops the backup steps.
                     sendWhatsAppMessage();
                     DataSet ds = new DataSet();
                     ds = global.GetDataset("select * from FO_Config", "Tbl");

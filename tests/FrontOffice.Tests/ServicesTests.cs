@@ -222,6 +222,16 @@ namespace FrontOffice.Tests
             }
         }
 
+        // J15: a summary that can't be sent (nothing listens at the address) is shown under "WhatsApp".
+        [Fact]
+        public void J15_FailedSendIsShown()
+        {
+            Settings("WhatsAppUrl", "http://127.0.0.1:" + FreePort() + "/");
+            Otp(true, "0", "9845000703");
+            var seen = DayEnd();
+            Assert.True(seen.Count == 2 && seen[1].StartsWith("WhatsApp:"), string.Join("|", seen));
+        }
+
         // The FTP stand-in (Debian's pyftpdlib) on a free port; the program's settings use password.
         string Ftp(string password)
         {
